@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace PostOp.Patient.Views
+{
+	public partial class TemplateListPage : Mirolor.XForms.Views.BaseView
+    {
+        public TemplateListPage()
+		{
+			InitializeComponent ();
+		}
+    }
+}

@@ -1,0 +1,25 @@
+namespace PostOp.Shared.Models
+{
+	using System;
+	using Newtonsoft.Json;
+	using Mirolor.XCore.IM;
+
+	public class TestRouteDto
+	{
+		public TestRouteDto()
+		{
+		}
+
+		/// <summary>
+		/// Uses the shared IM type enum, so values must stay in step with it.
+		/// </summary>
+		[JsonProperty(PropertyName = "type")]
+		public IMApplicationType Type { get; set; }
+
+		[JsonProperty(PropertyName = "routeName")]
+		public string RouteName { get; set; }
+
+		[JsonProperty(PropertyName = "image")]
+		public string Image { get; set; }
+	}
+}

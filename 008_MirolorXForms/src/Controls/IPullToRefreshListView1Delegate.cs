@@ -1,0 +1,7 @@
+namespace Mirolor.XForms.Controls
+{
+    public interface IPullToRefreshListView1Delegate
+    {
+        void Scrolled(double e);
+    }
+}

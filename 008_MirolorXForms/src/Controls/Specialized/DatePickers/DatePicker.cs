@@ -1,0 +1,7 @@
+using System.Runtime.CompilerServices;
+
+using Xamarin.Forms;
+
+namespace Mirolor.XForms.Controls.Specialized.DatePickers
+{
+}

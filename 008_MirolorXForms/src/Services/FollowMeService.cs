@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Mirolor.XForms.Views;
+using XLabs.Enums;
+using XLabs.Ioc;
+using XLabs.Platform.Device;
+
+namespace Mirolor.XForms.Services
+{
+	public class FollowMeService
+	{
+		private static List<FollowMePicture> pictureList;
+		private const double UNINITIALIZED = -10000d;
+
+		public FollowMeService ()
+		{
+		}
+
+		public static bool IsNotIPad ()
+		{
+			var hardwareVersion = Mirolor.XCore.ObjectContainer.Resolve<IDevice> ().HardwareVersion;
+			if (Xamarin.Forms.Device.OS == Xamarin.Forms.TargetPlatform.iOS && !string.IsNullOrEmpty (hardwareVersion) && hardwareVersion.ToLower ().Contains ("ipad"))
+				return false;
+			return true;
+		}
+
+		public static void Show (BaseView hostPage)
+		{
+			var maskService = Mirolor.XCore.ObjectContainer.Resolve<IMaskService> ();
+			// Only one overlay is shown at a time; a hint requested while the mask is up is
+			// dropped, not queued.
+			if (maskService.IsShow)
+				return;
+			if (null == hostPage || pictureList == null || pictureList.Count <= 0)
+				return;
+			var picture = pictureList.FirstOrDefault (p => p.BaseViewName == hostPage.ToString ());
+			if (picture == null)
+				return;
+			var followMeView = new FollowMeView (picture.StartY, picture.Height6, picture.BottomAligned) {
+				ImageSource = picture.Image,
+				HorizontalOptions = Xamarin.Forms.LayoutOptions.FillAndExpand,
+				VerticalOptions = Xamarin.Forms.LayoutOptions.FillAndExpand,
+			};
+			followMeView.IKnowButtonTapped += (s, e) => {
+				// Remove this hint and hide the mask before showing again: Show returns early
+				// while the mask is up, and would otherwise find this same hint.
+				pictureList.Remove (picture);
+				maskService.Hide ();
+				if (pictureList.Count > 0)
+					Show (hostPage);
+			};
+			maskService.Show (followMeView, null, 0f);
+		}
+	}
+}

@@ -1,0 +1,104 @@
+using Mirolor.XCore.IM.Models;
+
+namespace Mirolor.XForms.Droid.IM.Chatting
+{
+    /// <summary>
+    /// 聊天列表工具 .
+    /// </summary>
+    public class ChattingsRowUtils
+    {
+        public ChattingsRowUtils()
+        {
+        }
+
+        /// <summary>
+        /// These numbers are the middle part of the keys read by
+        /// ChattingRowTypeExtension.GetRowType; changing one breaks that mapping. Unknown types
+        /// give 0.
+        /// </summary>
+        public static int getChattingMessageType(MessageType type)
+        {
+            if (type == MessageType.TEXT)
+            {
+                return 2000;
+            }
+            else if (type == MessageType.VOICE)
+            {
+                return 60;
+            }
+            else if (type == MessageType.FILE)
+            {
+                return 1024;
+            }
+            else if (type == MessageType.IMAGE)
+            {
+                return 200;
+            }
+            else if (type == MessageType.GIFT)
+            {
+                return 9527;
+            }
+
+            return 0;
+        }
+
+        /// <summary>
+        /// 获取消息类型.
+        /// </summary>
+        public static int getMessageRowType(MessageStorage iMessage)
+        {
+            // Direction does not change the result; each type gives one number, and anything else,
+            // gift included, gives -1.
+            MessageType msgType = iMessage.MessageType;
+            MessageDirection boxType = iMessage.BoxType;
+            if (msgType == MessageType.TEXT)
+            {
+                if (boxType == MessageDirection.RECEIVE)
+                {
+                    return 7;
+                }
+                else
+                {
+                    return 7;
+                }
+            }
+            else if (msgType == MessageType.VOICE)
+            {
+                if (boxType == MessageDirection.RECEIVE)
+                {
+                    return 5;
+                }
+                else
+                {
+                    return 5;
+                }
+            }
+            else if (msgType == MessageType.FILE)
+            {
+                if (boxType == MessageDirection.RECEIVE)
+                {
+                    return 3;
+                }
+                else
+                {
+                    return 3;
+                }
+            }
+            else if (msgType == MessageType.IMAGE)
+            {
+                if (boxType == MessageDirection.RECEIVE)
+                {
+                    return 5;
+                }
+                else
+                {
+                    return 5;
+                }
+            }
+
+            return -1;
+        }
+    }
+
+    
+}
