@@ -1,5 +1,4 @@
 using Mirolor.XCore;
-using Mirolor.XCore.XUtilitys;
 using Mirolor.XCore.Services;
 using XLabs.Platform.Services;
 
