@@ -1,0 +1,161 @@
+// Stand-in for Xamarin.Forms' Android platform: Forms.Init hands Xamarin.Forms its platform
+// services, with the main looper as the UI thread.
+using System;
+using System.IO;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.Content;
+using Android.OS;
+using Xamarin.Forms.Internals;
+
+namespace Xamarin.Forms
+{
+    public static class Forms
+    {
+        public static Context Context { get; private set; }
+
+        public static bool IsInitialized { get; private set; }
+
+        public static void Init(Context activity, Bundle bundle)
+        {
+            Context = activity;
+            if (IsInitialized) return;
+            Device.PlatformServices = new AndroidPlatformServices();
+            Device.SetIdiom(TargetIdiom.Phone);
+            DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
+            IsInitialized = true;
+        }
+
+        class SystemResourcesProvider : ISystemResourcesProvider
+        {
+            public IResourceDictionary GetSystemResources()
+            {
+                return new ResourceDictionary();
+            }
+        }
+
+        class AndroidPlatformServices : IPlatformServices
+        {
+            static readonly Handler main = new Handler(Looper.MainLooper);
+
+            public bool IsInvokeRequired
+            {
+                get { return Looper.MyLooper() != Looper.MainLooper; }
+            }
+
+            public OSAppTheme RequestedTheme
+            {
+                get { return OSAppTheme.Light; }
+            }
+
+            public string RuntimePlatform
+            {
+                get { return Device.Android; }
+            }
+
+            public void BeginInvokeOnMainThread(Action action)
+            {
+                main.Post(action);
+            }
+
+            public Ticker CreateTicker()
+            {
+                return new LooperTicker();
+            }
+
+            public Assembly[] GetAssemblies()
+            {
+                return AppDomain.CurrentDomain.GetAssemblies();
+            }
+
+            public string GetHash(string input)
+            {
+                return GetMD5Hash(input);
+            }
+
+            public string GetMD5Hash(string input)
+            {
+                using (var md5 = MD5.Create())
+                {
+                    return Convert.ToHexString(md5.ComputeHash(Encoding.UTF8.GetBytes(input))).ToLowerInvariant();
+                }
+            }
+
+            public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes)
+            {
+                switch (size)
+                {
+                    case NamedSize.Micro: return 10;
+                    case NamedSize.Small: return 14;
+                    case NamedSize.Medium: return 17;
+                    case NamedSize.Large: return 22;
+                    default: return 14;
+                }
+            }
+
+            public Color GetNamedColor(string name)
+            {
+                return Color.Default;
+            }
+
+            public async Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken)
+            {
+                using (var client = new System.Net.Http.HttpClient())
+                {
+                    var bytes = await client.GetByteArrayAsync(uri, cancellationToken);
+                    return new MemoryStream(bytes);
+                }
+            }
+
+            public IIsolatedStorageFile GetUserStoreForApplication()
+            {
+                throw new NotSupportedException();
+            }
+
+            public void OpenUriAction(Uri uri)
+            {
+                Console.WriteLine("[host] open " + uri);
+            }
+
+            public void StartTimer(TimeSpan interval, Func<bool> callback)
+            {
+                Timer timer = null;
+                timer = new Timer(state => main.Post(() =>
+                {
+                    if (!callback())
+                    {
+                        timer.Dispose();
+                    }
+                }), null, interval, interval);
+            }
+
+            public void QuitApplication()
+            {
+            }
+
+            public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint)
+            {
+                return new SizeRequest(new Size(Math.Min(widthConstraint, 100), 20));
+            }
+        }
+
+        class LooperTicker : Ticker
+        {
+            Timer timer;
+
+            protected override void DisableTimer()
+            {
+                timer?.Dispose();
+                timer = null;
+            }
+
+            protected override void EnableTimer()
+            {
+                timer = new Timer(state => Device.BeginInvokeOnMainThread(() => SendSignals()), null, 16, 16);
+            }
+        }
+    }
+}
