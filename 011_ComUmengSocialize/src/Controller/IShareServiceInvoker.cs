@@ -1,11 +1,9 @@
 using System;
 
 using Com.Umeng.Socialize.Bean;
-using Com.Umeng.Socialize.Controller.Listener.SocializeListeners;
 using Android.Content;
 using Java.Lang;
 using Com.Umeng.Socialize.Common;
-using Com.Umeng.Socialize.Handler;
 using Android.App;
 using Android.Runtime;
 

@@ -19,6 +19,13 @@ namespace Xamarin.Forms
 
         public static bool IsInitialized { get; private set; }
 
+        internal static AndroidTitleBarVisibility TitleBarVisibility { get; private set; }
+
+        public static void SetTitleBarVisibility(AndroidTitleBarVisibility visibility)
+        {
+            TitleBarVisibility = visibility;
+        }
+
         public static void Init(Context activity, Bundle bundle)
         {
             Context = activity;

@@ -6,7 +6,7 @@ namespace Com.Umeng.Socialize.Controller.Listener
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.umeng.socialize.controller.listener']/class[@name='SocializeListeners']"
 	[global::Android.Runtime.Register ("com/umeng/socialize/controller/listener/SocializeListeners", DoNotGenerateAcw=true)]
-	public abstract class SocializeListeners : global::Java.Lang.Object {
+	public abstract partial class SocializeListeners : global::Java.Lang.Object {
 
 		/// <summary>
 		/// Called by the runtime when a Java instance surfaces in managed code; the reference is

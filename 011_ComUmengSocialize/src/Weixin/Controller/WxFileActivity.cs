@@ -1,17 +1,10 @@
 using Android.App;
-using Com.Tencent.Mm.Sdk.Openapi;
 using Java.Lang;
-using Com.Tencent.Mm.Sdk.Modelmsg;
-using Android.Net;
-using Com.Umeng.Socialize.Utils;
 using Android.Content;
 using Com.Umeng.Socialize.Common;
-using Com.Umeng.Socialize.Weixin.View;
 using Com.Umeng.Socialize.Bean;
 using Com.Umeng.Socialize.Media;
 using Android.Graphics;
-using Android.Net.Wifi;
-using Android.Preferences;
 
 namespace Com.Umeng.Socialize.Weixin.Controller
 {

@@ -1,9 +1,6 @@
 using Android.App;
-using Com.Tencent.Mm.Sdk.Openapi;
 using Java.Lang;
-using Com.Umeng.Socialize.Weixin.View;
 using Com.Umeng.Socialize.Common;
-using Com.Umeng.Socialize.Utils;
 using Com.Umeng.Socialize.Bean;
 using Android.Content.PM;
 using Android.OS;

@@ -1,5 +1,6 @@
 // Stand-in for the Android host: the main looper is one thread that runs posted work in order,
-// the host's UI thread.
+// the host's UI thread. As on Android, that thread has a synchronization context that posts to the
+// looper, so an await begun on it goes on on it.
 using System;
 using System.Collections.Concurrent;
 using System.Threading;
@@ -35,6 +36,7 @@ namespace Android.OS
 
         void Loop()
         {
+            SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(this));
             foreach (var action in queue.GetConsumingEnumerable())
             {
                 try
@@ -46,6 +48,50 @@ namespace Android.OS
                     Console.Error.WriteLine("[main] " + ex);
                 }
             }
+        }
+    }
+
+    class LooperSynchronizationContext : SynchronizationContext
+    {
+        readonly Looper looper;
+
+        public LooperSynchronizationContext(Looper looper)
+        {
+            this.looper = looper;
+        }
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            looper.Post(() => d(state));
+        }
+
+        public override void Send(SendOrPostCallback d, object state)
+        {
+            if (Looper.MyLooper() == looper)
+            {
+                d(state);
+                return;
+            }
+            using (var done = new ManualResetEventSlim())
+            {
+                looper.Post(() =>
+                {
+                    try
+                    {
+                        d(state);
+                    }
+                    finally
+                    {
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
+        }
+
+        public override SynchronizationContext CreateCopy()
+        {
+            return this;
         }
     }
 
@@ -72,20 +118,6 @@ namespace Android.OS
         {
             System.Threading.Tasks.Task.Delay((int)delayMillis).ContinueWith(t => looper.Post(action));
             return true;
-        }
-    }
-
-    public class Bundle : Java.Lang.Object
-    {
-    }
-}
-
-namespace Java.Lang
-{
-    public class Object : IDisposable
-    {
-        public void Dispose()
-        {
         }
     }
 }

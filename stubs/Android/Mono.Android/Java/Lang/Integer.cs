@@ -1,0 +1,7 @@
+// Stand-in for the Android host: java.lang.Integer, a boxed int.
+namespace Java.Lang
+{
+    public sealed class Integer : Object
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Android host: java.lang.StringBuilder.
+namespace Java.Lang
+{
+    public sealed class StringBuilder : Object
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Android host: android.location.Location.
+namespace Android.Locations
+{
+    public class Location : Java.Lang.Object
+    {
+    }
+}

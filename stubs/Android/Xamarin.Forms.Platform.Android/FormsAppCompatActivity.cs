@@ -1,0 +1,17 @@
+// Stand-in for Xamarin.Forms' Android platform: the AppCompat activity that hosts a Forms
+// application. LoadApplication makes the app the current Application; its MainPage is what the
+// host shows.
+using System;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    public class FormsAppCompatActivity : global::Android.App.Activity
+    {
+        protected void LoadApplication(Application application)
+        {
+            if (application == null)
+                throw new ArgumentNullException(nameof(application));
+            Application.Current = application;
+        }
+    }
+}

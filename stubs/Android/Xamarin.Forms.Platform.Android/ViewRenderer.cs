@@ -1,0 +1,28 @@
+// Stand-in for Xamarin.Forms' Android platform: a renderer with one native control, its only child.
+using AContext = Android.Content.Context;
+using AView = Android.Views.View;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    public abstract class ViewRenderer<TView, TNativeView> : VisualElementRenderer<TView> where TView : View where TNativeView : AView
+    {
+        protected ViewRenderer(AContext context) : base(context)
+        {
+        }
+
+        protected ViewRenderer()
+        {
+        }
+
+        public TNativeView Control { get; private set; }
+
+        protected void SetNativeControl(TNativeView control)
+        {
+            if (Control != null)
+                RemoveView(Control);
+            Control = control;
+            if (control != null)
+                AddView(control);
+        }
+    }
+}
