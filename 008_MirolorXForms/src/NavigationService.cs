@@ -8,6 +8,7 @@ using Mirolor.XCore.Mvvm;
 using Mirolor.XCore.Routes;
 using Mirolor.XCore.IM;
 using Mirolor.XForms.Views;
+using Mirolor.XForms.Controls;
 using System.Linq;
 using Xamarin.Forms;
 namespace Mirolor.XForms
@@ -86,7 +87,9 @@ namespace Mirolor.XForms
                             }
                         }
                         if (findedPage == null) return;
-                        navigation.RemovePage(findedPage);
+                        // The pages between the match and the top go first, so one pop brings the match back.
+                        while (navigation.NavigationStack[navigation.NavigationStack.Count - 1] != findedPage && navigation.NavigationStack[navigation.NavigationStack.Count - 2] != findedPage)
+                            navigation.RemovePage(navigation.NavigationStack[navigation.NavigationStack.Count - 2]);
                         // Pops the top page only when it does not share the matched page's binding
                         // context.
                         if (navigation.NavigationStack[navigation.NavigationStack.Count - 1].BindingContext != findedPage.BindingContext)

@@ -10,7 +10,18 @@ namespace Mirolor.XCore.IM
         Direction = 0,
         View,
         WebView,
-        IMWebView
+        IMWebView,
+        /// <summary>
+        /// Route kinds as the route data names them: C1 opens a view, C3 an IM web view.
+        /// </summary>
+        C1 = View,
+        C3 = IMWebView,
+        /// <summary>
+        /// App kinds of an IMApplication: Normal apps post to their route and send a gift message.
+        /// </summary>
+        Normal = 4,
+        MirolorMall,
+        ExpertTopic
     }
 
 

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
+using System.Windows.Input;
 using Mirolor.XCore.Services;
 
 namespace Mirolor.XCore.Mvvm
@@ -19,7 +21,15 @@ namespace Mirolor.XCore.Mvvm
         bool isFirstAppear = true;
         bool isBusy;
         bool isRefreshing;
+        bool canLoadMoreData;
+        bool isLoadingMoreData;
         string title;
+        string icon;
+
+        /// <summary>
+        /// The commands a view model owns, registered by its constructor.
+        /// </summary>
+        protected readonly List<ICommand> commands = new List<ICommand>();
 
         public BaseViewModel()
         {
@@ -58,6 +68,33 @@ namespace Mirolor.XCore.Mvvm
         {
             get { return title; }
             set { SetField(ref title, value); }
+        }
+
+        /// <summary>
+        /// Icon of the page, for example on its tab.
+        /// </summary>
+        public string Icon
+        {
+            get { return icon; }
+            set { SetField(ref icon, value); }
+        }
+
+        /// <summary>
+        /// A paged list has more pages to load.
+        /// </summary>
+        public bool CanLoadMoreData
+        {
+            get { return canLoadMoreData; }
+            set { SetField(ref canLoadMoreData, value); }
+        }
+
+        /// <summary>
+        /// A paged list is loading its next page.
+        /// </summary>
+        public bool IsLoadingMoreData
+        {
+            get { return isLoadingMoreData; }
+            set { SetField(ref isLoadingMoreData, value); }
         }
 
         public bool IsBusy

@@ -1,4 +1,3 @@
-using Mirolor.XForms.ViewModel;
 
 using XLabs.Forms.Controls;
 

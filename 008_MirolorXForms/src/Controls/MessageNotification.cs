@@ -30,7 +30,7 @@ namespace Mirolor.XForms.Controls
 
         public event Action<int> onVlaueChanged;
 
-        protected override void OnPropertyChanged(string propertyName)
+        protected override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             base.OnPropertyChanged(propertyName);
 

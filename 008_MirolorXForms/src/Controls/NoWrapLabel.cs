@@ -178,7 +178,7 @@ namespace Mirolor.XForms.Controls
             }
         }
 
-        protected override void OnPropertyChanged(string propertyName)
+        protected override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             base.OnPropertyChanged(propertyName);
 

@@ -3,7 +3,6 @@ using System.Diagnostics;
 
 using XLabs;
 using XLabs.Forms.Controls;
-using XLabs.Forms.Extensions;
 
 using Xamarin.Forms;
 

@@ -4,7 +4,6 @@ using Mirolor.XCore.Services;
 using Mirolor.XCore;
 using System.Linq;
 using Xamarin.Forms;
-using Mirolor.XForms.Pages;
 using Mirolor.XCore.IM;
 using Mirolor.XCore.IM.Models;
 

@@ -23,7 +23,11 @@ namespace Mirolor.XCore.IM.Models
         Quit = 5,
         RemoveMember = 6,
         ReplyInvite = 7,
-        ReplyJoin = 8
+        ReplyJoin = 8,
+        Destroy = 9,
+        Update = 10,
+        AddMember = 11,
+        KickOutMember = 12
     }
 
     public enum MessageDirection
@@ -60,6 +64,7 @@ namespace Mirolor.XCore.IM.Models
         Video = 5,
         Voice = 6,
         Notice = 7,
-        Gift = 8
+        Gift = 8,
+        GroupNotice = 9
     }
 }
