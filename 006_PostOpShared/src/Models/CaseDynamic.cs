@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using System.ComponentModel;
 using System.Collections.Generic;
 using PostOp.Shared.Helpers;
+using PostOp.Shared.ViewModels.Doctors;
 using Mirolor.XCore.Services;
 using Mirolor.XCore.IM;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Schema;
-using SDKMessageDialog = Mirolor.XCore.Message.MessageDialog;
 using System.Windows.Input;
 
 namespace PostOp.Shared.Models

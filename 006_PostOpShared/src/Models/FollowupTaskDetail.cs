@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using System.ComponentModel;
 using PostOp.Shared.Helpers;
+using PostOp.Shared.ViewModels.Doctors;
 
 namespace PostOp.Shared.Models
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using AutoMapper;
-using Mirolor.XCore.Models;
 
 
 namespace PostOp.Shared.Models

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System;
-using PostOp.Shared.Extensions;
 using PostOp.Shared.Helpers;
 using PostOp.Shared.ViewModels;
 

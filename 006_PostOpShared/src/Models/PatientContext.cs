@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using AutoMapper;
-using Mirolor.XCore.Models;
 
 namespace PostOp.Shared.Models
 {

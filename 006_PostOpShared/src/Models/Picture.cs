@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using CoreLog = Mirolor.XCore.Core.Log;
 using PostOp.Shared.Helpers;
 
 namespace PostOp.Shared.Models

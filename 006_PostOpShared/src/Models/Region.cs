@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using PostOp.Shared.Helpers;
 using System.Collections.ObjectModel;
-using PostOp.Shared.DB;
 
 namespace PostOp.Shared.Models
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Input;
 using Newtonsoft.Json;
 using System.ComponentModel;
-using PostOp.Shared.Common;
 
 namespace PostOp.Shared.Models
 {

@@ -2,9 +2,6 @@ using PostOp.Shared.Models;
 using System.Threading.Tasks;
 using Mirolor.XCore;
 using Newtonsoft.Json;
-using Mirolor.XCore.Extensions;
-using Mirolor.XCore.Http;
-using Mirolor.XCore.JsonObject;
 
 namespace PostOp.Shared.Services
 {

@@ -4,10 +4,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Mirolor.XCore;
-using Mirolor.XCore.Http;
-using Mirolor.XCore.JavaScript;
-using Mirolor.XCore.JsonObject;
-using Mirolor.XCore.Extensions;
 
 namespace PostOp.Shared.Services
 {

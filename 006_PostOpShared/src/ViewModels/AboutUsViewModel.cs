@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
-using PostOp.Shared.Common;
 using Mirolor.XCore;
 using Mirolor.XCore.Mvvm;
 using Mirolor.XCore.Services;
 using PostOp.Shared.Services;
 using System.Threading.Tasks;
 using PostOp.Shared.Models;
-using PostOp.Shared.Common.Services;
 using PostOp.Shared.ViewModels.Doctors;
 
 namespace PostOp.Shared.ViewModels

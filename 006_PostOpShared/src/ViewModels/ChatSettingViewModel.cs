@@ -8,7 +8,6 @@ using PostOp.Shared.Models;
 using System.Windows.Input;
 using Mirolor.XCore.IM.Models;
 using Mirolor.XCore.Services;
-using PostOp.Shared.Utilities;
 using PostOp.Shared.ViewModels.Patients;
 
 namespace PostOp.Shared.ViewModels

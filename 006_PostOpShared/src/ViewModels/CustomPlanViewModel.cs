@@ -6,6 +6,7 @@ using System.Windows.Input;
 using PostOp.Shared.Messages;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
+using PostOp.Shared.ViewModels.Doctors;
 using Mirolor.XCore;
 using Mirolor.XCore.Mvvm;
 using Mirolor.XCore.Services;

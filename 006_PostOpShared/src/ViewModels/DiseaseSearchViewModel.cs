@@ -10,7 +10,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using PostOp.Shared.Messages;
-using Mirolor.XCore.Messaging;
 
 namespace PostOp.Shared.ViewModels
 {

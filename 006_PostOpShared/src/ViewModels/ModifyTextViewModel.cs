@@ -1,5 +1,3 @@
-using Mirolor.XCore.ComponentModel;
-using Mirolor.XCore.Validations;
 using System;
 using System.Windows.Input;
 

@@ -1,6 +1,5 @@
 using PostOp.Shared.Messages;
 using PostOp.Shared.Models;
-using Mirolor.XCore.Extensions;
 using Mirolor.XCore.Mvvm;
 using System;
 using System.Windows.Input;

@@ -1,10 +1,8 @@
 using PostOp.Shared.Models;
 using PostOp.Shared.Messages;
 using PostOp.Shared.Services;
-using PostOp.Shared.Utils;
 using PostOp.Shared.ViewModels.Doctors;
 using Mirolor.XCore;
-using Mirolor.XCore.ExtensionMethod;
 using Mirolor.XCore.Mvvm;
 using Mirolor.XCore.Services;
 using System;

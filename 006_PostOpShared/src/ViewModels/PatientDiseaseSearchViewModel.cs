@@ -6,7 +6,6 @@ using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using PostOp.Shared.Messages;
 using PostOp.Shared.Models;
-using Mirolor.XCore.Messaging;
 
 namespace PostOp.Shared.ViewModels
 {

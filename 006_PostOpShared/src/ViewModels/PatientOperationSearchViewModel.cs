@@ -5,7 +5,6 @@ using PostOp.Shared.ViewModels.Doctors;
 using Mirolor.XCore;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Mirolor.XCore.Messaging;
 using PostOp.Shared.Messages;
 using System.Collections.ObjectModel;
 

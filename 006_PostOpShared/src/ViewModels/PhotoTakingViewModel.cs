@@ -8,8 +8,6 @@ using PostOp.Shared.Messages;
 using Mirolor.XCore.Services;
 using System.Collections.ObjectModel;
 using Mirolor.XCore;
-using Mirolor.XCore.Database;
-using Mirolor.XCore.Domain;
 
 namespace PostOp.Shared.ViewModels
 {

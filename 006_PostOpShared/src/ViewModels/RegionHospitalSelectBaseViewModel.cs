@@ -6,8 +6,6 @@ using PostOp.Shared.Models;
 using PostOp.Shared.Services;
 using Mirolor.XCore;
 using Mirolor.XCore.Mvvm;
-using Mirolor.XCore.Navigation;
-using Mirolor.XCore.Threading;
 
 namespace PostOp.Shared.ViewModels
 {

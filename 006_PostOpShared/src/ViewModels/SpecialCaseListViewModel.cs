@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
-using PostOp.Shared.Interfaces;
 using Mirolor.XCore;
 
 namespace PostOp.Shared.ViewModels

@@ -11,7 +11,6 @@ namespace PostOp.Shared.ViewModels
     using PostOp.Shared.Messages;
     using PostOp.Shared.Services;
     using Mirolor.XCore;
-    using Mirolor.XCore.Interfaces;
     using Mirolor.XCore.Mvvm;
     using Mirolor.XCore.Services;
 

@@ -1,6 +1,4 @@
 using PostOp.Shared.Models;
-using PostOp.Shared.Models.Doctors;
-using PostOp.Shared.Services.DataServices;
 using PostOp.Shared.ViewModels.Doctors;
 using Mirolor.XCore.Mvvm;
 using Mirolor.XCore.Services;

@@ -7,7 +7,6 @@ using PostOp.Shared.Messages;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
 using PostOp.Shared.ViewModels.Doctors;
-using PostOp.Shared.ViewModels.Settings;
 using Mirolor.XCore;
 using Mirolor.XCore.Mvvm;
 using Mirolor.XCore.Services;

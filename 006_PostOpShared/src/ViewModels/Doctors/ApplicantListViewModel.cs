@@ -2,13 +2,10 @@ using Newtonsoft.Json;
 using PostOp.Shared.Messages;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
-using PostOp.Shared.ViewModels.DoctorFollowups;
-using PostOp.Shared.ViewModels.Doctors.version3;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
-using Logger = Mirolor.XCore.Services.Log.LogWrapper;
 
 namespace PostOp.Shared.ViewModels.Doctors
 {

@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using PostOp.Shared.Messages;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
-using PostOp.Shared.ViewModels.Doctors.version3;
 using Mirolor.XCore;
 using Mirolor.XCore.Mvvm;
 using System;

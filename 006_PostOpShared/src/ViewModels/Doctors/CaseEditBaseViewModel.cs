@@ -8,12 +8,10 @@ using AutoMapper;
 using PostOp.Shared.Messages;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
-using PostOp.Shared.Utils;
 using Mirolor.XCore;
 using Mirolor.XCore.Mvvm;
 using Mirolor.XCore.Services;
 using System.Threading.Tasks;
-using Mirolor.XCore.Exceptions;
 
 namespace PostOp.Shared.ViewModels.Doctors
 {

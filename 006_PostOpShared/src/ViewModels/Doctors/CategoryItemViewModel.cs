@@ -2,10 +2,8 @@ namespace PostOp.Shared.ViewModels.Doctors
 {
     using AutoMapper;
     using Newtonsoft.Json;
-    using PostOp.Shared.Logging;
     using PostOp.Shared.Models;
     using PostOp.Shared.Services;
-    using PostOp.Shared.Utilities;
     using Mirolor.XCore;
     using Mirolor.XCore.Mvvm;
     using System;

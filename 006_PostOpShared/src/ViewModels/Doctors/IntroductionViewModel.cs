@@ -1,6 +1,5 @@
 using Mirolor.XCore.Mvvm;
 using System.Windows.Input;
-using Mirolor.XCore.AOP;
 
 namespace PostOp.Shared.ViewModels.Doctors
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Input;
-using Mirolor.XCore.Extension;
 using Mirolor.XCore.Mvvm;
 using PostOp.Shared.Messages;
 using PostOp.Shared.Models;

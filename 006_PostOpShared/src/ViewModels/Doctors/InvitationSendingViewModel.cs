@@ -1,5 +1,4 @@
 using AutoMapper;
-using PostOp.Shared.Commons;
 using PostOp.Shared.Messages;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;

@@ -2,8 +2,6 @@ using System;
 using Mirolor.XCore.Mvvm;
 using PostOp.Shared.Models;
 using System.Collections.Generic;
-using Mirolor.XCore.Extensions;
-using PostOp.Shared.Proxy;
 using System.Threading.Tasks;
 using System.Linq;
 using PostOp.Shared.Messages;

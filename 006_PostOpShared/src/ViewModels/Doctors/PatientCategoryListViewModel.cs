@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Mirolor.XCore;
 using Mirolor.XCore.Mvvm;
-using Mirolor.XCore.Extension;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
 

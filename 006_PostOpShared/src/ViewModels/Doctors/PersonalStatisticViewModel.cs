@@ -5,7 +5,6 @@ using System.Windows.Input;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
 using Mirolor.XCore;
-using Mirolor.XCore.Extensions;
 using Mirolor.XCore.Mvvm;
 using System.Linq;
 

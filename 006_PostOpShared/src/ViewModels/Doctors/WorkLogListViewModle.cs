@@ -1,4 +1,3 @@
-using Mirolor.XCore.Extension;
 using System;
 using System.Windows.Input;
 

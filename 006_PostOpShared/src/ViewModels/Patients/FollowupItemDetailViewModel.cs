@@ -3,19 +3,12 @@ using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
-using PostOp.Shared.Enums;
-using PostOp.Shared.Extensions;
 using PostOp.Shared.Models;
-using PostOp.Shared.Routing;
 using Mirolor.XCore;
-using Mirolor.XCore.Configuration;
-using Mirolor.XCore.Controls;
 using Mirolor.XCore.Mvvm;
 using Mirolor.XCore.Services;
-using Mirolor.XCore.Utilities;
 using PostOp.Shared.Messages;
 using PostOp.Shared.Services;
-using PostOp.Shared.Services.Apis.HttpApi;
 
 namespace PostOp.Shared.ViewModels.Patients
 {

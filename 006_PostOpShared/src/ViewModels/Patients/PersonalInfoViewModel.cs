@@ -6,14 +6,12 @@ using System.Windows.Input;
 using AutoMapper;
 using PostOp.Shared.Helpers;
 using PostOp.Shared.Messages;
-using PostOp.Shared.ViewModels.Requests;
 using System.Collections.ObjectModel;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
 using Mirolor.XCore;
 using Mirolor.XCore.Mvvm;
 using Mirolor.XCore.Services;
-using XLabs;
 namespace PostOp.Shared.ViewModels.Patients
 {
     public class PersonalInfoViewModel : BaseViewModel

@@ -9,7 +9,6 @@ using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using XLabs.Ioc;
 
 namespace PostOp.Shared.ViewModels.Patients
 {

@@ -11,7 +11,6 @@ using System.Windows.Input;
 using Mirolor.XCore;
 using Mirolor.XCore.Services;
 using Mirolor.XCore.Mvvm;
-using Mirolor.XCore.Reactive;
 
 namespace PostOp.Shared.ViewModels.Patients
 {

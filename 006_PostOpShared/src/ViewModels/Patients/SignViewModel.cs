@@ -6,7 +6,6 @@ using System.Windows.Input;
 using Mirolor.XCore;
 using Mirolor.XCore.Services;
 using Mirolor.XCore.Mvvm;
-using Mirolor.XCore.Reactive;
 using PostOp.Shared.Helpers;
 
 namespace PostOp.Shared.ViewModels.Patients

@@ -6,10 +6,8 @@ using System.Windows.Input;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
 using Mirolor.XCore;
-using Mirolor.XCore.Formatter;
 using Mirolor.XCore.Mvvm;
 using Mirolor.XCore.Services;
-using PostOp.Shared.Utilities;
 
 namespace PostOp.Shared.ViewModels.Doctors.FollowUpTemplate
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Mirolor.XCore.Services;
-using Mirolor.XCore.Formatter;
 using Mirolor.XCore.Mvvm;
 using PostOp.Shared.ViewModels;
 using System.Collections.ObjectModel;
@@ -10,8 +9,6 @@ using System.Windows.Input;
 using Mirolor.XCore;
 using PostOp.Shared.Services;
 using PostOp.Shared.Models;
-using Mirolor.XCore.Formatter.Template;
-using Mirolor.XCore.Client;
 
 
 namespace PostOp.Shared.ViewModels.Doctors.FollowUpTemplate

@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using AutoMapper;
 using PostOp.Shared.Models;
-using PostOp.Shared.Models.Enum;
-using PostOp.Shared.Utilities;
-using PostOp.Shared.ViewModels.Generic;
 using Mirolor.XCore;
-using Mirolor.XCore.Plugin.Navigation;
 using System.Windows.Input;
-using Mirolor.XCore.Extensions;
 using Mirolor.XCore.Services;
 
 namespace PostOp.Shared.ViewModels.Doctors.FollowUpTemplate

@@ -1,0 +1,9 @@
+namespace PostOp.Shared.Models
+{
+    /// <summary>
+    /// The chat member profile of the signed-in user.
+    /// </summary>
+    public class Member
+    {
+    }
+}
