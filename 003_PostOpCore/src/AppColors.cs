@@ -44,6 +44,8 @@ namespace PostOp.Core
         /// </summary>
         public static readonly Color PatientMainColor = Color.FromHex("e9546b");
 
+        public static readonly Color DoctorMainColor = MainColor;
+
         public static readonly Color ContentLightBgColor = Color.FromHex("edf3f1");
 
         public static readonly Color BlueLightTextColor = Color.FromHex("749ccd");
@@ -51,6 +53,8 @@ namespace PostOp.Core
         public static readonly Color YellowLightTextColor = Color.FromHex("f3c76e");
 
         public static readonly Color GrayTextColor = Color.FromHex("999999");
+
+        public static readonly Color TextGrayColor = GrayTextColor;
 
         /// <summary>
         /// This holds the same value as FollowDetailColor but is a separate field, so each must be

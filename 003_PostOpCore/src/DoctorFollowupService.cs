@@ -16,7 +16,7 @@ namespace PostOp.Core
     /// authenticated request. Several methods run the request inside Task.Run, and the rest return
     /// the task from ExecuteWithToken directly.
     /// </summary>
-    public class DoctorFollowupService : DoctorBaseWebService, IDoctorFollowupService
+    public partial class DoctorFollowupService : DoctorBaseWebService, IDoctorFollowupService
     {
         /// <summary>
         /// All relative paths in this class are appended to this prefix, e.g. "/case" becomes

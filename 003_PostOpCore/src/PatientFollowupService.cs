@@ -11,7 +11,7 @@ namespace PostOp.Core
     /// without awaiting. Errors, empty lists and null results come back to the caller exactly as
     /// the web client produces them.
     /// </summary>
-    public class PatientFollowupService : IPatientFollowupService
+    public partial class PatientFollowupService : IPatientFollowupService
     {
         public PatientFollowupService()
         {

@@ -13,6 +13,11 @@ namespace PostOp.Shared
 		public const string HospitalSelected = "HospitalSelected";
 		public const string TemplateSelected = "TemplateSelected";
 		public const string RegionSelected = "RegionSelected";
+		public static class MessageType
+		{
+			public const string DepartmentSelected = BaseDataMessage.DepartmentSelected;
+			public const string HospitalSelected = BaseDataMessage.HospitalSelected;
+		}
 
 		/// <summary>
 		/// Private, so Instance is the only creator.

@@ -6,8 +6,6 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 
-using Java.Text;
-using Java.Util;
 using Java.IO;
 
 namespace Com.Garteria.Ecsdk

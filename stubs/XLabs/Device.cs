@@ -11,5 +11,7 @@ namespace XLabs.Platform.Device
         string HardwareVersion { get; }
 
         IDisplay Display { get; }
+
+        XLabs.Platform.Services.Media.IMediaPicker MediaPicker { get; }
     }
 }

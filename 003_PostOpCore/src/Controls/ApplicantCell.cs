@@ -1,8 +1,3 @@
-using PostOp.Core.AppStrings;
-using PostOp.Core.Config;
-using PostOp.Core.Enums;
-using PostOp.Shared.Dtos;
-using Mirolor.XCore.Utility;
 using System;
 using System.Windows.Input;
 using Xamarin.Forms;

@@ -3,7 +3,6 @@ using System.Windows.Input;
 
 using Xamarin.Forms;
 using XLabs.Forms.Controls;
-using PostOp.Core.Models;
 
 namespace PostOp.Core.Controls
 {

@@ -21,10 +21,10 @@ namespace PostOp.Core.Services
 	{
 
 		public static string Channel{get;set;} = string.Empty;
-		protected static string baseUrl = "http://203.0.113.10";
+		protected static string baseUrl = Environment.GetEnvironmentVariable("POSTOP_SERVER") ?? "http://203.0.113.10";
 
         //保持https协议
-        protected static string baseHttpsUrl = "https://203.0.113.10";
+        protected static string baseHttpsUrl = Environment.GetEnvironmentVariable("POSTOP_SERVER") ?? "https://203.0.113.10";
 
 		private static string serverEdition = "release";
 

@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 namespace PostOp.Core.Services
 {
-    public class DoctorBaseService : DoctorBaseWebService,IDoctorBaseService
+    public partial class DoctorBaseService : DoctorBaseWebService,IDoctorBaseService
     {
         const string methodPath = "/services/dr/base/";
 
@@ -102,10 +102,10 @@ namespace PostOp.Core.Services
             return this.ExecuteWithToken<string>(request, 170);
 		}
 
-		public Task<IList<Hospital>> SearchHospitalsAsync(string regionCode, string key = "")
+		public Task<List<Hospital>> SearchHospitalsAsync(string regionCode, string key = "")
 		{
 			var request = this.CreateRequest("hospitals", Method.GET, "regionCode=" + regionCode, "key=" + key);
-			return this.ExecuteWithToken<IList<Hospital>> (request);
+			return this.ExecuteWithToken<List<Hospital>> (request);
 		}
 
 		public Task<Hospital> CreateHospitalAsync(string regionCode, string hospitalName)
@@ -114,10 +114,10 @@ namespace PostOp.Core.Services
 			return this.ExecuteWithToken<Hospital> (request);
 		}
 
-		public Task<IList<DictItem>> GetTitlesAsync()
+		public Task<List<DictItem>> GetTitlesAsync()
 		{
 			var request = this.CreateRequest("titles", Method.GET);
-			return this.ExecuteWithToken<IList<DictItem>> (request);
+			return this.ExecuteWithToken<List<DictItem>> (request);
 		}
 
 		public Task<DoctorCard> GetECardAsync()

@@ -1,4 +1,3 @@
-using Mirolor.XCore.Service;
 using Mirolor.XCore.Web;
 using PostOp.Shared.Services;
 using System.Net.Http;

@@ -1,7 +1,5 @@
 using System.Threading.Tasks;
-using PostOp.Shared.Common;
 using PostOp.Shared.Models;
-using PostOp.Shared.Models.Common;
 using PostOp.Shared.Services;
 using System.Collections.Generic;
 

@@ -14,7 +14,7 @@ namespace PostOp.Core.Services
 	/// MethodPath, and every call goes through ExecuteWithToken, so each request carries the
 	/// doctor's token.
 	/// </summary>
-	public class DoctorFollowupService3 : DoctorBaseWebService, IDoctorFollowupService3 
+	public partial class DoctorFollowupService3 : DoctorBaseWebService, IDoctorFollowupService3 
 	{
 		public DoctorFollowupService3()
 		{		

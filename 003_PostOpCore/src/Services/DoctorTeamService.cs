@@ -11,7 +11,7 @@ namespace PostOp.Core.Services
 	/// MethodPath and sends it with ExecuteWithToken, so every call needs the session token that
 	/// the base class supplies.
 	/// </summary>
-	public class DoctorTeamService : DoctorBaseWebService, IDoctorTeamService
+	public partial class DoctorTeamService : DoctorBaseWebService, IDoctorTeamService
     {
         public DoctorTeamService()
 		{

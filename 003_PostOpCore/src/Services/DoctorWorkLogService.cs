@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using PostOp.Shared.Services;
 using Mirolor.XPlatforms.Services;
 using Mirolor.XCore;
-using PostOp.Shared.Interface;
 using PostOp.Shared.Models;
 using System.Threading.Tasks;
-using PostOp.Core.Services.Response;
-using Mirolor.XPlatforms.Services.Implementaions;
 using XLabs.Ioc;
 using Newtonsoft.Json;
-using PostOp.Shared.Model.Response;
 using System.Net.Http;
 using Mirolor.XCore.Web;
 
@@ -20,7 +16,7 @@ namespace PostOp.Core.Services
     /// Web client for a doctor's work log: daily check-ins, daily and lifetime treatment counts,
     /// and rankings, all under the "/services/dr" path.
     /// </summary>
-    public class DoctorWorkLogService : DoctorBaseWebService, IDoctorWorkLogService
+    public partial class DoctorWorkLogService : DoctorBaseWebService, IDoctorWorkLogService
     {
 
         public DoctorWorkLogService() { }

@@ -9,7 +9,7 @@ namespace PostOp.Core.Services
     /// unchanged and hands back the singleton's Task, so paging values and ids are checked only by
     /// that layer or the server.
     /// </summary>
-    public class GuideService: IGuideService
+    public partial class GuideService : IGuideService
     {
         public GuideService()
         {

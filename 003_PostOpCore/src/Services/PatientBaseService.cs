@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using PostOp.Shared.Services;
 using PostOp.Shared.Models;
-using Mirolor.XPlatforms.Services.Implementaions;
 using System.Threading.Tasks;
-using PostOp.Core.Services.Response;
 using XLabs.Ioc;
 using Newtonsoft.Json;
-using PostOp.Shared.Model.Response;
 using Mirolor.XCore.Web;
 using Mirolor.XCore;
 using System.Net.Http;
@@ -18,7 +15,7 @@ namespace PostOp.Core.Services
     /// Web client for patient accounts: login, registration, password codes, uploads, check-in and
     /// doctor lookup, all under "/services/pt/base/".
     /// </summary>
-    public class PatientBaseService : PatientBaseWebService, IPatientBaseService
+    public partial class PatientBaseService : PatientBaseWebService, IPatientBaseService
     {
         private const string methodPath = "/services/pt/base/";
         private IDeviceService deviceService;

@@ -1,15 +1,11 @@
 using Newtonsoft.Json.Linq;
-using PostOp.Shared.Model.Params;
 using PostOp.Shared.Models;
-using PostOp.Shared.Models.Messages;
 using PostOp.Shared.Services;
 using Mirolor.XCore;
-using Mirolor.XCore.Helpers;
 using Mirolor.XCore.IM;
 using Mirolor.XCore.IM.Models;
 using Mirolor.XCore.Web;
 using Mirolor.XPlatforms.Services;
-using Mirolor.XPlatforms.Services.Implementaions;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -19,7 +15,7 @@ namespace PostOp.Core.Services
     /// Web client for patient chat groups under "/services/pt/chat": nicknames, display of real
     /// names, do-not-disturb settings, sending messages and group lookups.
     /// </summary>
-    public class PatientChatService : PatientBaseWebService, IPatientChatService
+    public partial class PatientChatService : PatientBaseWebService, IPatientChatService
     {
         public PatientChatService() { }
 

@@ -9,7 +9,7 @@ namespace PostOp.Core.Services
     /// Patient-side content calls. Every path is relative to "/services/pt/cms" and goes through
     /// ExecuteWithToken with the patient base service's token.
     /// </summary>
-    public class PatientCmsService : PatientBaseWebService , IPatientCmsService
+    public partial class PatientCmsService : PatientBaseWebService , IPatientCmsService
     {
         public PatientCmsService()
         {

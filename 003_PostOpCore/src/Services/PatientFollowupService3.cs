@@ -11,7 +11,7 @@ namespace PostOp.Core.Services
   /// <summary>
   /// Patient follow-up web calls; each method builds one request and runs it with the stored token.
   /// </summary>
-  public class PatientFollowupService3 : PatientBaseWebService, IPatientFollowupService3
+  public partial class PatientFollowupService3 : PatientBaseWebService, IPatientFollowupService3
   {
     public PatientFollowupService3()
     {

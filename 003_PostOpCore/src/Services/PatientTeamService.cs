@@ -2,20 +2,13 @@ using System.Collections.Generic;
 using PostOp.Shared.Services;
 using Mirolor.XPlatforms.Services;
 using Mirolor.XCore;
-using PostOp.Shared.Interface;
 using PostOp.Shared.Models;
 using System.Threading.Tasks;
-using PostOp.Core.Services.Response;
-using Mirolor.XPlatforms.Services.Implementaions;
 using XLabs.Ioc;
 using Newtonsoft.Json;
-using PostOp.Shared.Model.Response;
 using System.Net.Http;
 using Mirolor.XCore.Web;
-using PostOp.Shared.Model.Params;
 using System.Runtime.CompilerServices;
-using PostOp.Shared.Model.Helper;
-using PostOp.Shared.Model.Request;
 
 namespace PostOp.Core.Services
 {
@@ -23,7 +16,7 @@ namespace PostOp.Core.Services
     /// Web client for finding doctors, pennants, team invites and applying to a doctor under
     /// "/services/pt/team/".
     /// </summary>
-    public class PatientTeamService : PatientBaseWebService, IPatientTeamService
+    public partial class PatientTeamService : PatientBaseWebService, IPatientTeamService
     {
         public PatientTeamService() { }
 

@@ -9,7 +9,7 @@ namespace PostOp.Core.Services
 	/// Follow-up template calls. Most results come back as raw strings, so any parsing is left to
 	/// the caller. Only GetTemplatesAsync returns typed FupTemplateDto items.
 	/// </summary>
-	public class TemplateService : ITemplateService
+	public partial class TemplateService : ITemplateService
     {
         public TemplateService()
 		{

@@ -10,7 +10,7 @@ namespace PostOp.Core.Services
     /// Several share names with DoctorTeamService methods but take a different route and, in
     /// places, different types.
     /// </summary>
-    public class UseraManagementService : IUseraManagementService
+    public partial class UseraManagementService : IUseraManagementService
     {
         public UseraManagementService()
         {

@@ -21,7 +21,7 @@ using PostOp.Shared.Messages;
 
 namespace PostOp.Core.Services
 {
-    public class WebService
+    public partial class WebService
     {
         private static WebService instance;
 
@@ -38,12 +38,12 @@ namespace PostOp.Core.Services
         private static int ddosTimeControl = 2300; // ms
 
         private string baseUrl
-            = "http://203.0.113.10";
+            = Environment.GetEnvironmentVariable("POSTOP_SERVER") ?? "http://203.0.113.10";
         private string baseHttpsUrl
-            = "https://203.0.113.10";
+            = Environment.GetEnvironmentVariable("POSTOP_SERVER") ?? "https://203.0.113.10";
 
         private readonly string imageUrl
-            = "http://img.service.example";
+            = Environment.GetEnvironmentVariable("POSTOP_SERVER") ?? "http://img.service.example";
 
         public readonly string InProgressUrl = "/services/df/instance/started/list";
         public readonly string NotStartedUrl = "/services/df/instance/created/list";

@@ -1,7 +1,3 @@
-using PostOp.Core.Config;
-using PostOp.Shared.Dtos;
-using Mirolor.XCore.Exceptions;
-using Mirolor.XCore.Logger;
 using Mirolor.XCore.Services;
 using Mirolor.XCore.Web;
 using System.Threading.Tasks;

@@ -4,6 +4,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using PostOp.Shared.Models;
 using System.Windows.Input;
+using Device = Xamarin.Forms.Device;
 
 namespace PostOp.Core.Views
 {

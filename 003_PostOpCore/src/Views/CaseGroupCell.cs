@@ -3,7 +3,6 @@ using Xamarin.Forms;
 
 using PostOp.Core.Converters;
 using PostOp.Shared.Models;
-using PostOp.Shared.Utils;
 using Mirolor.XForms.Controls;
 
 namespace PostOp.Core.Views

@@ -4,8 +4,6 @@ using System.Net.Http;
 using System.Text;
 using Xamarin.Forms;
 using Newtonsoft.Json;
-using PostOp.Shared.Response;
-using PostOp.Shared.Request;
 using Mirolor.XCore;
 using PostOp.Core.Converters;
 using Mirolor.XForms.Controls;

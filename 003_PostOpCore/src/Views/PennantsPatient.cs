@@ -1,8 +1,6 @@
 using Xamarin.Forms;
 using Mirolor.XForms.Controls;
 using PostOp.Core.Converters;
-using PostOp.Core.Models;
-using Mirolor.XForms.Extension;
 
 namespace PostOp.Core.Views
 {

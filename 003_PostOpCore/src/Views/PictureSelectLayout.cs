@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using PostOp.Core.Converters;
 using XLabs.Ioc;
-using PostOp.Core.Licences;
 using PostOp.Shared.Helpers;
 using PostOp.Shared.Services;
 using Mirolor.XForms.Views;
@@ -13,7 +12,6 @@ using Mirolor.XForms.Controls;
 using Mirolor.XForms.Services;
 using Mirolor.XCore.Services;
 using Mirolor.XCore;
-using PostOp.Shared.ViewModel;
 using PostOp.Shared.Models;
 using System.Collections.ObjectModel;
 using System.Collections;
@@ -22,7 +20,6 @@ using System.IO;
 using XLabs.Platform.Services.Media;
 using XLabs.Platform;
 using Mirolor.XPlatforms.Devices;
-using Mirolor.XCore.Utilities;
 using Xamarin.Forms;
 
 namespace PostOp.Core.Views

@@ -48,6 +48,27 @@ namespace PostOp.Shared.Models
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _subDepartmentName;
+
+        /// <summary>
+        /// The group the department was listed under (the key of the department list).
+        /// </summary>
+        [JsonIgnore]
+        public string SubDepartmentName
+        {
+            get { return _subDepartmentName; }
+            set
+            {
+                if (string.Equals(_subDepartmentName, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                _subDepartmentName = value;
+                OnPropertyChanged("SubDepartmentName");
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool _selected;
 
         [JsonIgnore]

@@ -100,6 +100,13 @@ namespace PostOp.Shared.Services
         /// <returns>失败时返加一个默认对象</returns>
         Task<List<TeamGroup>> GroupStatisticAsync(string teamId);
 
+        /// <summary>
+        /// 同步团队分组(分组管理开始和结束时)
+        /// </summary>
+        /// <param name="teamId"></param>
+        /// <returns></returns>
+        Task<string> SyncTeamGroupAsync(int teamId);
+
 
         /// <summary>
         /// 排序Group列表

@@ -37,7 +37,7 @@ namespace PostOp.Shared.Services
         /// <param name="path"></param>
         /// <returns></returns>
         Task<SaveFeedbackResult> SaveTaskAsync(long taskId, string comment, DateTime? exactDate,
-            string feedbackContent, string[] path);
+            string feedbackContent, string[] path = null);
 
         /// <summary>
         /// 保存自定义随访任务反馈
@@ -51,7 +51,7 @@ namespace PostOp.Shared.Services
         /// <param name="path"></param>
         /// <returns></returns>
         Task<SaveFeedbackResult> SaveCustomTaskAsync(long caseId, string category, string itemName, string comment, DateTime? exactDate,
-            string feedbackContent, string[] path);
+            string feedbackContent, string[] path = null);
 
         /// <summary>
         /// 保存随访反馈

@@ -14,6 +14,7 @@ namespace PostOp.Shared.ViewModels
 		{
 				private IContextService contextService;
 				bool leafItemSelected = false;
+				bool IsInitialized;
 				ICommand createCommand;
 
 				public HospitalSelectViewModel()
@@ -46,6 +47,7 @@ namespace PostOp.Shared.ViewModels
 						base.Init<TArg>(arg);
 						if (arg is Region)
 								Region = arg as Region;
+						IsInitialized = true;
 				}
 
 				/// <summary>

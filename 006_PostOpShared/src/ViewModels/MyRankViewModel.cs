@@ -96,7 +96,7 @@ namespace PostOp.Shared.ViewModels
 					{
 						var shareServcice = ObjectContainer.Resolve<IShareService>();
 						// The reward is requested from the callback, so it runs only after the
-						// screen share finishes; the success flag is not checked.
+						// screen share finishes; the success flag goes to the server with it.
 						shareServcice.ShareSrceen(string.Empty, string.Empty, async success =>
 							{
 								try
@@ -105,7 +105,7 @@ namespace PostOp.Shared.ViewModels
 									// so neither the dialog nor the reassurance message appears
 									// then.
 									var k = await DoctorBaseV2Service.Share(
-										  SharePlatform.QQ, ShareContentType.ShareWorkLog, string.Empty, string.Empty, string.Empty);
+										  SharePlatform.QQ, ShareContentType.ShareWorkLog, string.Empty, string.Empty, string.Empty, success);
 									DialogService.ShareConfirm(k);
 									MessagingService.Send<Messages.ReassuranceMessage>(Messages.ReassuranceMessage.Instance, "GettingReassurance");
 								}

@@ -64,7 +64,7 @@ namespace PostOp.Shared.ViewModels
                 // Created lazily once and reused. The second argument of 1000 is passed to the
                 // command constructor as given.
                 return sendComments ??
-                       (sendComments = new Command(async delegate
+                       (sendComments = new Command(async delegate (object obj)
                                                          {
                                                              // IsNullOrWhiteSpace already covers null and empty
                                                              // text, so whitespace-only feedback is rejected here

@@ -7,7 +7,11 @@ namespace Mirolor.XCore.Web
         GET,
         POST,
         PUT,
-        DELETE
+        DELETE,
+        Get = GET,
+        Post = POST,
+        Put = PUT,
+        Delete = DELETE
     }
 
     /// <summary>
@@ -32,6 +36,7 @@ namespace Mirolor.XCore.Web
             Method = method;
             ContentType = "application/json";
             Headers = new Dictionary<string, string>();
+            Files = new List<string>();
         }
 
         public string Address { get; set; }

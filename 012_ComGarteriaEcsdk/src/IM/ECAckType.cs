@@ -1,12 +1,10 @@
 using System;
 using Android.Content;
-using Android.Database;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Java.Lang;
-using Java.Util;
 
 namespace Com.Garteria.Ecsdk.IM {
 	/// <summary>

@@ -1,6 +1,5 @@
-// Stand-in for Xamarin.Forms' Android platform: the renderers of list cells (skeletons: the
-// members part 009's cell renderers override and call). GetCell gives the cell's native view and
-// follows the cell's property changes.
+// Stand-in for Xamarin.Forms' Android platform: a cell's renderer. GetCell gives the cell's native
+// view and follows the cell's property changes; ParentView is the list the cell is in.
 using System.ComponentModel;
 using AContext = Android.Content.Context;
 using AView = Android.Views.View;
@@ -8,22 +7,34 @@ using AViewGroup = Android.Views.ViewGroup;
 
 namespace Xamarin.Forms.Platform.Android
 {
-    public class CellRenderer
+    public class CellRenderer : IRegisterable
     {
-        Cell cell;
+        protected Cell Cell { get; private set; }
+
+        protected View ParentView
+        {
+            get { return Cell == null ? null : Cell.Parent as View; }
+        }
 
         public AView GetCell(Cell item, AView convertView, AViewGroup parent, AContext context)
         {
-            if (cell != null)
-                cell.PropertyChanged -= OnCellPropertyChanged;
-            cell = item;
-            cell.PropertyChanged += OnCellPropertyChanged;
+            if (Cell != null)
+                Cell.PropertyChanged -= OnCellPropertyChanged;
+            Cell = item;
+            Cell.PropertyChanged += OnCellPropertyChanged;
             return GetCellCore(item, convertView, parent, context);
         }
 
         protected virtual AView GetCellCore(Cell item, AView convertView, AViewGroup parent, AContext context)
         {
-            return convertView ?? new AView(context);
+            if (convertView != null) return convertView;
+            var viewCell = item as ViewCell;
+            if (viewCell != null && viewCell.View != null)
+            {
+                var renderer = Platform.CreateRendererWithContext(viewCell.View, context);
+                return renderer.ViewGroup;
+            }
+            return new global::Android.Widget.LinearLayout(context);
         }
 
         protected virtual void OnCellPropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -32,6 +43,10 @@ namespace Xamarin.Forms.Platform.Android
     }
 
     public class ViewCellRenderer : CellRenderer
+    {
+    }
+
+    public class TextCellRenderer : CellRenderer
     {
     }
 }

@@ -7,11 +7,11 @@ namespace Xamarin.Forms.Platform.Android
 {
     public class FormsAppCompatActivity : global::Android.App.Activity
     {
-        protected void LoadApplication(Application application)
+        protected void LoadApplication(Xamarin.Forms.Application application)
         {
             if (application == null)
                 throw new ArgumentNullException(nameof(application));
-            Application.Current = application;
+            Xamarin.Forms.Application.Current = application;
         }
     }
 }

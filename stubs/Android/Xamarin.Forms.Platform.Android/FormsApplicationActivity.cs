@@ -6,11 +6,11 @@ namespace Xamarin.Forms.Platform.Android
 {
     public class FormsApplicationActivity : global::Android.App.Activity
     {
-        protected void LoadApplication(Application application)
+        protected void LoadApplication(Xamarin.Forms.Application application)
         {
             if (application == null)
                 throw new ArgumentNullException(nameof(application));
-            Application.Current = application;
+            Xamarin.Forms.Application.Current = application;
         }
     }
 }

@@ -1,4 +1,6 @@
 // Stand-in for Xamarin.Forms' Android platform: a renderer with one native control, its only child.
+using System;
+using Android.Runtime;
 using AContext = Android.Content.Context;
 using AView = Android.Views.View;
 
@@ -14,6 +16,10 @@ namespace Xamarin.Forms.Platform.Android
         {
         }
 
+        protected ViewRenderer(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public TNativeView Control { get; private set; }
 
         protected void SetNativeControl(TNativeView control)
@@ -23,6 +29,17 @@ namespace Xamarin.Forms.Platform.Android
             Control = control;
             if (control != null)
                 AddView(control);
+        }
+    }
+
+    public abstract class ViewRenderer : ViewRenderer<View, AView>
+    {
+        protected ViewRenderer(AContext context) : base(context)
+        {
+        }
+
+        protected ViewRenderer()
+        {
         }
     }
 }

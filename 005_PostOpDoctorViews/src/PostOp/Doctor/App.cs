@@ -173,7 +173,8 @@ namespace PostOp.Doctor
             ObjectContainer.Register<IMessagingService, Mirolor.XForms.Services.MessagingService>(LifeStyle.Singleton);
             ObjectContainer.Register<ITemplateService, TemplateService>(LifeStyle.Singleton);
             ObjectContainer.Register<ICommonService, DoctorCommonService>(LifeStyle.Singleton);
-            ObjectContainer.Register<IDoctorFollowupService, DoctorFollowupService>(LifeStyle.Singleton);
+            ObjectContainer.Register<PostOp.Shared.IDoctorFollowupService, PostOp.Core.DoctorFollowupService>(LifeStyle.Singleton);
+            ObjectContainer.Register<PostOp.Shared.Services.IDoctorFollowupService, PostOp.Core.Services.DoctorFollowupService>(LifeStyle.Singleton);
             // Transient, unlike the other services here, so every resolve returns a new
             // IDoctorChatService instead of a shared one.
             ObjectContainer.Register<IDoctorChatService, DoctorChatService>(LifeStyle.Transient);

@@ -187,7 +187,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                         // A non-TeamGroup argument becomes null, and the next line then throws;
                         // that exception is caught below and shown as a toast.
                         TeamGroup group = t as TeamGroup;
-                        var result = await DTService.DeleteGroupAsync(group.Id);
+                        var result = await DTService.DeleteGroupAsync((int)group.Id);
                         // The list is reloaded before the server's message is shown, so the
                         // deleted group is already gone when the toast appears.
                         await Refresh();
@@ -240,7 +240,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                             var strResult = result.Text;
                             // The name is sent exactly as typed, with no trimming or empty check,
                             // and the list is not refreshed afterwards.
-                            var success = await DTService.ModifyGroupAsync(group.Id, strResult);
+                            var success = await DTService.ModifyGroupAsync((int)group.Id, strResult);
                             DialogService.Toast(success);
                         }
                         catch (Exception ex)

@@ -209,7 +209,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                                 this.DialogService.ShowError(wex.Message);
                             }
                         }
-                    }, milliseconds: 1000)); // 响应操作间隔时间
+                    }, intervalMillseconds: 1000)); // 响应操作间隔时间
             }
         }
 
@@ -249,7 +249,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                                 this.DialogService.ShowError(wex.Message);
                             }
                         }
-                    }, milliseconds: 1000)); // 响应操作间隔时间
+                    }, intervalMillseconds: 1000)); // 响应操作间隔时间
             }
         }
         #endregion

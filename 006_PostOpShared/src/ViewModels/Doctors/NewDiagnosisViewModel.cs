@@ -174,7 +174,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                                    // only after the name passes.
                                    if (SelectBodyPart != null)
                                    {
-                                       var diagnose = await TemplateService.AddDiagnosis(CustomName, SelectBodyPart.Id);
+                                       var diagnose = await TemplateService.AddDiagnosis(CustomName, SelectBodyPart.Id.ToString());
                                        // Other pages learn of the new diagnosis through this
                                        // message. This page itself stays open.
                                        MessagingService.Send(DiseaseMessage.Instance, "Created", diagnose);

@@ -112,7 +112,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                         if (ok)
                         {
                             this.DialogService.ShowLoading();
-                            var msg = await this.DTService.DeleteGroupAsync(g.Id);
+                            var msg = await this.DTService.DeleteGroupAsync((int)g.Id);
                             // The deleted group is removed locally rather than reloaded.
                             // ViewModelListOld is then rebuilt so it stays index-aligned with
                             // ViewModelList, holding only the names.

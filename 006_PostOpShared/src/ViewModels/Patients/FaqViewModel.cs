@@ -79,7 +79,7 @@ namespace PostOp.Shared.ViewModels.Patients
         public virtual async Task<bool> Refresh(bool refreshAll = false)
         {
             ViewModelList.Clear();
-            var departList = await CmsService.GetDepartNameListAsync();
+            var departList = await CmsService.GetDepartmentListAsync();
 
             var source = new List<Department1>();
             foreach (var dic in departList)

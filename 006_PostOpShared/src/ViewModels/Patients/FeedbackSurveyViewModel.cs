@@ -1,5 +1,6 @@
 using System;
 using PostOp.Shared.Models;
+using Mirolor.XCore;
 using Mirolor.XCore.Services;
 using Mirolor.XCore.Mvvm;
 using PostOp.Shared.Services;

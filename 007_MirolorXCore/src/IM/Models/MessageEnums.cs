@@ -65,6 +65,7 @@ namespace Mirolor.XCore.IM.Models
         Voice = 6,
         Notice = 7,
         Gift = 8,
-        GroupNotice = 9
+        GroupNotice = 9,
+        CardMessage = 10
     }
 }

@@ -12,6 +12,7 @@ namespace Android.Runtime
         public JValue(int value) { this.value = value; d = 0; }
         public JValue(long value) { this.value = value; d = 0; }
         public JValue(float value) { this.value = 0; d = value; }
+        public JValue(double value) { this.value = 0; d = value; }
         public JValue(IntPtr value) { this.value = (long)value; d = 0; }
         public JValue(IJavaObject value) { this.value = value == null ? 0 : (long)value.Handle; d = 0; }
     }

@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Mirolor.XCore.Web;
+using Newtonsoft.Json;
+
+namespace PostOp.Core.Services
+{
+	/// <summary>
+	/// Base of the doctor-side services: each names its MethodPath, and a missing token is fetched
+	/// for this device from "/services/secu/token".
+	/// </summary>
+	public abstract class DoctorBaseWebService : BaseWebService
+	{
+		protected DoctorBaseWebService()
+		{
+		}
+
+		/// <summary>
+		/// A request whose arguments travel as a form body instead of the query string.
+		/// </summary>
+		protected IHttpRequest CreateRequestWithForm(string methodName, Method methodType, params string[] @params)
+		{
+			var r = new HttpRequest(MethodPath + methodName, methodType);
+			r.ContentType = "application/x-www-form-urlencoded";
+			r.Body = QueryString(string.Empty, @params).Substring(1);
+			return r;
+		}
+
+		/// <summary>
+		/// A file upload; the upload body holds only the files, so the other arguments stay in the
+		/// query string.
+		/// </summary>
+		protected IHttpRequest CreateFileRequestWithForm(string methodName, List<string> files, params string[] @params)
+		{
+			return CreateRequestWithFile(methodName, files, @params);
+		}
+
+		protected override string GetNewToken()
+		{
+			var json = JsonConvert.SerializeObject(DeviceService.Get());
+			var request = new HttpRequest("/services/secu/token", Method.POST);
+			request.Body = json;
+			return Task.Run(() => Execute<string>(request)).GetAwaiter().GetResult();
+		}
+	}
+}

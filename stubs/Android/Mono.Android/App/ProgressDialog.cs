@@ -1,7 +1,0 @@
-// Stand-in for the Android host: android.app.ProgressDialog.
-namespace Android.App
-{
-    public class ProgressDialog : Java.Lang.Object
-    {
-    }
-}
