@@ -778,6 +778,12 @@ namespace PostOp.Shared
         /// <returns></returns>
         Task<TopFiveStatistics> GetCurrentDoctorStatisticsAsync(int doctorId);
 
+        /// <summary>
+        /// 获取当前医生统计
+        /// </summary>
+        /// <returns></returns>
+        Task<DoctorInfoStatistics> GetCurrentDoctorStatistics();
+
         #endregion
 
         /// <summary>

@@ -22,6 +22,10 @@ namespace PostOp.Core.Converters
         /// <summary>
         /// Big
         /// </summary>
-        Big
+        Big,
+        /// <summary>
+        /// 48 px avatar
+        /// </summary>
+        Size48
     }
 }

@@ -17,6 +17,14 @@ namespace PostOp.Core.Services
         }
 
         /// <summary>
+        /// 病人动态各类别及条数：与动态类别同一个接口，每项带条数（num）
+        /// </summary>
+        public Task<List<PatientDetailCategory>> GetCountOfTypeWithDynamicAsync(long caseId)
+        {
+            return this.GetCaseDynamicCategoryAsync(caseId);
+        }
+
+        /// <summary>
         /// 获取病人动态
         /// </summary>
         public Task<PageableDto<CaseDynamic>> GetCaseDynamicListAsync(long caseId, string categoryCode, int pageNumber, int pageSize)

@@ -21,6 +21,7 @@ using XLabs.Platform.Services.Media;
 using XLabs.Platform;
 using Mirolor.XPlatforms.Devices;
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
 
 namespace PostOp.Core.Views
 {

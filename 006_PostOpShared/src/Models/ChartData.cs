@@ -11,6 +11,19 @@ namespace PostOp.Shared.Models
     /// </summary>
     public class ChartData : INotifyPropertyChanged
     {
+        public ChartData()
+        {
+        }
+
+        /// <summary>
+        /// A labelled value (PersonalStatisticViewModel's charts).
+        /// </summary>
+        public ChartData(string textChart, double value)
+        {
+            _textChart = textChart;
+            _value = value;
+        }
+
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private double _value;
 

@@ -67,7 +67,27 @@ namespace PostOp.Shared.Models
         Feedbacked, //已反馈
         Terminated, //终止随访
         Finished,   //随访完成
-        Deleted     //删除状态
+        Deleted,    //删除状态
+
+        // Names the converters and view models use for the same states, matched by order with
+        // InstanceStatus (BLANK, DRAFTED, CREATED, STARTED, FEEDBACKED, TERMINATED, FINISHED,
+        // DELETED) and by the texts they show.
+        None = Impossible,
+        Waiting = Impossible,         //未创建随访
+        NoDrafted = Impossible,       //还没有草稿
+        Adding = Impossible,          //还没有计划，待添加
+        Draft = Drafted,
+        Created = Released,
+        Unconfirmed = Released,       //等待患者确认
+        Waiting_Review = Released,
+        InProcess = Started,
+        Running = Started,            //随访中
+        Reviewed = Started,           //患者已确认
+        SteppedIn = Feedbacked,
+        FollowupFeedback = Feedbacked,//随访中(已反馈)
+        Ended = Finished,
+        Completed = Finished,
+        Removed = Deleted
     }
     /// <summary>
     /// The values are fixed at 1 and 2. Zero is left unused, so a default UserType value matches
@@ -89,7 +109,17 @@ namespace PostOp.Shared.Models
         [Description("在院", "", "1ca984")]
         Admission,
         [Description("出院", "", "999999")]
-        Discharged
+        Discharged,
+
+        // Other names for the same states (门诊 / 在院 / 出院).
+        [Description("门诊", "", "e98f0e")]
+        Outpatient = Clinic,
+        [Description("门诊", "", "e98f0e")]
+        Out = Clinic,
+        [Description("在院", "", "1ca984")]
+        In = Admission,
+        [Description("出院", "", "999999")]
+        Out2 = Discharged
     }
     /// <summary>
     /// These are ordinal values. New notice types must be appended at the end so that existing
@@ -162,7 +192,8 @@ namespace PostOp.Shared.Models
         [Description("女", "", "fd3434")]
         Female,
         [Description("未知")]
-        Unkonwn
+        Unkonwn,
+        Other = Unkonwn
     }
 
     /// <summary>
@@ -200,7 +231,10 @@ namespace PostOp.Shared.Models
     {
         NotApproved = 0,
         NoFollowup = 1,
-        Followup = 2
+        Followup = 2,
+        // In follow-up with tasks to come: the health page shows "no task" for it while the task
+        // list is empty.
+        Pending = Followup
     }
 
     /// <summary>
@@ -215,7 +249,13 @@ namespace PostOp.Shared.Models
         Processed = 2,
         Expired = 3,
         CreatedByPatient = 4,
-        None = 99
+        None = 99,
+
+        // Names the feedback converters use: 待反馈, 已反馈, 过期, not available.
+        Waiting = Created,
+        Waited = Feedbacked,
+        Overdue = Expired,
+        Unavalible = NotCreated
     }
 
 
@@ -255,7 +295,11 @@ namespace PostOp.Shared.Models
         Joined,
         Quited,
         Rejected,
-        Removed
+        Removed,
+
+        // Names the case converters use, in the same places: 患者拒绝加入 and the stopped case.
+        Stopped = Quited,
+        Refused = Rejected
     }
 
     /// <summary>
@@ -394,7 +438,10 @@ namespace PostOp.Shared.Models
         [Description("严重","red","e9370e")]
         Red,
         [Description("异常","No","e9370e")]
-        Exception
+        Exception,
+        // No doctor's level yet (shown gray).
+        [Description("暂时无医生评价","gray","b2b2b2")]
+        None = NoAnswer
     }
 
     /// <summary>
@@ -410,7 +457,9 @@ namespace PostOp.Shared.Models
         [Description("医生已查看", "", "2CB799")]
         Viewed = 2,
         [Description("医生已反馈", "", "8890C4")]
-        Replied = 3
+        Replied = 3,
+        [Description("医生已反馈", "", "8890C4")]
+        Commented = Replied
     }
 
     /// <summary>
@@ -431,7 +480,19 @@ namespace PostOp.Shared.Models
         Create =512,
         Edit = 1024,
         Release =2048,
-        Guide = 4096
+        Guide = 4096,
+
+        // The case row buttons (ButtonVisibleConverter): the same flags where the action is the
+        // same, own flags for the rest.
+        acceptButton = Confirm,
+        refuseButton = Reject,
+        createFlupButton = Create,
+        flupdetailButton = Detail,
+        stopButton = Terminate,
+        rejectCaseButton = 8192,
+        confirmRefuseButton = 16384,
+        proctocolButton = 32768,
+        operationDateButton = 65536
 
 
     }

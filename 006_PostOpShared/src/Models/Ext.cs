@@ -168,7 +168,7 @@ namespace PostOp.Shared.Models
         }
     }
 
-    public class DoctorInfoStatistics
+    public partial class DoctorInfoStatistics
     {
         public DoctorInfoStatistics()
         {

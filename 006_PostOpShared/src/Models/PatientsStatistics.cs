@@ -10,7 +10,7 @@ namespace PostOp.Shared.Models
     /// Bindable statistics tile. Count, Display, Url, Code and Category come from JSON, and the
     /// remaining members hold view state. Setters notify only on an actual change.
     /// </summary>
-    public class PatientsStatistics : System.ComponentModel.INotifyPropertyChanged
+    public partial class PatientsStatistics : System.ComponentModel.INotifyPropertyChanged
     {
         public PatientsStatistics()
         {

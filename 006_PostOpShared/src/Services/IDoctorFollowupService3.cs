@@ -68,6 +68,11 @@ namespace PostOp.Shared.Services
         Task<List<TeamCaseCount>> GetTeamCaseStatisticsAsync();
 
         /// <summary>
+        /// The number of patients of the doctor's teams in each category (Display, Value).
+        /// </summary>
+        Task<List<PatientsStatistics>> GetTeamPatientCountAsync();
+
+        /// <summary>
         /// The result is keyed by condition name, with the statistics for each condition under its
         /// key.
         /// </summary>

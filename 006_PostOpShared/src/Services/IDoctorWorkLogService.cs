@@ -19,6 +19,13 @@ namespace PostOp.Shared.Services
         Task<List<PatientDetailCategory>> GetCaseDynamicCategoryAsync(long caseId);
 
         /// <summary>
+        /// 病人动态各类别及条数（病人详情的筛选菜单）
+        /// </summary>
+        /// <param name="caseId"></param>
+        /// <returns></returns>
+        Task<List<PatientDetailCategory>> GetCountOfTypeWithDynamicAsync(long caseId);
+
+        /// <summary>
         /// 获取病人动态
         /// </summary>
         /// <param name="caseId"></param>

@@ -6,7 +6,6 @@ using Mirolor.XCore.Mvvm;
 using System.Threading.Tasks;
 using Mirolor.XCore;
 using Mirolor.XPlatforms;
-using Mirolor.XPlatforms.Controls;
 
 [assembly: ExportRenderer(typeof(ExtNavigationPage), typeof(Mirolor.XForms.Droid.ExtNavigationRenderer))]
 namespace Mirolor.XForms.Droid

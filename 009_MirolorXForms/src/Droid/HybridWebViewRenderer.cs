@@ -6,7 +6,6 @@ using Android.Text;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
-using Java.Net;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 using Mirolor.XForms.Controls;

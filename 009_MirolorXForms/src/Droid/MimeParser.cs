@@ -4,7 +4,6 @@ using System.IO;
 using System.Collections.Generic;
 
 using Android.Webkit;
-using Java.Util;
 using Android.Content;
 using Android.Content.PM;
 using Android.Content.Res;

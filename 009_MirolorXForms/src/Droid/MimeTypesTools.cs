@@ -1,5 +1,4 @@
 using System;
-using Android.Xml;
 using System.Xml;
 using Android.Content;
 using Android.Content.Res;

@@ -7,7 +7,6 @@ using Android.Content;
 using Android.Widget;
 using Android.Views.InputMethods;
 using Android.Graphics.Drawables;
-using com.nostra13.universalimageloader.@core;
 
 
 namespace Mirolor.XForms.Droid

@@ -539,14 +539,14 @@ namespace PostOp.Shared.ViewModels.Doctors
             }
         }
 
-        private IDoctorFollowupService doctorFollowupServiceV2;
-        public IDoctorFollowupService DoctorFollowupServiceV2
+        private PostOp.Shared.IDoctorFollowupService doctorFollowupServiceV2;
+        public PostOp.Shared.IDoctorFollowupService DoctorFollowupServiceV2
         {
             get
             {
                 // Same as TemplateServiceV2: the field is never set, so this resolves from the
                 // container on every read.
-                return this.doctorFollowupServiceV2 ?? ObjectContainer.Resolve<IDoctorFollowupService>();
+                return this.doctorFollowupServiceV2 ?? ObjectContainer.Resolve<PostOp.Shared.IDoctorFollowupService>();
             }
         }
     }

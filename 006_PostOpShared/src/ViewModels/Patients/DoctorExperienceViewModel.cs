@@ -11,7 +11,7 @@ using PostOp.Shared.Services;
 
 namespace PostOp.Shared.ViewModels.Patients
 {
-    public class DoctorExperienceViewModel : BaseViewModel
+    public partial class DoctorExperienceViewModel : BaseViewModel
     {
         IPatientTeamService ptService;
         protected virtual IPatientTeamService PtService
@@ -70,7 +70,7 @@ namespace PostOp.Shared.ViewModels.Patients
         public Action LoadComplete;
         private async Task GetCurrentDoctorStatistics()
         {
-            var info = await PtService.GetDoctorInfoStatistics(this.doctorId);
+            var info = await PtService.GetStatisticsAllInfoByIdAsync(this.doctorId);
             if (info != null)
             {
                 //手术次数

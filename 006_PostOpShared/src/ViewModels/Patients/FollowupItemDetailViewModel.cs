@@ -82,8 +82,7 @@ namespace PostOp.Shared.ViewModels.Patients
         }
 
         /// <summary>
-        /// caseId stays 0 when arg2 is null or not numeric, and 0 means no case filter is added to
-        /// the request URL.
+        /// caseId stays 0 when arg2 is null or not numeric.
         /// </summary>
         public override void Init<TArg1, TArg2>(TArg1 arg1, TArg2 arg2)
         {
@@ -471,12 +470,9 @@ namespace PostOp.Shared.ViewModels.Patients
 
         public async System.Threading.Tasks.Task<bool> Refresh(bool reloadTask)
         {
-            // Uses the default config URL unless a "Url" plugin module overrides it; taskId is
-            // sent as patient_id, and caseId is added only when nonzero.
-            var courseUrl = String.IsNullOrEmpty(MustOverrideValue("Url", "Url", true)) ? DefaultConfig.Url("fupTaskById", $"patient_id={taskId}", caseId != 0 ? $"caseId={caseId}" : "").BaseUrl() : ((PluginUrl)StringEx.GetPluginModule("Url", "Url")).fupTaskById(taskId, caseId);
             if (reloadTask)
             {
-                var task = await HttpService.LoadAsync<FollowupTaskDetail>(courseUrl);
+                var task = await FollowupServiceV2.GetTaskDetailAsync(taskId);
                 // A null response leaves the current TaskDetail untouched and returns false.
                 if (task != null)
                 {
@@ -486,8 +482,8 @@ namespace PostOp.Shared.ViewModels.Patients
 
 
                     // The mapped photo items are thrown away, so Pictures is not filled from
-                    // AttachPic; a null AttachPic would throw here.
-                    foreach (var item in task.AttachPic.Select((c) => new PhotoItem()
+                    // task.Pictures; a null task.Pictures would throw here.
+                    foreach (var item in task.Pictures.Select((c) => new PhotoItem()
                     { Url = c, IsLocal = false }))
                     {
                     }

@@ -77,7 +77,7 @@ namespace PostOp.Shared.ViewModels.Patients
         /// <summary>
         /// Keeps UpLoadPatient.Sex in step with the sex picker on every change.
         /// </summary>
-        public override void OnPropertyChanged(string propertyName)
+        public override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             base.OnPropertyChanged(propertyName);
             if (propertyName == "Sex")

@@ -6,8 +6,6 @@ using Android.Widget;
 using Android.Views.Animations;
 using Android.Graphics;
 using Mirolor.XForms.Controls;
-using Android.Transitions;
-using Mirolor.XCore.Collections;
 using System.Threading.Tasks;
 using System.Threading;
 using System.Reflection;

@@ -13,7 +13,6 @@ using XLabs.Forms;
 using XLabs.Platform.Mvvm;
 using XLabs.Platform.Services;
 using XLabs.Platform.Device;
-using XLabs.Platform.Services.IO;
 using XLabs.Forms.Controls;
 using XLabs.Platform.Services.Media;
 

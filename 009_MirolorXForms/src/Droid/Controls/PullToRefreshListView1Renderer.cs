@@ -1,5 +1,6 @@
 using Android.Widget;
 using Xamarin.Forms;
+using ListView = Xamarin.Forms.ListView;
 using Xamarin.Forms.Platform.Android;
 using Mirolor.XForms.Controls;
 using Mirolor.XCore;

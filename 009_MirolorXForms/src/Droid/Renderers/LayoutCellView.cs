@@ -11,6 +11,7 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 using Object = Java.Lang.Object;
 using View = Android.Views.View;
+using Log = Android.Util.Log;
 using Mirolor.XForms.Controls;
 using Android.Content.Res;
 using Org.Json;

@@ -1,12 +1,6 @@
 using Xamarin.Forms;
-using Mirolor.XForms.Services.Utils;
-using Mirolor.XForms.Deps;
 using Android.Util;
-using Mirolor.XForms.Services.PPushDatas;
-using JPush.Android;
-using Mirolor.XForms.Droid.PicPush.JPush;
 using Android.Content;
-using Mirolor.XForms.Droid.Broadcast;
 using Android.OS;
 using Android.App;
 using Newtonsoft.Json;

@@ -13,7 +13,7 @@ using XLabs.Platform.Services;
 using Xamarin.Forms;
 using Umeng.Social.Tools;
 using Umeng.Social.Common;
-using Com.Umeng.Socialize.Controller.Listener.SocializeListeners;
+using static Com.Umeng.Socialize.Controller.Listener.SocializeListeners;
 using Com.Umeng.Socialize.Bean;
 
 namespace Mirolor.XForms.Droid.Services

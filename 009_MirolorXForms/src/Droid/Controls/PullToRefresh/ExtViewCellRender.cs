@@ -21,7 +21,7 @@ namespace Mirolor.XForms.Droid.Controls.PullToRefresh
             Console.WriteLine("getCell 时间："+(DateTime.Now-temp).TotalMilliseconds);
          
             temp=DateTime.Now;
-            var imagelist=App.Shared.GetRenderer(ParentView) as ICacheImageListView;
+            var imagelist=App.Shared.GetRenderer.Invoke(null, new object[] { ParentView }) as ICacheImageListView;
             //为他自动加载图片，因为有缓存的cell不会自动刷新
 
             if (convertView != null)

@@ -18,23 +18,23 @@ namespace Mirolor.XForms.Droid.IM.Chatting
         /// </summary>
         public static int getChattingMessageType(MessageType type)
         {
-            if (type == MessageType.TEXT)
+            if (type == MessageType.Text)
             {
                 return 2000;
             }
-            else if (type == MessageType.VOICE)
+            else if (type == MessageType.Voice)
             {
                 return 60;
             }
-            else if (type == MessageType.FILE)
+            else if (type == MessageType.File)
             {
                 return 1024;
             }
-            else if (type == MessageType.IMAGE)
+            else if (type == MessageType.Image)
             {
                 return 200;
             }
-            else if (type == MessageType.GIFT)
+            else if (type == MessageType.Gift)
             {
                 return 9527;
             }
@@ -51,9 +51,9 @@ namespace Mirolor.XForms.Droid.IM.Chatting
             // gift included, gives -1.
             MessageType msgType = iMessage.MessageType;
             MessageDirection boxType = iMessage.BoxType;
-            if (msgType == MessageType.TEXT)
+            if (msgType == MessageType.Text)
             {
-                if (boxType == MessageDirection.RECEIVE)
+                if (boxType == MessageDirection.Receive)
                 {
                     return 7;
                 }
@@ -62,9 +62,9 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                     return 7;
                 }
             }
-            else if (msgType == MessageType.VOICE)
+            else if (msgType == MessageType.Voice)
             {
-                if (boxType == MessageDirection.RECEIVE)
+                if (boxType == MessageDirection.Receive)
                 {
                     return 5;
                 }
@@ -73,9 +73,9 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                     return 5;
                 }
             }
-            else if (msgType == MessageType.FILE)
+            else if (msgType == MessageType.File)
             {
-                if (boxType == MessageDirection.RECEIVE)
+                if (boxType == MessageDirection.Receive)
                 {
                     return 3;
                 }
@@ -84,9 +84,9 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                     return 3;
                 }
             }
-            else if (msgType == MessageType.IMAGE)
+            else if (msgType == MessageType.Image)
             {
-                if (boxType == MessageDirection.RECEIVE)
+                if (boxType == MessageDirection.Receive)
                 {
                     return 5;
                 }

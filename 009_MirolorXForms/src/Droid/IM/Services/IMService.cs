@@ -7,7 +7,6 @@ using Com.Garteria.Ecsdk.IM;
 using Mirolor.XCore;
 using Mirolor.XCore.IM.Models;
 using Mirolor.XCore.Services;
-using Java.Security;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -267,14 +266,14 @@ namespace Mirolor.XForms.Droid.IM.Services
             if (onConnectState != null)
             {
                 // Any state other than Connecting or ConnectSuccess is reported as Failed.
-                var state = ConnectState.Failed;
+                var state = ConnectState.ConnectFailed;
                 if (e.P0 == ECDevice.ECConnectState.Connecting)
                 {
                     state = ConnectState.Connecting;
                 }
                 if (e.P0 == ECDevice.ECConnectState.ConnectSuccess)
                 {
-                    state = ConnectState.Success;
+                    state = ConnectState.ConnectSuccess;
                 }
 
                 string message = string.Empty;
@@ -435,7 +434,7 @@ namespace Mirolor.XForms.Droid.IM.Services
                         message = p1.ErrorMsg;
                     }
                     // This always reports Failed, whatever state p0 holds.
-                    onConnectState(ConnectState.Failed, message);
+                    onConnectState(ConnectState.ConnectFailed, message);
                 }
             }
 
@@ -796,7 +795,7 @@ namespace Mirolor.XForms.Droid.IM.Services
                 case MessageType.None:
                     ecType = ECMessage.Type.None;
                     break;
-                case MessageType.Txt:
+                case MessageType.Text:
                     ecType = ECMessage.Type.Txt;
                     var t = new ECTextMessageBody(message.Body.Message);
                     ecBody = t;
@@ -859,7 +858,7 @@ namespace Mirolor.XForms.Droid.IM.Services
                 case MessageType.None:
                     ecMessage.MessageType = ECMessage.Type.None;
                     break;
-                case MessageType.Txt:
+                case MessageType.Text:
                     ecMessage.MessageType = ECMessage.Type.Txt;
                     break;
                 case MessageType.Video:
@@ -918,7 +917,7 @@ namespace Mirolor.XForms.Droid.IM.Services
             }
             if (ecMessage.MessageType == ECMessage.Type.Txt)
             {
-                type = MessageType.Txt;
+                type = MessageType.Text;
             }
             if (ecMessage.MessageType == ECMessage.Type.Video)
             {

@@ -5,7 +5,6 @@ using Android.Content;
 using XLabs.Ioc;
 using XLabs.Platform.Mvvm;
 using XLabs.Forms;
-using Java.Util;
 using Android.App;
 
 namespace Mirolor.XForms.Droid.Services.PhotoBrowserService

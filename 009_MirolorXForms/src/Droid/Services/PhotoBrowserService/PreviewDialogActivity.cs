@@ -12,6 +12,8 @@ using Android.Content;
 using Com.Nostra13.Universalimageloader.Core;
 
 using Xamarin.Forms;
+using ImageButton = Android.Widget.ImageButton;
+using Button = Android.Widget.Button;
 using Xamarin.Forms.Platform.Android;
 
 using Mirolor.XCore.Services;

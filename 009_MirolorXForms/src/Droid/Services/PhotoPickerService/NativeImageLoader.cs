@@ -2,6 +2,7 @@ using System;
 
 using Android.Graphics;
 using Android.Support.V4.Util;
+using LruCache = Android.Support.V4.Util.LruCache;
 using Android.Media;
 using Android.Util;
 using Android.App;

@@ -13,6 +13,7 @@ using Android.Widget;
 using Xamarin.Forms.Platform.Android;
 
 using Xamarin.Forms;
+using ImageButton = Android.Widget.ImageButton;
 using Mirolor.XForms.Services;
 
 namespace Mirolor.XForms.Droid.Services.PhotoPickerService

@@ -9,6 +9,7 @@ using Android.Views;
 using Android.Runtime;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
+using ImageButton = Android.Widget.ImageButton;
 
 using Mirolor.XForms.Services;
 
