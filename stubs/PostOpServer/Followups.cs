@@ -545,7 +545,7 @@ namespace PostOpServer
                 }
                 store.ExtraOf(record.Case.Id).Draft = null;
                 record.Case.InstanceStatus = plan.Status;
-                if (record.Case.PatientId.HasValue)
+                if (record.Case.PatientId.HasValue && doctor.Kind == UserType.Doctor)
                     store.AddNotice(record.Case.PatientId.Value, "随访计划", doctor.Name + "医生为您制定了随访计划", doctor.Name);
                 return plan;
             }

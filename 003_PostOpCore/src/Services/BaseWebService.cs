@@ -210,9 +210,9 @@ namespace PostOp.Core.Services
 					}
 				case Method.PUT:
 					if (token == null)
-						return client.PutAsync (uri, new StringContent (request.Body, Encoding.UTF8, request.ContentType));
+						return client.PutAsync (uri, new StringContent (request.Body ?? string.Empty, Encoding.UTF8, request.ContentType));
 					else
-						return client.PutAsync (uri, new StringContent (request.Body, Encoding.UTF8, request.ContentType), token.Token);
+						return client.PutAsync (uri, new StringContent (request.Body ?? string.Empty, Encoding.UTF8, request.ContentType), token.Token);
 				default:
 					throw new WebServiceException ("未实现的REST方式");
 			}

@@ -23,5 +23,14 @@ namespace PostOp.Core.Services
             var request = this.CreateRequest("/session/list", Method.GET);
             return this.ExecuteWithToken<MessageData>(request);
         }
+
+        /// <summary>
+        /// 联系客服
+        /// </summary>
+        public Task<SupportConversationResult> StartSupportConversation(long patientId)
+        {
+            var request = this.CreateRequest("/support/start", Method.POST, "patientId=" + patientId);
+            return this.ExecuteWithToken<SupportConversationResult>(request);
+        }
     }
 }

@@ -129,7 +129,7 @@ namespace PostOp.Core.Services
                     }
                 case Method.PUT:
                     {
-                        return client.PutAsync(uri, new StringContent(request.Body, Encoding.UTF8, request.ContentType));
+                        return client.PutAsync(uri, new StringContent(request.Body ?? string.Empty, Encoding.UTF8, request.ContentType));
                     }
             }
             throw new WebServiceException("未实现的REST方式");

@@ -12,7 +12,7 @@ namespace PostOp.Shared.Models
     /// Group summary bound to JSON. Every setter returns early on an unchanged value, so
     /// PropertyChanged fires only on a real change.
     /// </summary>
-    public class ChatGroup : INotifyPropertyChanged
+    public partial class ChatGroup : INotifyPropertyChanged
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         long _id;

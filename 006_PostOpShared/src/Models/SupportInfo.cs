@@ -5,7 +5,7 @@ namespace PostOp.Shared.Models
     /// <summary>
     /// BW VOIP 登录相应信息（从服务器返回得到）
     /// </summary>
-    public class SupportInfo
+    public partial class SupportInfo
     {
         /// <summary>
         /// Account holds the sub-account credentials used for the voice-call login.

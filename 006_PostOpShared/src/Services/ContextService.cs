@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using PostOp.Shared.Models;
 using Mirolor.XCore;
 using Mirolor.XCore.IM.Models;
@@ -22,6 +23,7 @@ namespace PostOp.Shared.Services
             // before this service is built.
             this.deviceService = ObjectContainer.Resolve<IDeviceService>();
             NeedFollowMe = false;
+            CurrentChatGroups = new List<ChatGroup>();
         }
 
         /// <summary>
@@ -113,6 +115,35 @@ namespace PostOp.Shared.Services
         /// </summary>
         /// <value>The customer storage.</value>
         public SessionStorage CustomerStorage
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// 当前患者：患者端登录的用户
+        /// </summary>
+        public Patient CurrentPatient
+        {
+            get
+            {
+                return this.currentUser as Patient;
+            }
+        }
+
+        /// <summary>
+        /// 当前用户的聊天群
+        /// </summary>
+        public List<ChatGroup> CurrentChatGroups
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// IM 客户端标识
+        /// </summary>
+        public string CurrentClientId
         {
             get;
             set;

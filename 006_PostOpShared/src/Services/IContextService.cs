@@ -1,6 +1,7 @@
 using PostOp.Shared.Models;
 using Mirolor.XCore.IM.Models;
 using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 namespace PostOp.Shared.Services
@@ -41,6 +42,21 @@ namespace PostOp.Shared.Services
         /// This holds the IM session storage that is tied to the current user.
         /// </summary>
         SessionStorage CustomerStorage { get; set; }
+
+        /// <summary>
+        /// The signed-in patient (the patient app's current user).
+        /// </summary>
+        Patient CurrentPatient { get; }
+
+        /// <summary>
+        /// The current user's chat groups.
+        /// </summary>
+        List<ChatGroup> CurrentChatGroups { get; set; }
+
+        /// <summary>
+        /// The id of this client (device) in the IM service.
+        /// </summary>
+        string CurrentClientId { get; set; }
 
         #region 事件
         /// <summary>

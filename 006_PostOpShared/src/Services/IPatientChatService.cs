@@ -35,6 +35,12 @@ namespace PostOp.Shared.Services
         Task<SupportInfo> GetSupportInfo(int teamId);
 
         /// <summary>
+        /// Starts the patient's conversation with the support; Data is null when none was started,
+        /// and Message then says why.
+        /// </summary>
+        Task<SupportConversationResult> StartSupportConversation(long patientId);
+
+        /// <summary>
         /// 修改昵称
         /// </summary>
         /// <param name="nickName"></param>

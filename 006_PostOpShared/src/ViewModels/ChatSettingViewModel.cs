@@ -253,7 +253,7 @@ namespace PostOp.Shared.ViewModels
                                    var threadId = ChatGroupDetail.ChatGroup.GroupId;
                                    // Only messages stored under the current user's id for this
                                    // group's thread are deleted, and only after the user confirms.
-                                   IMStorageService.DeleteGroupMessage(ContextService.CurrentUser.Id,
+                                   IMStorageService.DeleteGroupMessage((int)ContextService.CurrentUser.Id,
                                        threadId);
                                    DialogService.ShowSuccess("成功清除数据", 3);
                                }

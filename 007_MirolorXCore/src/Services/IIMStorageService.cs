@@ -57,6 +57,16 @@ namespace Mirolor.XCore.Services
         List<SessionStorage> GetSessionList(int userId);
 
         /// <summary>
+        /// The stored sessions of these members with this thread id.
+        /// </summary>
+        List<SessionStorage> GetSessionList(List<string> memberIds, string threadId);
+
+        /// <summary>
+        /// Stores a session for this user, made on this client.
+        /// </summary>
+        void SetSession(IMStorageData session, long userId, string clientId);
+
+        /// <summary>
         /// 获取某个会话的历史记录
         /// </summary>
         /// <param name="sessionId">会话标识符。可以是groupId或者chatId</param>

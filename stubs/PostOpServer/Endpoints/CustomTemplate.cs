@@ -304,7 +304,7 @@ namespace PostOpServer.Endpoints
         static JToken Categories(string detail)
         {
             var token = JToken.Parse(detail);
-            return token.Type == JTokenType.Array ? token : token["categories"];
+            return token.Type == JTokenType.Object ? token["categories"] : token;
         }
 
         /// <summary>

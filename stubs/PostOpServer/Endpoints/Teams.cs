@@ -512,7 +512,7 @@ namespace PostOpServer.Endpoints
                 var patient = patientOf(ctx);
                 lock (store.Sync)
                 {
-                    var teamIds = store.Cases.Where(c => c.Case.PatientId == patient.Id && c.Case.Status == TeamPatientStatus.Joined).Select(c => c.Case.TeamId).Distinct().ToList();
+                    var teamIds = store.Cases.Where(c => c.Case.PatientId == patient.Id && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined)).Select(c => c.Case.TeamId).Distinct().ToList();
                     return Http.Json(store.Teams.Where(t => teamIds.Contains(t.Team.Id)).Select(t => new MedicalGroup
                     {
                         Team = store.TeamFor(t, patient.Id),
@@ -584,7 +584,7 @@ namespace PostOpServer.Endpoints
                 var teamId = Http.QLong(ctx, "teamId");
                 var userId = Http.QLong(ctx, "userId");
                 lock (store.Sync)
-                    return Http.Json(store.Cases.Any(c => c.Case.TeamId == teamId && c.Case.PatientId == userId && c.Case.Status == TeamPatientStatus.Joined)
+                    return Http.Json(store.Cases.Any(c => c.Case.TeamId == teamId && c.Case.PatientId == userId && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined))
                         || store.Teams.Any(t => t.Team.Id == teamId && t.Members.Any(m => m.AccountId == userId && m.Status == TeamDoctorStatus.Joined)));
             });
             app.MapGet(C + "/groupByTeamId", (HttpContext ctx) =>
@@ -817,7 +817,7 @@ namespace PostOpServer.Endpoints
         static bool Related(Store store, Account patient, long doctorId)
         {
             var teams = store.TeamsOf(doctorId).Select(t => (long)t.Team.Id).ToList();
-            return store.Cases.Any(c => c.Case.PatientId == patient.Id && teams.Contains(c.Case.TeamId) && c.Case.Status == TeamPatientStatus.Joined);
+            return store.Cases.Any(c => c.Case.PatientId == patient.Id && teams.Contains(c.Case.TeamId) && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined));
         }
 
         static GoodDoctor Good(Store store, Account patient, Account doctor)
@@ -843,7 +843,7 @@ namespace PostOpServer.Endpoints
         {
             return user.Kind == UserType.Doctor
                 ? t.Members.Any(m => m.AccountId == user.Id && m.Status == TeamDoctorStatus.Joined)
-                : store.Cases.Any(c => c.Case.TeamId == t.Team.Id && c.Case.PatientId == user.Id && c.Case.Status == TeamPatientStatus.Joined);
+                : store.Cases.Any(c => c.Case.TeamId == t.Team.Id && c.Case.PatientId == user.Id && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined));
         }
 
         static ChatGroupRecord ChatOf(Store store, Account user, long teamId)
@@ -874,7 +874,7 @@ namespace PostOpServer.Endpoints
             g.Group.LeaderPhoto = leader == null ? null : leader.Profile.Photo;
             g.Group.DoctorCount = doctors.Count;
             g.Group.DoctorPhotos = doctors.Select(d => d.Profile.Photo).ToList();
-            g.Group.PatientCount = store.Cases.Where(c => c.Case.TeamId == team.Team.Id && c.Case.Status == TeamPatientStatus.Joined && c.Case.PatientId.HasValue).Select(c => c.Case.PatientId).Distinct().Count();
+            g.Group.PatientCount = store.Cases.Where(c => c.Case.TeamId == team.Team.Id && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined) && c.Case.PatientId.HasValue).Select(c => c.Case.PatientId).Distinct().Count();
             return g;
         }
 
@@ -931,7 +931,7 @@ namespace PostOpServer.Endpoints
             {
                 var team = store.FindTeam(g.Group.TeamId);
                 var doctors = team.Members.Where(m => m.Status == TeamDoctorStatus.Joined).Select(m => Member(store, g, store.FindAccount(m.AccountId), team)).ToList();
-                var patients = store.Cases.Where(c => c.Case.TeamId == team.Team.Id && c.Case.Status == TeamPatientStatus.Joined && c.Case.PatientId.HasValue)
+                var patients = store.Cases.Where(c => c.Case.TeamId == team.Team.Id && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined) && c.Case.PatientId.HasValue)
                     .Select(c => c.Case.PatientId.Value).Distinct().Select(id => store.FindAccount(id)).Where(a => a != null).Select(a => Member(store, g, a, team)).ToList();
                 return new ChatGroupDetail { ChatGroup = g.Group, Doctors = doctors, Patients = patients, CurrentMember = doctors.Concat(patients).FirstOrDefault(m => m.UserId == user.Id) };
             }

@@ -48,7 +48,15 @@ namespace Mirolor.XCore.IM.Models
         Failed = 0,
         Receive = 1,
         Sending = 2,
-        Success = 3
+        Success = 3,
+        /// <summary>
+        /// A message its receiver has read.
+        /// </summary>
+        Read = 4,
+        /// <summary>
+        /// No send or receive state.
+        /// </summary>
+        None = 5
     }
 
     /// <summary>

@@ -55,6 +55,11 @@ namespace Android.App
 
         public Window Window { get; } = new Window();
 
+        public Android.Views.IWindowManager WindowManager
+        {
+            get { return (Android.Views.IWindowManager)GetSystemService(WindowService); }
+        }
+
         public ScreenOrientation RequestedOrientation { get; set; }
 
         public LayoutInflater LayoutInflater

@@ -58,6 +58,7 @@ namespace Android.Graphics
 
         public static Color Transparent { get { return new Color(0); } }
         public static Color Black { get { return new Color(unchecked((int)0xff000000)); } }
+        public static Color Orange { get { return new Color(unchecked((int)0xffffa500)); } }
         public static Color White { get { return new Color(unchecked((int)0xffffffff)); } }
         public static Color Gray { get { return new Color(unchecked((int)0xff888888)); } }
         public static Color LightGray { get { return new Color(unchecked((int)0xffcccccc)); } }

@@ -11,6 +11,7 @@ namespace Android.OS
 
         public static string DirectoryPictures = "Pictures";
         public static string DirectoryDcim = "DCIM";
+        public static string DirectoryMusic = "Music";
 
         public static Java.IO.File ExternalStorageDirectory
         {

@@ -3,6 +3,7 @@
 // looper, so an await begun on it goes on on it.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Threading;
 
 namespace Android.OS
@@ -13,9 +14,13 @@ namespace Android.OS
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         readonly Thread thread;
 
-        Looper()
+        Looper() : this("main")
         {
-            thread = new Thread(Loop) { IsBackground = true, Name = "main" };
+        }
+
+        internal Looper(string name)
+        {
+            thread = new Thread(Loop) { IsBackground = true, Name = name };
             thread.Start();
         }
 
@@ -24,9 +29,12 @@ namespace Android.OS
             get { return main; }
         }
 
+        [ThreadStatic]
+        static Looper current;
+
         public static Looper MyLooper()
         {
-            return Thread.CurrentThread == main.thread ? main : null;
+            return Thread.CurrentThread == main.thread ? main : current;
         }
 
         internal void Post(Action action)
@@ -36,6 +44,7 @@ namespace Android.OS
 
         void Loop()
         {
+            current = this;
             SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(this));
             foreach (var action in queue.GetConsumingEnumerable())
             {
@@ -95,9 +104,14 @@ namespace Android.OS
         }
     }
 
+    /// <summary>
+    /// Runs work and messages on its looper's thread; a delayed one runs once its delay is over,
+    /// unless it was removed before.
+    /// </summary>
     public class Handler : Java.Lang.Object
     {
         readonly Looper looper;
+        readonly List<Pending> pending = new List<Pending>();
 
         public Handler() : this(Looper.MyLooper() ?? Looper.MainLooper)
         {
@@ -116,8 +130,100 @@ namespace Android.OS
 
         public bool PostDelayed(Action action, long delayMillis)
         {
-            System.Threading.Tasks.Task.Delay((int)delayMillis).ContinueWith(t => looper.Post(action));
+            Schedule(-1, action, delayMillis);
             return true;
         }
+
+        public virtual void HandleMessage(Message msg)
+        {
+        }
+
+        public bool SendEmptyMessage(int what)
+        {
+            return SendEmptyMessageDelayed(what, 0);
+        }
+
+        public bool SendEmptyMessageDelayed(int what, long delayMillis)
+        {
+            var msg = new Message { What = what };
+            Schedule(what, () => HandleMessage(msg), delayMillis);
+            return true;
+        }
+
+        public void RemoveMessages(int what)
+        {
+            lock (pending)
+            {
+                foreach (var p in pending.FindAll(p => p.What == what && what >= 0))
+                {
+                    p.Removed = true;
+                    pending.Remove(p);
+                }
+            }
+        }
+
+        /// <summary>
+        /// With a null token, removes every pending callback and message.
+        /// </summary>
+        public void RemoveCallbacksAndMessages(Java.Lang.Object token)
+        {
+            if (token != null) return;
+            lock (pending)
+            {
+                foreach (var p in pending) p.Removed = true;
+                pending.Clear();
+            }
+        }
+
+        void Schedule(int what, Action action, long delayMillis)
+        {
+            var p = new Pending { What = what };
+            lock (pending) pending.Add(p);
+            System.Threading.Tasks.Task.Delay((int)Math.Max(0, delayMillis)).ContinueWith(t => looper.Post(() =>
+            {
+                lock (pending)
+                {
+                    if (p.Removed) return;
+                    pending.Remove(p);
+                }
+                action();
+            }));
+        }
+
+        class Pending
+        {
+            public int What;
+            public bool Removed;
+        }
+    }
+
+    public sealed class Message : Java.Lang.Object
+    {
+        public int What { get; set; }
+    }
+
+    /// <summary>
+    /// A thread with its own looper, started by Start.
+    /// </summary>
+    public class HandlerThread : Java.Lang.Object
+    {
+        readonly string name;
+
+        public HandlerThread(string name, int priority)
+        {
+            this.name = name;
+        }
+
+        public Looper Looper { get; private set; }
+
+        public void Start()
+        {
+            Looper = new Looper(name);
+        }
+    }
+
+    public enum ThreadPriority
+    {
+        Background = 10,
     }
 }

@@ -2,8 +2,9 @@
 // XML file "layout/NAME.xml" that an assembly carries as an embedded resource, NAME being the name
 // of the layout id in that assembly's Resource.Layout class. Its elements become views (Android
 // widget names, or full class names for the app's own views), each with the id its android:id
-// names in the same Resource.Id class. A layout with no such file inflates to an empty frame that
-// carries the layout's id.
+// names in the same Resource.Id class, its android:visibility, and (inside a parent) layout
+// parameters of the parent's kind with its layout_width and layout_height. A layout with no such
+// file inflates to an empty frame that carries the layout's id.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -46,7 +47,7 @@ namespace Android.Views
 
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
         {
-            var view = FromLayoutFile(resource) ?? new Android.Widget.FrameLayout(context) { Id = resource };
+            var view = FromLayoutFile(resource, root) ?? new Android.Widget.FrameLayout(context) { Id = resource };
             if (root != null && attachToRoot)
             {
                 root.AddView(view);
@@ -55,7 +56,7 @@ namespace Android.Views
             return view;
         }
 
-        View FromLayoutFile(int resource)
+        View FromLayoutFile(int resource, ViewGroup root)
         {
             foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic))
             {
@@ -67,13 +68,13 @@ namespace Android.Views
                 {
                     var document = new XmlDocument();
                     document.Load(stream);
-                    return Build(document.DocumentElement, assembly);
+                    return Build(document.DocumentElement, assembly, root);
                 }
             }
             return null;
         }
 
-        View Build(XmlElement element, Assembly assembly)
+        View Build(XmlElement element, Assembly assembly, ViewGroup parent)
         {
             var type = ViewType(element.LocalName);
             var view = (View)(type.GetConstructor(new[] { typeof(Context), typeof(Android.Util.IAttributeSet) }) != null
@@ -85,13 +86,46 @@ namespace Android.Views
             var text = element.GetAttribute("text", AndroidNs);
             if (!string.IsNullOrEmpty(text) && view is Android.Widget.TextView && !text.StartsWith("@"))
                 ((Android.Widget.TextView)view).Text = text;
+            var visibility = element.GetAttribute("visibility", AndroidNs);
+            if (visibility == "gone") view.Visibility = ViewStates.Gone;
+            if (visibility == "invisible") view.Visibility = ViewStates.Invisible;
+            if (parent != null)
+                view.LayoutParameters = LayoutParams(parent, element);
             var group = view as ViewGroup;
             if (group != null)
             {
                 foreach (var child in element.ChildNodes.OfType<XmlElement>())
-                    group.AddView(Build(child, assembly));
+                    group.AddView(Build(child, assembly, group));
             }
             return view;
+        }
+
+        /// <summary>
+        /// The layout parameters of the parent's kind (its nested LayoutParams) with the element's
+        /// layout_width and layout_height.
+        /// </summary>
+        ViewGroup.LayoutParams LayoutParams(ViewGroup parent, XmlElement element)
+        {
+            int width = Dimension(element.GetAttribute("layout_width", AndroidNs));
+            int height = Dimension(element.GetAttribute("layout_height", AndroidNs));
+            for (var type = parent.GetType(); type != null; type = type.BaseType)
+            {
+                var nested = type.GetNestedType("LayoutParams");
+                var constructor = nested == null ? null : nested.GetConstructor(new[] { typeof(int), typeof(int) });
+                if (constructor != null)
+                    return (ViewGroup.LayoutParams)constructor.Invoke(new object[] { width, height });
+            }
+            return new ViewGroup.LayoutParams(width, height);
+        }
+
+        int Dimension(string value)
+        {
+            if (value == "match_parent" || value == "fill_parent") return ViewGroup.LayoutParams.MatchParent;
+            if (value.EndsWith("dp") || value.EndsWith("dip"))
+                return (int)(float.Parse(value.TrimEnd('d', 'i', 'p'), System.Globalization.CultureInfo.InvariantCulture) * context.Resources.DisplayMetrics.Density);
+            if (value.EndsWith("px"))
+                return int.Parse(value.Substring(0, value.Length - 2));
+            return ViewGroup.LayoutParams.WrapContent;
         }
 
         static Type ViewType(string name)

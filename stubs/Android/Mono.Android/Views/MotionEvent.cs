@@ -108,5 +108,7 @@ namespace Android.Views
         public KeyEventActions Action { get; private set; }
 
         public Keycode KeyCode { get; private set; }
+
+        public int RepeatCount { get; set; }
     }
 }

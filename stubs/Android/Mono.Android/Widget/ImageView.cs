@@ -32,7 +32,7 @@ namespace Android.Widget
 
         public int ImageResource { get; private set; }
 
-        public ScaleType ScaleType { get; private set; }
+        Android.Widget.ScaleType scaleType;
 
         public bool AdjustViewBounds { get; set; }
 
@@ -59,9 +59,22 @@ namespace Android.Widget
             Drawable = uri == null ? null : new BitmapDrawable(BitmapFactory.DecodeFile(uri.Path));
         }
 
-        public void SetScaleType(ScaleType scaleType)
+        public Android.Widget.ScaleType GetScaleType()
         {
-            ScaleType = scaleType;
+            return scaleType;
+        }
+
+        public void SetScaleType(Android.Widget.ScaleType scaleType)
+        {
+            this.scaleType = scaleType;
+        }
+
+        /// <summary>
+        /// The scale types as Xamarin names them, nested in ImageView (ImageView.ScaleType.FitXy).
+        /// </summary>
+        public static class ScaleType
+        {
+            public const Android.Widget.ScaleType FitXy = Android.Widget.ScaleType.FitXy;
         }
 
         public void SetColorFilter(Color color)

@@ -120,13 +120,22 @@ namespace Android.Widget
 
         public event EventHandler<ItemClickEventArgs> ItemClick;
 
+        public IOnItemClickListener OnItemClickListener { get; set; }
+
         public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
 
         public bool PerformItemClick(View view, int position, long id)
         {
-            if (ItemClick == null) return false;
+            if (OnItemClickListener != null)
+                OnItemClickListener.OnItemClick(this, view, position, id);
+            if (ItemClick == null) return OnItemClickListener != null;
             ItemClick(this, new ItemClickEventArgs(this, view, position, id));
             return true;
+        }
+
+        public interface IOnItemClickListener : IJavaObject
+        {
+            void OnItemClick(AdapterView parent, View view, int position, long id);
         }
 
         public bool PerformItemLongClick(View view, int position, long id)
@@ -222,6 +231,14 @@ namespace Android.Widget
                 if (adapter != null) adapter.RegisterDataSetObserver(observer);
                 Populate();
             }
+        }
+
+        /// <summary>
+        /// The number of items of the adapter.
+        /// </summary>
+        public int Count
+        {
+            get { return adapter == null ? 0 : adapter.Count; }
         }
 
         public int FirstVisiblePosition { get; private set; }
@@ -355,6 +372,8 @@ namespace Android.Widget
 
     public class ListView : AbsListView
     {
+        public bool ItemsCanFocus { get; set; }
+
         readonly List<View> headers = new List<View>();
         readonly List<View> footers = new List<View>();
 
@@ -409,6 +428,17 @@ namespace Android.Widget
 
         public GridView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
+        }
+
+        public GridView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs)
+        {
+        }
+
+        public int VerticalSpacing { get; private set; }
+
+        public void SetVerticalSpacing(int verticalSpacing)
+        {
+            VerticalSpacing = verticalSpacing;
         }
 
         public int NumColumns { get; set; }

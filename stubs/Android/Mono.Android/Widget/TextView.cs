@@ -19,6 +19,7 @@ namespace Android.Widget
     {
         string text = string.Empty;
         readonly List<ITextWatcher> watchers = new List<ITextWatcher>();
+        IOnEditorActionListener editorActionListener;
         Drawable[] compoundDrawables = new Drawable[4];
 
         public TextView(Context context) : base(context)
@@ -234,7 +235,50 @@ namespace Android.Widget
         /// </summary>
         public void OnEditorAction(ImeAction actionCode)
         {
+            if (editorActionListener != null && editorActionListener.OnEditorAction(this, actionCode, null))
+                return;
             EditorAction?.Invoke(this, new EditorActionEventArgs(true, actionCode, null));
+        }
+
+        public void SetOnEditorActionListener(IOnEditorActionListener l)
+        {
+            editorActionListener = l;
+        }
+
+        /// <summary>
+        /// Ends the keyboard's composing of a word; the text typed so far stays.
+        /// </summary>
+        public void ClearComposingText()
+        {
+        }
+
+        /// <summary>
+        /// Makes the view exactly this wide (kept as its minimum width).
+        /// </summary>
+        public void SetWidth(int pixels)
+        {
+            SetMinimumWidth(pixels);
+        }
+
+        public void SetShadowLayer(float radius, float dx, float dy, Color color)
+        {
+            ShadowRadius = radius;
+            ShadowDx = dx;
+            ShadowDy = dy;
+            ShadowColor = color;
+        }
+
+        public float ShadowRadius { get; private set; }
+
+        public float ShadowDx { get; private set; }
+
+        public float ShadowDy { get; private set; }
+
+        public Color ShadowColor { get; private set; }
+
+        public interface IOnEditorActionListener : IJavaObject
+        {
+            bool OnEditorAction(TextView v, [GeneratedEnum] ImeAction actionId, KeyEvent e);
         }
 
         public void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom)

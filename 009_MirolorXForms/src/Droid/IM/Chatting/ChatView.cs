@@ -25,6 +25,7 @@ using Mirolor.XForms.Controls;
 using Mirolor.XForms.Droid.IM.Services;
 using Android.Media;
 using Message = Mirolor.XCore.IM.Models.Message;
+using MediaPicker = Mirolor.XForms.Controls.MediaPicker;
 
 namespace Mirolor.XForms.Droid.IM.Chatting
 {
@@ -279,7 +280,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                     IMService.SendMessage(imMessage, false);
 
                     MessageStorage noticeMessage = new MessageStorage();
-                    noticeMessage.BoxType = MessageDirection.Received;
+                    noticeMessage.BoxType = MessageDirection.Receive;
                     noticeMessage.SessionId = SessionId;
                     noticeMessage.MessageType = MessageType.Notice;
                     noticeMessage.Text = notifyMessage;
@@ -314,7 +315,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                           var message = new MessageStorage();
                           message.MessageType = MessageType.Notice;
                           message.Text = notify;
-                          message.BoxType = MessageDirection.Received;
+                          message.BoxType = MessageDirection.Receive;
 
                           ChattingAdapter.insertData(message);
                           ChattingAdapter.NotifyDataSetChanged();
@@ -468,7 +469,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
 
             if (!string.IsNullOrEmpty(toPatient))
             {
-                datas.Add(new MessageStorage { BoxType = MessageDirection.Received, MessageType = MessageType.Notice, Text = toPatient });
+                datas.Add(new MessageStorage { BoxType = MessageDirection.Receive, MessageType = MessageType.Notice, Text = toPatient });
                 toPatient = string.Empty;
             }
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Mirolor.XForms.Controls;
-using Mirolor.XCore.Platform.JSBridge;
 using Android.Webkit;
 using Newtonsoft.Json;
 using ExifLib;
@@ -13,7 +12,6 @@ using Android.Content;
 using Android.Media;
 using Android.Graphics;
 using Android.Util;
-using Mirolor.XForms.Services.Media;
 
 namespace Mirolor.XForms.Droid.IM.Chatting
 {

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Graphics;
 using Android.OS;
 using Mirolor.XCore.IM.Models;
-using Mirolor.XCore.Infrastructure;
 using Android.Media;
 using Android.Runtime;
 using System.Linq;
@@ -157,7 +156,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
             var photos = new List<PhotoItem>();
             // Only images sent successfully go in the browser; a local file path is preferred,
             // with the remote URL used when the path is null or empty.
-            var msgs = details.Where(m => m.MessageType == MessageType.IMAGE && m.SendStatus == MessageStatus.SUCCESS).ToList();
+            var msgs = details.Where(m => m.MessageType == MessageType.Image && m.SendStatus == MessageStatus.Success).ToList();
             if(msgs!=null && msgs.Count > 0)
             {
                 foreach(var m in msgs)
@@ -214,7 +213,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
             
             // A message type unknown to ChattingsRowUtils yields a key such as "C0T", which falls
             // back to the system row.
-            BaseChattingRow row = getBaseChattingRow(messageType, iMessage.BoxType == MessageDirection.SEND);
+            BaseChattingRow row = getBaseChattingRow(messageType, iMessage.BoxType == MessageDirection.Send);
 
             View view = row.BuildChatView(LayoutInflater.From(mContext.Context), convertView);
 
@@ -259,7 +258,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
 
             // Must pick the same row as GetView does, so convertView recycling receives a view of
             // the matching type.
-            return (int)getBaseChattingRow(chattingType, iMessage.BoxType == MessageDirection.SEND).GetChatViewType();
+            return (int)getBaseChattingRow(chattingType, iMessage.BoxType == MessageDirection.Send).GetChatViewType();
         }
 
         public BaseChattingRow getBaseChattingRow(int rowType, bool isSend)

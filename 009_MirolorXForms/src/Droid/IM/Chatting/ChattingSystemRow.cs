@@ -5,9 +5,7 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using Mirolor.XCore.IM.Models;
-using XLabs.Extensions;
 using Spannable = Android.Text.ISpannable;
-using Mirolor.XForms.Droid.Util;
 
 namespace Mirolor.XForms.Droid.IM.Chatting
 {

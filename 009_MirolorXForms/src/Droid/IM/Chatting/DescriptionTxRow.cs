@@ -2,15 +2,12 @@ using Android.Webkit;
 using Android.Views;
 using Android.Widget;
 using Android.Content;
-using Android.Preferences;
 using Mirolor.XCore.IM.Models;
 using Android.Text;
 using Android.Text.Method;
-using Android.Text.Style;
 using Android.OS;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Mirolor.XForms.IM.Chatting;
 
 namespace Mirolor.XForms.Droid.IM.Chatting
 {
@@ -57,7 +54,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                 viewHolder.getDescTextView().Text = detail.Text;
 
                 // The context view must be a ChatView, or this cast throws.
-                ChattingAdapter adapter = ((ChatView)context).ChattingAdapter;
+                ChattingListAdapter adapter = ((ChatView)context).ChattingAdapter;
                 Android.Views.View.IOnClickListener onClickListener = adapter.getOnClickListener();
                 // Uses the adapter's shared click listener for the send state icon.
                 getMsgStateResId(position, viewHolder, detail, onClickListener);//设置消息对应的状态

@@ -107,9 +107,26 @@ namespace Android.Graphics.Drawables
         public Drawable Drawable { get; private set; }
     }
 
+    /// <summary>
+    /// Frames shown one after another (over and over unless OneShot) while it runs.
+    /// </summary>
     public class AnimationDrawable : Drawable
     {
+        readonly System.Collections.Generic.List<Drawable> frames = new System.Collections.Generic.List<Drawable>();
+
         public bool IsRunning { get; private set; }
+
+        public bool OneShot { get; set; }
+
+        public int NumberOfFrames
+        {
+            get { return frames.Count; }
+        }
+
+        public void AddFrame(Drawable frame, int duration)
+        {
+            frames.Add(frame);
+        }
 
         public void Start()
         {

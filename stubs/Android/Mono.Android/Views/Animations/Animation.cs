@@ -57,7 +57,7 @@ namespace Android.Views.Animations
             Interpolator = i;
         }
 
-        internal void Start()
+        public void Start()
         {
             HasStarted = true;
             AnimationStart?.Invoke(this, new AnimationStartEventArgs(this));

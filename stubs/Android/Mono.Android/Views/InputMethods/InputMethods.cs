@@ -6,6 +6,7 @@ namespace Android.Views.InputMethods
 {
     public enum ImeAction
     {
+        ImeNull = 0,
         Unspecified = 0,
         None = 1,
         Go = 2,
