@@ -119,7 +119,7 @@ namespace Xamarin.Forms
 
             public IIsolatedStorageFile GetUserStoreForApplication()
             {
-                throw new NotSupportedException();
+                return new AppStorage();
             }
 
             public void OpenUriAction(Uri uri)
@@ -146,6 +146,52 @@ namespace Xamarin.Forms
             public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint)
             {
                 return new SizeRequest(new Size(Math.Min(widthConstraint, 100), 20));
+            }
+        }
+
+        /// <summary>
+        /// The app's private files (Xamarin.Forms keeps its image cache there): a folder under the
+        /// machine's temp folder.
+        /// </summary>
+        class AppStorage : IIsolatedStorageFile
+        {
+            static readonly string root = Path.Combine(Path.GetTempPath(), "postop-app-storage");
+
+            static string Full(string path)
+            {
+                return Path.Combine(root, path);
+            }
+
+            public Task CreateDirectoryAsync(string path)
+            {
+                Directory.CreateDirectory(Full(path));
+                return Task.CompletedTask;
+            }
+
+            public Task<bool> GetDirectoryExistsAsync(string path)
+            {
+                return Task.FromResult(Directory.Exists(Full(path)));
+            }
+
+            public Task<bool> GetFileExistsAsync(string path)
+            {
+                return Task.FromResult(File.Exists(Full(path)));
+            }
+
+            public Task<DateTimeOffset> GetLastWriteTimeAsync(string path)
+            {
+                return Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Full(path))));
+            }
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access)
+            {
+                return OpenFileAsync(path, mode, access, FileShare.Read);
+            }
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Full(path)));
+                return Task.FromResult<Stream>(new FileStream(Full(path), mode, access, share));
             }
         }
 

@@ -410,7 +410,7 @@ namespace PostOpServer.Endpoints
                 var id = Http.QId(ctx, "followupInstanceId");
                 return Http.Json(Http.Slice(dynamics(doctorOf(ctx), c => c.Case.Id == id), Http.QInt(ctx, "PageNum"), Http.QInt(ctx, "PageSize", 20)));
             });
-            app.MapGet(D + "current/score", (HttpContext ctx) => Http.Json(DoctorFollowupEndpoints.TopFive(store, doctorOf(ctx).Id)));
+            app.MapGet(D + "current/score", (HttpContext ctx) => Http.Json(DoctorFollowupEndpoints.Score(store, doctorOf(ctx).Id)));
 
             // ---- work log ----------------------------------------------------------------------------
 
@@ -563,7 +563,8 @@ namespace PostOpServer.Endpoints
                 var events = CaseEvents(store, record);
                 return Http.Json(new List<PatientDetailCategory>
                 {
-                    new PatientDetailCategory { Ename = "all", Cname = "全部", Num = events.Count },
+                    new PatientDetailCategory { Ename = "total", Cname = "全部", Num = events.Count },
+                    new PatientDetailCategory { Ename = "unread", Cname = "未读", Num = events.Count(e => !e.IsRead), LineStyle = 1 },
                     new PatientDetailCategory { Ename = "followupItem", Cname = "随访反馈", Num = events.Count(e => e.Category == CaseDynamicCategory.FollowupItem) },
                     new PatientDetailCategory { Ename = "handlingRecord", Cname = "处理记录", Num = events.Count(e => e.Category == CaseDynamicCategory.HandlingRecord) },
                     new PatientDetailCategory { Ename = "smartFollowup", Cname = "随访计划", Num = events.Count(e => e.Category == CaseDynamicCategory.SmartFollowup) }
@@ -572,8 +573,8 @@ namespace PostOpServer.Endpoints
             app.MapGet(W + "case/dynamic/page", (HttpContext ctx) =>
             {
                 var record = Fup.DoctorCase(store, doctorOf(ctx), Http.QId(ctx, "caseId"));
-                var code = Fup.Clean(Http.Q(ctx, "categoryCode")) ?? "all";
-                var events = CaseEvents(store, record).Where(e => code == "all" || string.Equals(e.Category.ToString(), code, StringComparison.OrdinalIgnoreCase)).ToList();
+                var code = Fup.Clean(Http.Q(ctx, "categoryCode")) ?? "total";
+                var events = CaseEvents(store, record).Where(e => code == "total" || code == "all" || (code == "unread" ? !e.IsRead : string.Equals(e.Category.ToString(), code, StringComparison.OrdinalIgnoreCase))).ToList();
                 return Http.Json(Fup.Page(ctx, events));
             });
         }

@@ -311,6 +311,29 @@ namespace PostOpServer.Endpoints
                 }).ToList()));
             });
 
+            // One row per team of the doctor: the team's name and how many patients its cases
+            // hold (a patient with several cases counts once; a case with no bound patient counts
+            // by its mobile number).
+            get("/case/statistic/team/patient", ctx =>
+            {
+                var doctor = doctorOf(ctx);
+                return Done(Http.Json(store.TeamsOf(doctor.Id).Select(t =>
+                {
+                    var count = Fup.WorkCases(store, doctor, t.Team.Id)
+                        .Select(c => PatientKey(c.Case))
+                        .Distinct().Count();
+                    return new PatientsStatistics
+                    {
+                        Display = t.Team.Name,
+                        Value = count,
+                        Count = count,
+                        Code = t.Team.Id.ToString(),
+                        Category = "team",
+                        Url = "/case/list/team?teamId=" + t.Team.Id
+                    };
+                }).ToList()));
+            });
+
             get("/case/statistics/all", ctx =>
             {
                 var list = Fup.Search(store, doctorOf(ctx), ctx);
@@ -802,6 +825,100 @@ namespace PostOpServer.Endpoints
                 { "disease", JArray.FromObject(Fup.CountBy(cases, c => new[] { c.FirstDiagnosis }, "/case/list/disease", "diseaseName", "disease").Take(5)) },
                 { "operation", JArray.FromObject(Fup.CountBy(cases, c => Fup.Split(c.OperationNames), "/case/list/operation", "operationName", "operation").Take(5)) }
             };
+        }
+
+        /// <summary>
+        /// A doctor's statistics page (GET /services/df/current/score for the doctor, GET
+        /// /services/pt/team/doctor/score for a patient looking at a doctor): the TopFive figures,
+        /// the per-disease operation and patient counts of the experience charts, and the
+        /// operation, follow-up and decline figures of the personal statistics page.
+        /// </summary>
+        public static JObject Score(Store store, long doctorId)
+        {
+            var score = TopFive(store, doctorId);
+            var doctor = store.FindAccount(doctorId);
+            var cases = Fup.WorkCases(store, doctor);
+            var operations = cases.Where(c => c.Case.IsOperation || !string.IsNullOrEmpty(c.Case.OperationNames)).ToList();
+            Func<int, double> rate = n => operations.Count == 0 ? 0 : Math.Round(n * 100.0 / operations.Count, 1);
+
+            // Diseases: the reference diagnosis id where the name or code is known, else an id of
+            // this answer only.
+            var diseaseIds = new Dictionary<string, long>();
+            foreach (var name in cases.Select(c => c.Case.FirstDiagnosis).Where(n => !string.IsNullOrWhiteSpace(n)).Distinct())
+            {
+                var known = store.Reference.Diagnoses.FirstOrDefault(d => d.Name == name);
+                diseaseIds[name] = known != null ? known.Id : 100000 + diseaseIds.Count;
+            }
+            var byDisease = cases.Where(c => !string.IsNullOrWhiteSpace(c.Case.FirstDiagnosis)).GroupBy(c => c.Case.FirstDiagnosis)
+                .OrderByDescending(g => g.Count()).ThenBy(g => g.Key).ToList();
+            score["patientsDisease"] = JArray.FromObject(diseaseIds.Select(d => new DictItem { Code = d.Value.ToString(), Name = d.Key }).ToList());
+            score["piePatientsStatistics"] = JArray.FromObject(byDisease
+                .Where(g => g.Any(c => operations.Contains(c)))
+                .Select(g => new PatientsStatistics { DiseaseId = diseaseIds[g.Key], Count = g.Count(c => operations.Contains(c)), Display = g.Key }).ToList());
+            score["barPatientsStatistics"] = JArray.FromObject(byDisease
+                .Select(g => new PatientsStatistics { PatientsDiseaseId = diseaseIds[g.Key], PatientsCount = g.Select(c => PatientKey(c.Case)).Distinct().Count(), Display = g.Key }).ToList());
+
+            lock (store.Sync)
+            {
+                // Each operation counts once: a patient's second or later operation is a
+                // re-operation; else one without a hospital stay is outside; else one discharged
+                // within a day of admission is quick; the rest are normal.
+                int again = 0, outside = 0, quick = 0, normal = 0;
+                foreach (var c in operations)
+                {
+                    var key = PatientKey(c.Case);
+                    var when = c.Case.OperationDate ?? c.Created;
+                    var admitted = c.Case.AdmissionDate ?? c.Case.InHosDate;
+                    if (operations.Any(o => o != c && PatientKey(o.Case) == key && ((o.Case.OperationDate ?? o.Created) < when || ((o.Case.OperationDate ?? o.Created) == when && o.Case.Id < c.Case.Id))))
+                        again++;
+                    else if (!admitted.HasValue)
+                        outside++;
+                    else if (c.Case.DischargeDate.HasValue && (c.Case.DischargeDate.Value - admitted.Value).TotalDays <= 1)
+                        quick++;
+                    else
+                        normal++;
+                }
+                var caseIds = cases.Select(c => c.Case.Id).ToList();
+                var tasks = store.Tasks.Where(t => caseIds.Contains(t.CaseId)).ToList();
+                var answered = tasks.Where(t => t.FeedbackTime.HasValue).ToList();
+                var evaluated = operations.Count(c => answered.Any(t => t.CaseId == c.Case.Id));
+                score["overnightAndFollowupStatistics"] = JObject.FromObject(new OvernightAndFollowupStatisticsInfo
+                {
+                    operationCount = operations.Count,
+                    operationsNormalRate = rate(normal),
+                    operationsOutsideRate = rate(outside),
+                    operationsQuickRate = rate(quick),
+                    operationsAgainRate = rate(again),
+                    followupsCount = tasks.Count
+                });
+                score["operationStatistics"] = JObject.FromObject(new OperationStatisticsInfo
+                {
+                    evaluationPresentationCount = evaluated,
+                    evaluationPresentationRate = rate(evaluated)
+                });
+                // Patients with a warning, serious or abnormal answer on a task about the domain.
+                var declined = answered.Where(t => t.Level == FeedbackLevel.Yellow || t.Level == FeedbackLevel.Red || t.Level == FeedbackLevel.Exception).ToList();
+                Func<string[], int> decline = words => declined
+                    .Where(t => words.Any(w => (t.Title ?? string.Empty).Contains(w) || (t.Content ?? string.Empty).Contains(w) || (t.FeedbackContent ?? string.Empty).Contains(w)))
+                    .Select(t => cases.First(c => c.Case.Id == t.CaseId)).Select(c => PatientKey(c.Case)).Distinct().Count();
+                score["patientsStatistics"] = JObject.FromObject(new PatientsStatisticsInfo
+                {
+                    concentrationCount = decline(new[] { "注意力", "专注" }),
+                    mentalEmotionCount = decline(new[] { "情绪", "精神", "智力" }),
+                    muscleMovementCount = decline(new[] { "肌力", "活动", "运动" }),
+                    sensesPerceptionCount = decline(new[] { "感觉", "知觉" }),
+                    memoryCount = decline(new[] { "记忆" }),
+                    languageCount = decline(new[] { "语言", "思维" }),
+                    visuospatialCount = decline(new[] { "视空", "视觉", "空间" })
+                });
+            }
+            return score;
+        }
+
+        /// <summary>Who a case's patient is: the bound account, else the mobile, else the case.</summary>
+        public static string PatientKey(Case c)
+        {
+            return c.PatientId > 0 ? "p" + c.PatientId : string.IsNullOrEmpty(c.PatientMobile) ? "c" + c.Id : "m" + c.PatientMobile;
         }
 
         public static BaseData Disease(Store store, string templateCode)

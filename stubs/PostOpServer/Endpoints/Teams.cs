@@ -445,7 +445,7 @@ namespace PostOpServer.Endpoints
             app.MapGet(P + "doctor/score", (HttpContext ctx) =>
             {
                 patientOf(ctx);
-                return Http.Json(DoctorFollowupEndpoints.TopFive(store, DoctorAccount(store, Http.QId(ctx, "doctorId")).Id));
+                return Http.Json(DoctorFollowupEndpoints.Score(store, DoctorAccount(store, Http.QId(ctx, "doctorId")).Id));
             });
             app.MapGet(P + "doctor/pennants", (HttpContext ctx) =>
             {
@@ -665,6 +665,27 @@ namespace PostOpServer.Endpoints
                     Message = g.Group.GroupName,
                     Account = new PostOp.Shared.Models.Account { Status = "0", SubAccountSid = "sub" + user.Id, SubToken = store.NextId().ToString("x"), VoipAccount = "voip" + user.Id, DisturbFlag = g.Disturb.Contains(user.Id) ? "1" : "0" }
                 });
+            });
+            // Opens the patient's support conversation (or finds the one already open) and answers
+            // its connection id, which the app then chats on.
+            app.MapPost(C + "/support/start", (HttpContext ctx) =>
+            {
+                var user = Http.User(ctx, store);
+                var patientId = Http.QId(ctx, "patientId");
+                if (user.Kind != UserType.Patient || user.Id != patientId)
+                    throw Http.Fail("患者不存在");
+                lock (store.Sync)
+                {
+                    long connectionId;
+                    var opened = store.SupportConversations.TryGetValue(patientId, out connectionId);
+                    if (!opened)
+                        store.SupportConversations[patientId] = connectionId = store.NextId();
+                    return Http.Json(new SupportConversationResult
+                    {
+                        Data = new MessageData { ConnectionId = connectionId },
+                        Message = opened ? "已连接客服" : "客服会话已建立"
+                    });
+                }
             });
             app.MapPut(C + "/send", (HttpContext ctx) =>
             {

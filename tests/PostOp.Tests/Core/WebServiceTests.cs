@@ -64,6 +64,18 @@ namespace PostOp.Tests.Core
             Assert.True((sent[2].At - sent[1].At).TotalMilliseconds < 1500);
         }
 
+        [Fact]
+        public async Task APutWithoutABodyStillReachesTheServer()
+        {
+            CoreTestServer.UseContainer(StoredToken());
+            CoreTestServer.Handler = r => new Reply { Body = "ok" };
+
+            Assert.Equal("ok", await new DoctorTeamService().UpdateGroupAsync(7, "术后一组"));
+
+            var sent = CoreTestServer.Requests.Last();
+            Assert.Equal(("PUT", "/services/dr/team/group", ""), (sent.Method, sent.Path, sent.Body));
+        }
+
         [Theory]
         [InlineData(400, "密码错误", "密码错误")]
         [InlineData(403, "", "未知错误1\nForbidden")]

@@ -54,7 +54,7 @@ namespace Android.OS
                 }
                 catch (Exception ex)
                 {
-                    Console.Error.WriteLine("[main] " + ex);
+                    Console.Error.WriteLine("[" + thread.Name + "] " + ex);
                 }
             }
         }
