@@ -547,10 +547,29 @@ namespace PostOpServer.Endpoints
                 return Done(Http.Text("发布成功"));
             });
 
+            // The plan's template as the doctor saved it. Read as text (GetInstanceAsync) and as a
+            // FollowupTemplate (GetInstanceTemplate), whose id is the template the plan was made
+            // from and operationDate the case's; a JSON template carries both added.
             get("/instance", ctx =>
             {
                 var record = Fup.DoctorCase(store, doctorOf(ctx), Http.QId(ctx, "caseId"));
-                return Done(Raw(Fup.Plan(store, record.Case.Id).Template));
+                var plan = Fup.Plan(store, record.Case.Id);
+                JToken parsed = null;
+                try
+                {
+                    parsed = string.IsNullOrWhiteSpace(plan.Template) ? null : JToken.Parse(plan.Template);
+                }
+                catch (Newtonsoft.Json.JsonException)
+                {
+                }
+                var template = parsed as JObject ?? (parsed is JArray ? new JObject { { "items", parsed } } : null);
+                if (template == null)
+                    return Done(Raw(plan.Template));
+                if (template["id"] == null)
+                    template["id"] = plan.TemplateId;
+                if (template["operationDate"] == null && record.Case.OperationDate.HasValue)
+                    template["operationDate"] = record.Case.OperationDate.Value.ToString("yyyy-MM-dd");
+                return Done(Raw(template.ToString(Newtonsoft.Json.Formatting.None)));
             });
             post("/instance", async ctx =>
             {
