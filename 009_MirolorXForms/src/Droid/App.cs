@@ -59,8 +59,8 @@ namespace Mirolor.XForms.Droid
 			SetRenderer = platform.GetMethod("SetRenderer",BindingFlags.NonPublic | BindingFlags.Static);
 
 			Type pageType = Type.GetType("Xamarin.Forms.Page,Xamarin.Forms.Core"); 
-			SendAppearing = pageType.GetMethod("SendAppearing",BindingFlags.NonPublic | BindingFlags.Instance);
-			SendDisappearing=pageType.GetMethod("SendDisappearing",BindingFlags.NonPublic |BindingFlags.Instance);
+			SendAppearing = pageType.GetMethod("SendAppearing",BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+			SendDisappearing=pageType.GetMethod("SendDisappearing",BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
 
 			Type renderBasetype = Type.GetType("Xamarin.Forms.Platform.Android.CellAdapter,Xamarin.Forms.Platform.Android");
 			// Looked up on the Platform type, not on CellAdapter, so it is null unless Platform

@@ -33,6 +33,7 @@ namespace Xamarin.Forms
             Device.PlatformServices = new AndroidPlatformServices();
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
+            Xamarin.Forms.Platform.Android.Dialogs.Subscribe();
             IsInitialized = true;
         }
 

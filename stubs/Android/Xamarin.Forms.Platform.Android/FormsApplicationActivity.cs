@@ -12,5 +12,17 @@ namespace Xamarin.Forms.Platform.Android
                 throw new ArgumentNullException(nameof(application));
             Xamarin.Forms.Application.Current = application;
         }
+
+        /// <summary>
+        /// The back button goes to the Forms pages first (a navigation page pops); the activity
+        /// finishes only when they leave it unhandled.
+        /// </summary>
+        public override void OnBackPressed()
+        {
+            var page = Xamarin.Forms.Application.Current == null ? null : Xamarin.Forms.Application.Current.MainPage;
+            if (page != null && page.SendBackButtonPressed())
+                return;
+            base.OnBackPressed();
+        }
     }
 }

@@ -51,6 +51,14 @@ namespace Android.App
 
         public View ContentView { get; private set; }
 
+        /// <summary>
+        /// The view that has the focus: here the content view.
+        /// </summary>
+        public View CurrentFocus
+        {
+            get { return ContentView; }
+        }
+
         public ActionBar ActionBar { get; } = new ActionBar();
 
         public Window Window { get; } = new Window();

@@ -9,6 +9,17 @@ namespace Android.App
     {
         public string Theme { get; set; }
 
+        public string Label { get; set; }
+
+        public string Icon { get; set; }
+
+        public string Name { get; set; }
+
+        /// <summary>
+        /// The activity the launcher starts.
+        /// </summary>
+        public bool MainLauncher { get; set; }
+
         public ConfigChanges ConfigurationChanges { get; set; }
     }
 }

@@ -1,0 +1,216 @@
+// The Android host's part, as a text screen: launches the launcher activity of the app named on
+// the command line (patient or doctor), then shows the current page as text and takes typed
+// commands: show, tap N, type N TEXT, back, quit. The host itself is the stand-in in stubs/Android.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace AndroidHost
+{
+    public static class Program
+    {
+        class Item
+        {
+            public string Text;
+            public Action Tap;
+            public Action<string> Type;
+        }
+
+        static readonly List<Item> items = new List<Item>();
+
+        public static int Main(string[] args)
+        {
+            var app = args.Length > 0 ? args[0] : "patient";
+            var assembly = Assembly.Load(app == "doctor" ? "PostOp.Doctor" : "PostOp.Patient");
+            var launcher = assembly.GetTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t)
+                && t.GetCustomAttribute<ActivityAttribute>() is ActivityAttribute a && a.MainLauncher);
+            if (launcher == null)
+            {
+                Console.Error.WriteLine("no launcher activity in " + assembly.GetName().Name);
+                return 1;
+            }
+            Android.App.Application.Context.StartActivity(new Intent(Android.App.Application.Context, launcher));
+            Settle(5000);
+            Show();
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                var parts = line.Trim().Split(new[] { ' ' }, 3);
+                int n;
+                if (parts[0] == "quit")
+                    break;
+                if (parts[0] == "tap" && parts.Length > 1 && int.TryParse(parts[1], out n) && n > 0 && n <= items.Count && items[n - 1].Tap != null)
+                    OnMain(items[n - 1].Tap);
+                else if (parts[0] == "type" && parts.Length > 2 && int.TryParse(parts[1], out n) && n > 0 && n <= items.Count && items[n - 1].Type != null)
+                    OnMain(() => items[n - 1].Type(parts[2]));
+                else if (parts[0] == "back")
+                    OnMain(() => Activity.Current?.OnBackPressed());
+                else if (parts[0] != "show")
+                    Console.WriteLine("commands: show, tap N, type N TEXT, back, quit");
+                Settle(1500);
+                Show();
+            }
+            return 0;
+        }
+
+        static void OnMain(Action action)
+        {
+            var done = new ManualResetEventSlim();
+            new Handler(Looper.MainLooper).Post(() => { try { action(); } finally { done.Set(); } });
+            done.Wait();
+        }
+
+        /// <summary>
+        /// Lets the app's posted and network work run before the screen is read.
+        /// </summary>
+        static void Settle(int ms)
+        {
+            Thread.Sleep(ms);
+            OnMain(() => { });
+        }
+
+        static void Show()
+        {
+            OnMain(() =>
+            {
+                items.Clear();
+                var dialog = Dialogs.Open.LastOrDefault();
+                if (dialog != null)
+                {
+                    Console.WriteLine("== " + dialog.Title + " ==");
+                    if (!string.IsNullOrEmpty(dialog.Message))
+                        Console.WriteLine(dialog.Message);
+                    for (var i = 0; i < dialog.Buttons.Count; i++)
+                    {
+                        var index = i;
+                        Add("[button] " + dialog.Buttons[i], () => dialog.Answer(index));
+                    }
+                    return;
+                }
+                var page = CurrentPage(Xamarin.Forms.Application.Current?.MainPage);
+                if (page == null)
+                {
+                    Console.WriteLine("(no page yet)");
+                    return;
+                }
+                Console.WriteLine("== " + (page.Title ?? page.GetType().Name) + " ==");
+                Walk(page);
+            });
+            for (var i = 0; i < items.Count; i++)
+                Console.WriteLine((i + 1) + ". " + items[i].Text);
+            Console.WriteLine();
+        }
+
+        static Page CurrentPage(Page page)
+        {
+            if (page == null)
+                return null;
+            if (page.Navigation.ModalStack.Count > 0)
+                return CurrentPage(page.Navigation.ModalStack.Last());
+            if (page is NavigationPage navigation)
+                return CurrentPage(navigation.CurrentPage);
+            if (page is TabbedPage tabbed)
+            {
+                foreach (var tab in tabbed.Children)
+                    Add("[tab] " + tab.Title + (tab == tabbed.CurrentPage ? " *" : ""), () => tabbed.CurrentPage = tab);
+                return CurrentPage(tabbed.CurrentPage);
+            }
+            return page;
+        }
+
+        static void Add(string text, Action tap = null, Action<string> type = null)
+        {
+            items.Add(new Item { Text = text, Tap = tap, Type = type });
+        }
+
+        static void Walk(Element element)
+        {
+            var visual = element as VisualElement;
+            if (visual != null && !visual.IsVisible)
+                return;
+            var view = element as View;
+            var tap = view?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+            if (tap != null)
+                Add("[tap] " + string.Join(" ", Texts(view)), () => Tapped(tap, view));
+            switch (element)
+            {
+                case Label label when !string.IsNullOrEmpty(label.Text) && tap == null:
+                    Add(label.Text);
+                    break;
+                case Button button:
+                    Add("[button] " + button.Text, () => ((IButtonController)button).SendClicked());
+                    return;
+                case Entry entry:
+                    Add("[entry] " + (entry.IsPassword ? new string('*', (entry.Text ?? "").Length) : entry.Text) + " (" + entry.Placeholder + ")",
+                        () => entry.SendCompleted(), text => entry.Text = text);
+                    return;
+                case Editor editor:
+                    Add("[entry] " + editor.Text + " (" + editor.Placeholder + ")", null, text => editor.Text = text);
+                    return;
+                case SearchBar search:
+                    Add("[entry] " + search.Text + " (" + search.Placeholder + ")", () => search.OnSearchButtonPressed(), text => search.Text = text);
+                    return;
+                case Switch toggle:
+                    Add("[switch] " + (toggle.IsToggled ? "on" : "off"), () => toggle.IsToggled = !toggle.IsToggled);
+                    return;
+                case ListView list:
+                    ListItems(list);
+                    return;
+            }
+            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
+                Walk(child);
+        }
+
+        static IEnumerable<string> Texts(Element element)
+        {
+            if (element is Label label && !string.IsNullOrEmpty(label.Text))
+                yield return label.Text;
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                foreach (var text in Texts(child))
+                    yield return text;
+        }
+
+        static void Tapped(TapGestureRecognizer tap, View view)
+        {
+            var send = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            send.Invoke(tap, new object[] { view });
+        }
+
+        static void ListItems(ListView list)
+        {
+            if (list.ItemsSource == null)
+                return;
+            var groups = list.IsGroupingEnabled ? list.ItemsSource.Cast<object>().ToList() : new List<object> { list.ItemsSource };
+            for (var g = 0; g < groups.Count; g++)
+            {
+                var index = 0;
+                foreach (var item in (IEnumerable)groups[g])
+                {
+                    var template = list.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, list) : list.ItemTemplate;
+                    var cell = template?.CreateContent() as Cell;
+                    var text = item.ToString();
+                    if (cell != null)
+                    {
+                        cell.BindingContext = item;
+                        text = cell is TextCell textCell ? textCell.Text + " " + textCell.Detail
+                            : cell is ViewCell viewCell ? string.Join(" ", Texts(viewCell.View)) : text;
+                    }
+                    int group = g, row = index++;
+                    Add("[item] " + text, () =>
+                    {
+                        list.SelectedItem = item;
+                        list.NotifyRowTapped(list.IsGroupingEnabled ? group : 0, row, cell);
+                    });
+                }
+            }
+        }
+    }
+}
