@@ -558,7 +558,7 @@ namespace PostOpServer.Endpoints
                     AddAttachments(store, record, Http.Q(ctx, "attachmentIds"));
                     foreach (var m in team.Members.Where(m => m.Status == TeamDoctorStatus.Joined))
                         store.AddDynamic(m.AccountId, new PatientDynamic { PatientName = c.PatientName, PatientSex = c.PatientSex, PatientAge = c.PatientAge ?? 0, PatientPhoto = patient.Profile.Photo, Message = c.PatientName + "申请加入" + team.Team.Name, BusinessId = c.Id, NoticeType = NoticeType.PatientApply });
-                    return Http.Text(c.Id.ToString());
+                    return Http.Text("申请已发送，请等待医生确认");
                 }
             });
             app.MapPost(P + "doctor/reApply", (HttpContext ctx) =>
