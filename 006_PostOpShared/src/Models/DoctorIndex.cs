@@ -1,3 +1,5 @@
+using Newtonsoft.Json;
+
 namespace PostOp.Shared.Models
 {
     /// <summary>
@@ -5,5 +7,16 @@ namespace PostOp.Shared.Models
     /// </summary>
     public class DoctorIndex
     {
+        [JsonProperty("caseCount")]
+        public int CaseCount { get; set; }
+
+        [JsonProperty("followupCount")]
+        public int FollowupCount { get; set; }
+
+        [JsonProperty("checkInCount")]
+        public int CheckInCount { get; set; }
+
+        [JsonProperty("workTimeCount")]
+        public int WorkTimeCount { get; set; }
     }
 }

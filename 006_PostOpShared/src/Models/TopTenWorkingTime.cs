@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
 namespace PostOp.Shared.Models
 {
     /// <summary>
@@ -5,5 +8,10 @@ namespace PostOp.Shared.Models
     /// </summary>
     public class TopTenWorkingTime
     {
+        /// <summary>
+        /// Most working time first; each check-in carries the doctor's id and summed minutes.
+        /// </summary>
+        [JsonProperty("list")]
+        public List<DoctorAndCheckIn> List { get; set; }
     }
 }

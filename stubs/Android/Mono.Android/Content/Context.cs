@@ -17,6 +17,7 @@ namespace Android.Content
         public const string WindowService = "window";
         public const string TelephonyService = "phone";
         public const string ConnectivityService = "connectivity";
+        public const string LocationService = "location";
 
         static readonly Dictionary<string, Func<Context, Java.Lang.Object>> serviceFactories = new Dictionary<string, Func<Context, Java.Lang.Object>>
         {
@@ -27,6 +28,7 @@ namespace Android.Content
             { VibratorService, c => new Android.OS.Vibrator() },
             { NotificationService, c => notificationManager },
             { WindowService, c => new Android.Views.WindowManager(c.Resources.DisplayMetrics) },
+            { LocationService, c => Android.Locations.LocationManager.Shared },
         };
 
         static readonly Res.Resources resources = new Res.Resources();
