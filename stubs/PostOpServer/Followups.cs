@@ -738,7 +738,9 @@ namespace PostOpServer
                             Disease = c.Case.FirstDiagnosis,
                             Message = patient.Name + "完成了" + t.Title,
                             BusinessId = t.Id,
-                            NoticeType = NoticeType.PatientDoTask
+                            NoticeType = NoticeType.PatientDoTask,
+                            RouteName = "FupTask/" + t.Id,
+                            RouteType = Mirolor.XCore.IM.IMApplicationType.View
                         });
                 }
                 var done = store.Tasks.Where(x => x.CaseId == t.CaseId).ToList();

@@ -425,14 +425,17 @@ namespace PostOpServer.Endpoints
                     throw Http.Fail("签退时间不能早于签到时间");
                 lock (store.Sync)
                 {
-                    foreach (var c in store.DoctorCheckIns.Where(c => c.DoctorId == doctor.Id))
-                        c.IsCurrent = false;
-                    var entry = new DoctorCheckIn
+                    // Checking out the current check-in (same check-in time) completes that entry.
+                    var entry = store.DoctorCheckIns.FirstOrDefault(c => c.DoctorId == doctor.Id && c.IsCurrent && c.CheckInTime == checkIn && !c.CheckOutTime.HasValue);
+                    if (entry == null)
                     {
-                        Id = store.NextIntId(), DoctorId = (int)doctor.Id, CheckInTime = checkIn, CheckOutTime = checkOut, Created = DateTime.Now, IsCurrent = true,
-                        WorkTimeCount = checkOut.HasValue ? (int)(checkOut.Value - checkIn.Value).TotalMinutes : 0
-                    };
-                    store.DoctorCheckIns.Add(entry);
+                        foreach (var c in store.DoctorCheckIns.Where(c => c.DoctorId == doctor.Id))
+                            c.IsCurrent = false;
+                        entry = new DoctorCheckIn { Id = store.NextIntId(), DoctorId = (int)doctor.Id, CheckInTime = checkIn, Created = DateTime.Now, IsCurrent = true };
+                        store.DoctorCheckIns.Add(entry);
+                    }
+                    entry.CheckOutTime = checkOut;
+                    entry.WorkTimeCount = checkOut.HasValue ? (int)(checkOut.Value - checkIn.Value).TotalMinutes : 0;
                     Rank(store, doctor, entry);
                     return Http.Json(entry);
                 }
@@ -464,8 +467,8 @@ namespace PostOpServer.Endpoints
                     return new JObject
                     {
                         { "list", JArray.FromObject(store.DoctorCheckIns.Where(c => c.CheckInTime >= from && c.CheckInTime < to).GroupBy(c => c.DoctorId)
-                            .Select(g => new { doctor = Card(store.FindAccount(g.Key)), workTimeCount = g.Sum(c => c.WorkTimeCount) })
-                            .OrderByDescending(x => x.workTimeCount).Take(10).ToList()) }
+                            .Select(g => new { doctor = Card(store.FindAccount(g.Key)), checkIn = new { doctorId = g.Key, workTimeCount = g.Sum(c => c.WorkTimeCount) } })
+                            .OrderByDescending(x => x.checkIn.workTimeCount).Take(10).ToList()) }
                     };
             };
             app.MapGet(W + "checkIn/top", (HttpContext ctx) => { doctorOf(ctx); return Http.Json(top(DateTime.MinValue, DateTime.MaxValue)); });
@@ -518,12 +521,25 @@ namespace PostOpServer.Endpoints
             {
                 var doctor = doctorOf(ctx);
                 lock (store.Sync)
+                {
+                    // The doctor with the most working time, the doctor's own, and the latest doctor to join.
+                    Func<Account, DoctorAndCheckIn> worked = a => a == null ? null : new DoctorAndCheckIn
+                    {
+                        DoctorCard = Card(a),
+                        DoctorCheckIn = new DoctorCheckIn { DoctorId = (int)a.Id, WorkTimeCount = store.DoctorCheckIns.Where(c => c.DoctorId == a.Id).Sum(c => c.WorkTimeCount) }
+                    };
+                    var doctors = store.Accounts.Where(a => a.Kind == UserType.Doctor).ToList();
                     return Http.Json(new WorkBenchPortal
                     {
                         NewPatientCount = store.CasesOf(doctor.Id).Count(c => c.Case.Status == TeamPatientStatus.Applying),
                         UnConfirmInviteCount = store.Teams.Count(t => t.Members.Any(m => m.AccountId == doctor.Id && m.Status == TeamDoctorStatus.Invited)),
-                        DynamicCount = store.Dynamics.Count(d => d.DoctorId == doctor.Id && !d.Dynamic.IsRead)
+                        DynamicCount = store.Dynamics.Count(d => d.DoctorId == doctor.Id && !d.Dynamic.IsRead),
+                        TreatingData = Treating(store.Treatings.FirstOrDefault(t => t.DoctorId == doctor.Id && t.RecordDate == DateTime.Today) ?? new TreatingEntry { DoctorId = doctor.Id, RecordDate = DateTime.Today }).ToObject<DoctorTreatingData>(),
+                        TopDoctor = worked(doctors.OrderByDescending(a => store.DoctorCheckIns.Where(c => c.DoctorId == a.Id).Sum(c => c.WorkTimeCount)).FirstOrDefault()),
+                        CurrentDoctor = worked(doctor),
+                        NewJoinedDoctor = worked(doctors.OrderByDescending(a => a.Created).FirstOrDefault())
                     });
+                }
             });
             app.MapGet(W + "index", (HttpContext ctx) =>
             {

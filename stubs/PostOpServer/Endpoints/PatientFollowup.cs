@@ -588,7 +588,7 @@ namespace PostOpServer.Endpoints
                 var team = c == null ? null : store.FindTeam(c.Case.TeamId);
                 if (team != null)
                     foreach (var m in team.Members.Where(m => m.Status == TeamDoctorStatus.Joined))
-                        store.AddDynamic(m.AccountId, new PatientDynamic { PatientName = c.Case.PatientName, PatientPhoto = patient.Profile.Photo, FollowupItemId = t.Id, Message = patient.Name + "留言: " + comment, BusinessId = t.Id, NoticeType = NoticeType.PatientComment });
+                        store.AddDynamic(m.AccountId, new PatientDynamic { PatientName = c.Case.PatientName, PatientPhoto = patient.Profile.Photo, FollowupItemId = t.Id, Message = patient.Name + "留言: " + comment, BusinessId = t.Id, NoticeType = NoticeType.PatientComment, RouteName = "FupTask/" + t.Id, RouteType = Mirolor.XCore.IM.IMApplicationType.View });
             }
         }
 

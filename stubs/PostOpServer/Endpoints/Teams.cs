@@ -557,7 +557,7 @@ namespace PostOpServer.Endpoints
                     store.ExtraOf(c.Id).PatientComment = Http.Q(ctx, "comment");
                     AddAttachments(store, record, Http.Q(ctx, "attachmentIds"));
                     foreach (var m in team.Members.Where(m => m.Status == TeamDoctorStatus.Joined))
-                        store.AddDynamic(m.AccountId, new PatientDynamic { PatientName = c.PatientName, PatientSex = c.PatientSex, PatientAge = c.PatientAge ?? 0, PatientPhoto = patient.Profile.Photo, Message = c.PatientName + "申请加入" + team.Team.Name, BusinessId = c.Id, NoticeType = NoticeType.PatientApply });
+                        store.AddDynamic(m.AccountId, new PatientDynamic { PatientName = c.PatientName, PatientSex = c.PatientSex, PatientAge = c.PatientAge ?? 0, PatientPhoto = patient.Profile.Photo, Message = c.PatientName + "申请加入" + team.Team.Name, BusinessId = c.Id, NoticeType = NoticeType.PatientApply, RouteName = "PatientApply/" + c.TeamPatientId, RouteType = Mirolor.XCore.IM.IMApplicationType.View });
                     return Http.Text("申请已发送，请等待医生确认");
                 }
             });
