@@ -1,9 +1,7 @@
 using System;
-using PostOp.Core.ViewModels.Patients;
 using Mirolor.XCore;
 using Mirolor.XCore.Services;
 using Mirolor.XForms.Controls;
-using Mirolor.XForms.CustomRenderers;
 using Mirolor.XForms.Services;
 using Mirolor.XForms.Views;
 using Xamarin.Forms;
@@ -11,8 +9,6 @@ using XLabs.Serialization;
 using XLabs.Forms.Controls;
 using PostOp.Shared.ViewModels.Patients;
 using PostOp.Shared.Services;
-using PostOp.Core.Models;
-using Mirolor.XForms.Cells;
 using PostOp.Core;
 
 namespace PostOp.Patient.Views

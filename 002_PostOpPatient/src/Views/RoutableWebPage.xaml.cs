@@ -11,14 +11,10 @@ namespace PostOp.Patient.Views
 {
 	public partial class RoutableWebPage : Mirolor.XForms.Views.BaseView
 	{
-		/// <summary>
-		/// Init is not called here, so no callbacks, load handler or header visibility are set
-		/// unless something else calls it.
-		/// </summary>
 		public RoutableWebPage() : base()
 		{
 			InitializeComponent();
-
+			Init();
 		}
 			
 		protected virtual void Init() {

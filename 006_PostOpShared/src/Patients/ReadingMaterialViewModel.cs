@@ -154,9 +154,9 @@ namespace PostOp.Shared.Patients
             {
                 return navigateToSearchFaq ?? (navigateToSearchFaq = new Command(async () =>
                 {
-                    // "01" and "03" select the category shown by SearchFaqViewModel; the second
+                    // "01" and "03" select the category shown by FaqViewModel; the second
                     // argument is the page title.
-                    await NavigationService.PushAsync<SearchFaqViewModel, string, string>("01", "常见问题");
+                    await NavigationService.PushAsync<FaqViewModel, string, string>("01", "常见问题");
                 }));
             }
         }
@@ -180,7 +180,7 @@ namespace PostOp.Shared.Patients
             {
                 return navigateToRecoveryPlan ?? (navigateToRecoveryPlan = new Command(async () =>
                 {
-                    await NavigationService.PushAsync<SearchFaqViewModel, string, string>("03", "康复指导");
+                    await NavigationService.PushAsync<FaqViewModel, string, string>("03", "康复指导");
                 }));
             }
         }

@@ -31,9 +31,11 @@ namespace PostOpServer.Endpoints
                 return Http.Text("已退出");
             });
 
+            // The patient app changes its password here too (its ChangePasswordViewModel calls the
+            // doctor's base service), so any signed-in account may.
             app.MapPost(P + "changePwd", (HttpContext ctx) =>
             {
-                Accounts.ChangePassword(store, Doctor(ctx, store), Http.Q(ctx, "oldPassword"), Http.Q(ctx, "newPassword"));
+                Accounts.ChangePassword(store, Http.User(ctx, store), Http.Q(ctx, "oldPassword"), Http.Q(ctx, "newPassword"));
                 return Http.Text("密码已修改");
             });
 

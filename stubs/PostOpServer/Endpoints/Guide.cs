@@ -16,9 +16,10 @@ namespace PostOpServer.Endpoints
 
         public static void Map(WebApplication app, Store store)
         {
+            // The articles for everyone: the doctors' list to send from and the patients' reading.
             app.MapGet(P + "guides", (HttpContext ctx) =>
             {
-                DoctorBaseEndpoints.Doctor(ctx, store);
+                Http.User(ctx, store);
                 var list = store.Reference.Guides.Select(g => WithAddress(ctx, g));
                 return Http.Json(Http.Page(list, Http.QInt(ctx, "pageNumber"), Http.QInt(ctx, "pageSize", 20)));
             });

@@ -25,9 +25,7 @@ namespace PostOp.Shared.ViewModels.Patients
             }
             set
             {
-                // Case-insensitive comparison means a retyped password that differs only in letter
-                // case is not stored; this applies to all three password fields.
-                if (string.Equals(this.oldPassword, value, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(this.oldPassword, value, StringComparison.Ordinal))
                 {
                     return;
                 }
@@ -47,7 +45,7 @@ namespace PostOp.Shared.ViewModels.Patients
             }
             set
             {
-                if (string.Equals(this.newPassword, value, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(this.newPassword, value, StringComparison.Ordinal))
                 {
                     return;
                 }
@@ -67,7 +65,7 @@ namespace PostOp.Shared.ViewModels.Patients
             }
             set
             {
-                if (string.Equals(this.confirmPassword, value, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(this.confirmPassword, value, StringComparison.Ordinal))
                 {
                     return;
                 }
@@ -123,7 +121,6 @@ namespace PostOp.Shared.ViewModels.Patients
                         this.DialogService.Toast("新密码长度为6-16位，请重新输入");
                         return;
                     }
-                    // Ordinal, case-sensitive comparison, unlike the setters.
                     if (this.NewPassword != this.ConfirmPassword)
                     {
 
@@ -138,12 +135,13 @@ namespace PostOp.Shared.ViewModels.Patients
 
                         // The service reports a wrong old password through its returned text, not
                         // an exception, so the string has to match exactly; any other result
-                        // counts as success and the page is popped.
+                        // counts as success: it is shown and the page is popped.
                         if (result.Equals("原始密码错误"))
                         {
                             this.DialogService.Alert("原始密码错误","提示","确认");
                             return;
                         }
+                        this.DialogService.Toast(result);
                         await this.NavigationService.PopAsync();
 
                     }

@@ -105,8 +105,9 @@ namespace PostOp.Shared.ViewModels.Patients
             }
 
             this.DepartmentList = new ObservableCollection<Department1>(source);
-            // pageIdx is not reset and CanLoadMoreData is not turned back on here, so what loads
-            // next depends on how far paging had already gone.
+            // The guides load again from the first page.
+            pageIdx = 0;
+            CanLoadMoreData = true;
             return await LoadingMoreData();
         }
 

@@ -8,9 +8,9 @@ using Mirolor.XForms.Views;
 using System;
 using System.ComponentModel;
 
-namespace PostOp.Patient
+namespace PostOp.Patient.Views
 {
-    public partial class ReadingMaterialPage : BaseView
+    public partial class KnowledgePage : BaseView
     {
         /// <summary>
         /// Stays false until the web page finishes loading, so JsonString changes before then don't
@@ -18,7 +18,7 @@ namespace PostOp.Patient
         /// </summary>
         private bool isLoaded = false;
 
-        public ReadingMaterialPage()
+        public KnowledgePage()
         {
             InitializeComponent();
 
@@ -30,7 +30,7 @@ namespace PostOp.Patient
             hybridWebView.RegisterCallback("OnDataClick", new Action<string>(t =>
                 {
 
-                    ((BindingContext as ReadingMaterialViewModel).ReceiveStringData.Execute(t));
+                    (BindingContext as ReadingMaterialViewModel).ReceiveStringData.Execute(t);
 
                 }));
 
