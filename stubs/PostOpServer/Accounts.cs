@@ -104,6 +104,8 @@ namespace PostOpServer
             if (account.Password != password)
                 throw Http.Fail("密码错误");
             Bind(store, session, account);
+            if (account.Patient != null)
+                account.Patient.IsDefaultPwd = account.InitialPassword != null && password == account.InitialPassword;
             return account;
         }
 

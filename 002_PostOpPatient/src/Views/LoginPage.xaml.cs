@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Mirolor.XCore;
 using Mirolor.XForms.Controls;
 using Mirolor.XCore.Services;
-using PostOp.Core.Models;
 using Mirolor.XForms.Services;
 using Mirolor.XCore.Mvvm;
 using XLabs.Forms.Controls;

@@ -159,6 +159,13 @@ namespace PostOp.Shared.Models
                 OnPropertyChanged(nameof(ReassureCount));
             }
         }
+
+        /// <summary>
+        /// The patient signed in with the initial password the account was given; the app asks for
+        /// a new one (ChangeDefaultPwd) before going on.
+        /// </summary>
+        [JsonProperty("defaultPwd")]
+        public bool IsDefaultPwd { get; set; }
     }
 
     public class ExtPatientsStatistics : PatientsStatistics

@@ -37,6 +37,11 @@ namespace PostOp.Shared.Services
         Task<string> GetResetPasswordCodeAsync(string mobile);
 
         /// <summary>
+        /// 重置密码
+        /// </summary>
+        Task<string> ResetPasswordAsync(string mobile, string newPassword, string randCode);
+
+        /// <summary>
         /// 登录
         /// </summary>
         /// <param name="mobile"></param>

@@ -10,7 +10,8 @@ namespace PostOp.Shared.ViewModels
     /// <summary>
     /// Sign-in of both apps with mobile number and password; the doctor app (AppType 0) signs in
     /// through the doctor service, the patient app through the patient service. A signed-in user
-    /// goes on through the root page, as the boot page does.
+    /// goes on through the root page, as the boot page does; a patient still on the initial
+    /// password sets a new one first.
     /// </summary>
     public class LoginViewModel : BaseViewModel
     {
@@ -18,6 +19,7 @@ namespace PostOp.Shared.ViewModels
         string password;
         ICommand loginCommand;
         ICommand gotoRegisterCommand;
+        ICommand forgetPasswordCommand;
 
         public LoginViewModel()
         {
@@ -84,6 +86,12 @@ namespace PostOp.Shared.ViewModels
                             return;
                         }
                         ContextService.CurrentUser = user;
+                        var patient = user as Patient;
+                        if (patient != null && patient.IsDefaultPwd)
+                        {
+                            await NavigationService.PushAsync<Patients.SetInitialPasswordViewModel>(true);
+                            return;
+                        }
                         if (RootViewModel.Current != null)
                             RootViewModel.Current.UnregisterMessages();
                         NavigationService.PushToMain<RootViewModel>(false);
@@ -93,6 +101,17 @@ namespace PostOp.Shared.ViewModels
                         DialogService.HideLoading();
                         DialogService.ShowError(e.Message);
                     }
+                }, 1000));
+            }
+        }
+
+        public ICommand ForgetPasswordCommand
+        {
+            get
+            {
+                return forgetPasswordCommand ?? (forgetPasswordCommand = new Command(async () =>
+                {
+                    await NavigationService.PushAsync<ForgetPasswordViewModel>(true);
                 }, 1000));
             }
         }

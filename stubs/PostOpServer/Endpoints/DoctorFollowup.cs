@@ -794,7 +794,8 @@ namespace PostOpServer.Endpoints
             lock (store.Sync)
             {
                 var team = store.FindTeam(record.Case.TeamId);
-                var patient = store.FindAccount(UserType.Patient, record.Case.PatientMobile ?? string.Empty);
+                var patient = store.FindAccount(UserType.Patient, record.Case.PatientMobile ?? string.Empty)
+                    ?? InitialPasswords.CreateInvited(store, record.Case.PatientMobile, record.Case.PatientName);
                 record.Case.Status = TeamPatientStatus.Invited;
                 if (patient != null)
                     record.Case.PatientId = patient.Id;

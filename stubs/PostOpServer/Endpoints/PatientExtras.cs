@@ -73,7 +73,10 @@ namespace PostOpServer.Endpoints
                 if (string.IsNullOrEmpty(password) || password.Length < 6)
                     throw Http.Fail("密码至少6位");
                 lock (store.Sync)
+                {
                     patient.Password = password;
+                    patient.Patient.IsDefaultPwd = false;
+                }
                 return Http.Text("密码已设置");
             });
 
