@@ -119,27 +119,25 @@ namespace PostOp.Shared.ViewModels
                 return;
             leaving = true;
 
-            User user = ContextService.CurrentUser;
-            if (user == null)
+            // The session's user is always asked of the server: a root pushed after a sign-in
+            // runs this inside the push that shows it, and the next page must come after it.
+            User user;
+            try
             {
-                try
-                {
-                    if (IsDoctorApp)
-                        user = await ObjectContainer.Resolve<IDoctorBaseService>().GetCurrentUserAsync();
-                    else
-                        user = await ObjectContainer.Resolve<IPatientBaseService>().GetCurrentUserAsync();
-                }
-                catch (Exception)
-                {
-                    // No user for this session (or no answer): sign in again.
-                    user = null;
-                }
+                if (IsDoctorApp)
+                    user = await ObjectContainer.Resolve<IDoctorBaseService>().GetCurrentUserAsync();
+                else
+                    user = await ObjectContainer.Resolve<IPatientBaseService>().GetCurrentUserAsync();
+            }
+            catch (Exception)
+            {
+                // No user for this session (or no answer): sign in again.
+                user = null;
             }
 
             if (user != null && user.Id > 0)
             {
-                if (ContextService.CurrentUser != user)
-                    ContextService.CurrentUser = user;
+                ContextService.CurrentUser = user;
                 if (IsDoctorApp)
                     NavigationService.PushToMain<Doctors.MainViewModel>(true);
                 else
