@@ -14,6 +14,8 @@ using Reply = PostOp.Tests.Core.CoreTestServer.Reply;
 
 namespace PostOp.Tests.Shared
 {
+    using Doctor = PostOp.Shared.Models.Doctor;
+
     /// <summary>
     /// The patient's daily check-in and finding a doctor (search, QR code, application form).
     /// </summary>
