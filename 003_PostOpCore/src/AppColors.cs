@@ -30,6 +30,8 @@ namespace PostOp.Core
         /// </summary>
         public static readonly Color GrayBarBgColor = Color.FromHex("f2f2f2");
 
+        public static readonly Color BackgroundGrayColor = GrayBarBgColor;
+
 
         public static readonly Color FollowDetailColor = Color.FromHex("8f9797");
 

@@ -353,7 +353,13 @@ namespace PostOp.Shared.Models
         [Description("病情反馈")]
         Feedback = 6,
         [Description("量表")]
-        SelfAssessment = 7
+        SelfAssessment = 7,
+
+        // Names the patient's recovery history cells use.
+        [Description("病情反馈")]
+        TreatFeedback = Feedback,
+        [Description("主要医嘱")]
+        ActivityComment = MainAdvise
     }
 
     /// <summary>
@@ -459,7 +465,15 @@ namespace PostOp.Shared.Models
         [Description("医生已反馈", "", "8890C4")]
         Replied = 3,
         [Description("医生已反馈", "", "8890C4")]
-        Commented = Replied
+        Commented = Replied,
+
+        // Names the patient's recovery history cells use.
+        [Description("已提交", "", "F7A639")]
+        WaitToRead = Feedbacked,
+        [Description("医生已查看", "", "2CB799")]
+        ViewReaded = Viewed,
+        [Description("医生已反馈", "", "8890C4")]
+        AlreadyFeedback = Replied
     }
 
     /// <summary>

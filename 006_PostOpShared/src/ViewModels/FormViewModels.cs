@@ -26,6 +26,10 @@ namespace PostOp.Shared.ViewModels
         /// </summary>
         Default,
         Telephone,
-        Num
+        Num,
+
+        // Names the patient text page uses.
+        Phone = Telephone,
+        Number = Num
     }
 }
