@@ -1,11 +1,8 @@
-using Mirolor.XCore.Mvvm.Services;
 using Mirolor.XForms.Views;
-using PostOp.Shared.Methods;
 using PostOp.Shared.ViewModels.Patients;
 using System;
 using System.Threading.Tasks;
 using Mirolor.XForms.Controls;
-using Mirolor.XCore.Entities;
 using Xamarin.Forms;
 using Mirolor.XPlatforms;
 using Mirolor.XCore.Mvvm;
@@ -14,6 +11,7 @@ using ZXing.Mobile;
 using PostOp.Shared.Models;
 using System.ComponentModel;
 using Acr.UserDialogs;
+using Device = Xamarin.Forms.Device;
 
 namespace PostOp.Patient.Views
 {

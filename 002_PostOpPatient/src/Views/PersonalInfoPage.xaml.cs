@@ -5,7 +5,6 @@ using Xamarin.Forms;
 using Mirolor.XForms.Views;
 using Mirolor.XForms.Controls;
 using PostOp.Core;
-using PostOp.Core.Common;
 using Mirolor.XCore;
 using PostOp.Shared.ViewModels.Patients;
 using System.ComponentModel;
