@@ -9,7 +9,6 @@ using Mirolor.XForms.Controls;
 using Mirolor.XCore.Mvvm;
 
 using PostOp.Shared.ViewModels.Patients;
-using PostOp.Core.Models;
 using PostOp.Core;
 
 namespace PostOp.Patient.Views
