@@ -34,6 +34,7 @@ namespace Xamarin.Forms
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
             Xamarin.Forms.Platform.Android.Dialogs.Subscribe();
+            Looper.MainLooper.AddIdleHandler(Xamarin.Forms.Platform.Android.PageLifecycle.Update);
             IsInitialized = true;
         }
 

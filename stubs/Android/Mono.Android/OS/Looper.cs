@@ -42,6 +42,17 @@ namespace Android.OS
             queue.Add(action);
         }
 
+        readonly List<Action> idleHandlers = new List<Action>();
+
+        /// <summary>
+        /// As MessageQueue.addIdleHandler: the handler runs on this looper each time its queue has
+        /// run empty after a message.
+        /// </summary>
+        public void AddIdleHandler(Action handler)
+        {
+            lock (idleHandlers) idleHandlers.Add(handler);
+        }
+
         void Loop()
         {
             current = this;
@@ -55,6 +66,22 @@ namespace Android.OS
                 catch (Exception ex)
                 {
                     Console.Error.WriteLine("[" + thread.Name + "] " + ex);
+                }
+                if (queue.Count == 0)
+                {
+                    Action[] handlers;
+                    lock (idleHandlers) handlers = idleHandlers.ToArray();
+                    foreach (var handler in handlers)
+                    {
+                        try
+                        {
+                            handler();
+                        }
+                        catch (Exception ex)
+                        {
+                            Console.Error.WriteLine("[" + thread.Name + "] " + ex);
+                        }
+                    }
                 }
             }
         }

@@ -1,0 +1,42 @@
+// Stand-in for Xamarin.Forms' Android platform: what its page renderers do when a page comes on
+// screen or leaves it. Whenever the main looper has run empty, the pages on screen (the top modal
+// page, or else the main page, and down from it a navigation page's current page and a tabbed
+// page's current tab) are compared with the last ones: the pages that left get SendDisappearing, the new ones
+// SendAppearing.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    static class PageLifecycle
+    {
+        static List<Page> shown = new List<Page>();
+
+        internal static void Update()
+        {
+            var root = Application.Current == null ? null : Application.Current.MainPage;
+            if (root != null && root.Navigation.ModalStack.Count > 0)
+                root = root.Navigation.ModalStack.Last();
+            var now = new List<Page>();
+            for (var page = root; page != null; page = Next(page))
+                now.Add(page);
+            if (now.SequenceEqual(shown))
+                return;
+            var old = shown;
+            shown = now;
+            foreach (var page in Enumerable.Reverse(old).Where(p => !now.Contains(p)))
+                page.SendDisappearing();
+            foreach (var page in now.Where(p => !old.Contains(p)))
+                page.SendAppearing();
+        }
+
+        static Page Next(Page page)
+        {
+            if (page is NavigationPage navigation)
+                return navigation.CurrentPage;
+            if (page is TabbedPage tabbed)
+                return tabbed.CurrentPage;
+            return null;
+        }
+    }
+}
