@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Mirolor.XForms.Views;
 using PostOp.Shared.ViewModels;
 using Mirolor.XCore.Mvvm;
-using Mirolor.XCore.Views;
 
 namespace PostOp.Doctor.Views
 {

@@ -4,16 +4,11 @@ using System.Linq;
 
 using Xamarin.Forms;
 using Mirolor.XForms.Views;
-using Mirolor.XForms.Charts;
 using Mirolor.XCore;
-using Mirolor.XCore.Net;
-using Mirolor.XCore.Views;
 using Mirolor.XCore.Mvvm;
 
 using PostOp.Shared.ViewModels;
-using PostOp.Shared.ViewModels.Pateints;
 using PostOp.Shared.ViewModels.Doctors;
-using PostOp.Shared.Models.Pateints;
 using PostOp.Shared.Models;
 
 

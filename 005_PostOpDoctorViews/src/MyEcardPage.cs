@@ -11,6 +11,7 @@ using Mirolor.XForms.Controls;
 using Mirolor.XForms.Services;
 using Mirolor.XForms.Views;
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
 
 
 namespace PostOp.Doctor.Views

@@ -24,8 +24,8 @@ namespace PostOp.Shared.ViewModels
         /// Values follow declaration order from 0; insert new members at the end so existing
         /// numeric values keep their meaning.
         /// </summary>
-        Default,
-        Telephone,
-        Num
+        Normal,
+        Phone,
+        Number
     }
 }

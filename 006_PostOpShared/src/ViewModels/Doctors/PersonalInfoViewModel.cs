@@ -365,9 +365,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                 return saveOrUpdateCommand ?? new Command(async t =>
                 {
                     var contextService = ObjectContainer.Resolve<IContextService>();
-                    // Title is taken from TitleData.Value, while Init filled TitleData through
-                    // Code and Name only.
-                    Doctor1.Title = TitleData == null ? string.Empty : TitleData.Value;
+                    Doctor1.Title = TitleData == null ? string.Empty : TitleData.Code;
                     try
                     {
                         DialogService.ShowLoading("正在保存", default(MaskType));

@@ -11,7 +11,7 @@ namespace PostOp.Shared.ViewModels.Doctors
 {
 	/// <summary>
 	/// 我 (the doctor's profile menu, pushed with the doctor from the personal statistics page):
-	/// personal info, e-card, treating-data rank and settings.
+	/// personal info, e-card, pennants, treating-data rank and settings.
 	/// </summary>
 	public class PersonalViewModel : BaseViewModel
 	{
@@ -101,19 +101,34 @@ namespace PostOp.Shared.ViewModels.Doctors
 			{
 				return eCardCommand ?? (eCardCommand = new Command(async t =>
 				{
-					try
-					{
-						DialogService.ShowLoading();
-						var card = await DoctorBaseService.GetECardAsync();
-						var clinicTime = await DoctorBaseService.GetClinicTimeAsync((int)Doctor.Id);
-						DialogService.HideLoading();
-						await NavigationService.PushAsync<MyEcardEditViewModel, DoctorCard, Doctor, System.Collections.Generic.List<int>>(card, Doctor, clinicTime, true);
-					}
-					catch (WebServiceException ex)
-					{
-						DialogService.HideLoading();
-						DialogService.Toast(ex.Message);
-					}
+					await NavigationService.PushAsync<ECardPreviewViewModel, Doctor>(Doctor, true);
+				}, 1000));
+			}
+		}
+
+		ICommand qrCodeCommand;
+		/// <summary>
+		/// The e-card with its QR code shown at once.
+		/// </summary>
+		public ICommand QrCodeCommand
+		{
+			get
+			{
+				return qrCodeCommand ?? (qrCodeCommand = new Command(async t =>
+				{
+					await NavigationService.PushAsync<ECardPreviewViewModel, Doctor, bool>(Doctor, true, true);
+				}, 1000));
+			}
+		}
+
+		ICommand pennantsCommand;
+		public ICommand PennantsCommand
+		{
+			get
+			{
+				return pennantsCommand ?? (pennantsCommand = new Command(async t =>
+				{
+					await NavigationService.PushAsync<PennantsViewModel>(true);
 				}, 1000));
 			}
 		}
