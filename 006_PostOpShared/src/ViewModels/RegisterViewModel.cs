@@ -246,6 +246,12 @@ namespace PostOp.Shared.ViewModels
                         }
                         ContextService.CurrentUser = user;
                         DialogService.ShowSuccess("注册成功");
+                        // A new doctor fills in the e-card first; completing it enters the app.
+                        if (IsDoctorApp)
+                        {
+                            await NavigationService.PushAsync<ECardViewModel>(true);
+                            return;
+                        }
                         if (RootViewModel.Current != null)
                             RootViewModel.Current.UnregisterMessages();
                         NavigationService.PushToMain<RootViewModel>(false);

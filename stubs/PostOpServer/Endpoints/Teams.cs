@@ -860,14 +860,14 @@ namespace PostOpServer.Endpoints
 
         // ---- chat groups: one per team, its members the team's doctors and joined patients ----
 
-        static bool InTeam(Store store, Account user, TeamRecord t)
+        internal static bool InTeam(Store store, Account user, TeamRecord t)
         {
             return user.Kind == UserType.Doctor
                 ? t.Members.Any(m => m.AccountId == user.Id && m.Status == TeamDoctorStatus.Joined)
                 : store.Cases.Any(c => c.Case.TeamId == t.Team.Id && c.Case.PatientId == user.Id && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined));
         }
 
-        static ChatGroupRecord ChatOf(Store store, Account user, long teamId)
+        internal static ChatGroupRecord ChatOf(Store store, Account user, long teamId)
         {
             var team = store.FindTeam(teamId);
             if (team == null)
@@ -890,7 +890,7 @@ namespace PostOpServer.Endpoints
             }
             var leader = store.FindAccount(team.LeaderId);
             var doctors = team.Members.Where(m => m.Status == TeamDoctorStatus.Joined).Select(m => store.FindAccount(m.AccountId)).ToList();
-            g.Group.GroupName = team.Team.Name;
+            g.Group.GroupName = g.Name ?? team.Team.Name;
             g.Group.LeaderName = leader == null ? null : leader.Name;
             g.Group.LeaderPhoto = leader == null ? null : leader.Profile.Photo;
             g.Group.DoctorCount = doctors.Count;
@@ -899,7 +899,7 @@ namespace PostOpServer.Endpoints
             return g;
         }
 
-        static ChatGroupRecord ChatById(Store store, Account user, string id)
+        internal static ChatGroupRecord ChatById(Store store, Account user, string id)
         {
             lock (store.Sync)
             {
@@ -910,7 +910,7 @@ namespace PostOpServer.Endpoints
             }
         }
 
-        static List<ChatGroupRecord> MyChats(Store store, Account user)
+        internal static List<ChatGroupRecord> MyChats(Store store, Account user)
         {
             lock (store.Sync)
                 return store.Teams.Where(t => InTeam(store, user, t)).Select(t => Chat(store, t)).ToList();
@@ -946,7 +946,7 @@ namespace PostOpServer.Endpoints
             };
         }
 
-        static ChatGroupDetail Detail(Store store, ChatGroupRecord g, Account user)
+        internal static ChatGroupDetail Detail(Store store, ChatGroupRecord g, Account user)
         {
             lock (store.Sync)
             {
@@ -958,7 +958,7 @@ namespace PostOpServer.Endpoints
             }
         }
 
-        static ChatGroupInfo Info(Store store, ChatGroupRecord g)
+        internal static ChatGroupInfo Info(Store store, ChatGroupRecord g)
         {
             var j = JObject.FromObject(g.Group);
             var info = j.ToObject<ChatGroupInfo>();
