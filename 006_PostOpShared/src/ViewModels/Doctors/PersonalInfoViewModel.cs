@@ -205,7 +205,10 @@ namespace PostOp.Shared.ViewModels.Doctors
             try
             {
                 RegionList = RegionHelper.Data;
+                var titleCode = orignDoctor == null ? null : orignDoctor.Title;
                 TitleList = await BaseDataHelper.LoadTitleList();
+                // The title shown and saved is the list's item of the doctor's title code.
+                TitleData = TitleList.FirstOrDefault(t => t.Code == titleCode) ?? TitleData;
             }
             catch (Exception e)
             {
