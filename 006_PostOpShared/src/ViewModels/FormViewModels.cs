@@ -24,8 +24,13 @@ namespace PostOp.Shared.ViewModels
         /// Values follow declaration order from 0; insert new members at the end so existing
         /// numeric values keep their meaning.
         /// </summary>
-        Normal,
-        Phone,
-        Number
+        Default,
+        Telephone,
+        Num,
+
+        // Names the patient and doctor text pages use.
+        Normal = Default,
+        Phone = Telephone,
+        Number = Num
     }
 }

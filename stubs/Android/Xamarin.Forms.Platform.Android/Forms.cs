@@ -33,6 +33,8 @@ namespace Xamarin.Forms
             Device.PlatformServices = new AndroidPlatformServices();
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
+            Xamarin.Forms.Platform.Android.Dialogs.Subscribe();
+            Looper.MainLooper.AddIdleHandler(Xamarin.Forms.Platform.Android.PageLifecycle.Update);
             IsInitialized = true;
         }
 
