@@ -825,7 +825,12 @@ namespace PostOpServer.Endpoints
                     counts.TryGetValue(id, out manual);
                     return new OperationItem { DepartCategoryId = (int)id, Name = t.Name, Count = (int)(manual + cases.Count(c => c.Case.TemplateCode == t.Code)) };
                 }).ToList();
-                var treat = Fup.CountBy(cases, c => Fup.Split(c.OperationNames), "", "", "").Select((s, i) => new OperationItem { DepartCategoryId = 1000 + i, Name = s.Display, Count = s.Count }).ToList();
+                var treat = Fup.CountBy(cases, c => Fup.Split(c.OperationNames), "", "", "").Select((s, i) =>
+                {
+                    long manual;
+                    counts.TryGetValue(1000 + i, out manual);
+                    return new OperationItem { DepartCategoryId = 1000 + i, Name = s.Display, Count = (int)(manual + s.Count) };
+                }).ToList();
                 return JObject.FromObject(new CaseStatistics { Department = doctor.Doctor.DepartmentName, Diagnosis = diagnosis, Treat = treat });
             }
         }
