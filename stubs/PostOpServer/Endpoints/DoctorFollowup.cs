@@ -822,14 +822,14 @@ namespace PostOpServer.Endpoints
                 {
                     id++;
                     long manual;
-                    counts.TryGetValue(id, out manual);
-                    return new OperationItem { DepartCategoryId = (int)id, Name = t.Name, Count = (int)(manual + cases.Count(c => c.Case.TemplateCode == t.Code)) };
+                    var count = counts.TryGetValue(id, out manual) ? manual : cases.Count(c => c.Case.TemplateCode == t.Code);
+                    return new OperationItem { DepartCategoryId = (int)id, Name = t.Name, Count = (int)count };
                 }).ToList();
                 var treat = Fup.CountBy(cases, c => Fup.Split(c.OperationNames), "", "", "").Select((s, i) =>
                 {
                     long manual;
-                    counts.TryGetValue(1000 + i, out manual);
-                    return new OperationItem { DepartCategoryId = 1000 + i, Name = s.Display, Count = (int)(manual + s.Count) };
+                    var count = counts.TryGetValue(1000 + i, out manual) ? manual : s.Count;
+                    return new OperationItem { DepartCategoryId = 1000 + i, Name = s.Display, Count = (int)count };
                 }).ToList();
                 return JObject.FromObject(new CaseStatistics { Department = doctor.Doctor.DepartmentName, Diagnosis = diagnosis, Treat = treat });
             }
