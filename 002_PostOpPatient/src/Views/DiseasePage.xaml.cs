@@ -1,13 +1,10 @@
 using Mirolor.XCore;
-using Mirolor.XCore.Mvvm.Services;
 using Mirolor.XForms.Views;
-using PostOp.Shared.Methods;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Mirolor.XForms.Controls;
-using Mirolor.XCore.Entities;
 using Xamarin.Forms;
 using Mirolor.XPlatforms;
 using Mirolor.XCore.Mvvm;
@@ -17,6 +14,8 @@ using PostOp.Shared.ViewModels.Patients;
 using PostOp.Shared.Models;
 using System.ComponentModel;
 using System.Collections.Specialized;
+using DiseaseViewModel = PostOp.Shared.ViewModels.Doctors.DiseaseViewModel;
+using Device = Xamarin.Forms.Device;
 
 namespace PostOp.Patient.Views
 {

@@ -2,18 +2,15 @@ using System;
 using System.Threading.Tasks;
 using PostOp.Core;
 using PostOp.Shared.Models;
-using PostOp.Shared.Providers;
 using PostOp.Shared.ViewModels.Patients;
 using Mirolor.XCore;
-using Mirolor.XCore.Expressions;
-using Mirolor.XCore.Extensions;
-using Mirolor.XCore.i18n;
 using Mirolor.XCore.Mvvm;
 using Mirolor.XForms.Services;
 using Mirolor.XForms.Views;
 using Mirolor.XPlatforms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Device = Xamarin.Forms.Device;
 
 namespace PostOp.Patient.Views
 {

@@ -108,7 +108,7 @@ namespace Mirolor.XForms.Views
         /// The parameter named isHide is stored as hasNavgationBar, so passing true shows the bar.
         /// hasAnimation is never read.
         /// </summary>
-        public void SetHasNavgationBar(bool isHide, bool hasAnimation)
+        public void SetHasNavgationBar(bool isHide, bool hasAnimation = false)
         {
             if (hasNavgationBar == isHide)
             {

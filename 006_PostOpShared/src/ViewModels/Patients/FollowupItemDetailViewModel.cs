@@ -138,6 +138,7 @@ namespace PostOp.Shared.ViewModels.Patients
         {
             
             base.OnViewAppearing();
+            HasDisappear = false;
             if (IsFirstAppear)
             {
                 await FirstLoad();
@@ -146,6 +147,12 @@ namespace PostOp.Shared.ViewModels.Patients
                 IsFirstAppear = false;
             }
 
+        }
+
+        public override void OnViewDisappearing()
+        {
+            base.OnViewDisappearing();
+            HasDisappear = true;
         }
 
         async System.Threading.Tasks.Task FirstLoad()
@@ -159,6 +166,25 @@ namespace PostOp.Shared.ViewModels.Patients
         }
         #endregion
         #region Properties
+        bool hasDisappear;
+        /// <summary>
+        /// True once the page has disappeared (and until it appears again).
+        /// </summary>
+        public bool HasDisappear
+        {
+            get
+            {
+                return hasDisappear;
+            }
+            set
+            {
+                if (hasDisappear == value)
+                    return;
+                hasDisappear = value;
+                OnPropertyChanged();
+            }
+        }
+
         string subTitle;
         public string SubTitle
         {

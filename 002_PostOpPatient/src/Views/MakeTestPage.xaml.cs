@@ -1,0 +1,13 @@
+using Mirolor.XForms.Views;
+
+namespace PostOp.Patient.Views
+{
+    public partial class MakeTestPage : BaseView
+    {
+        public MakeTestPage()
+        {
+            EnableFirstLoadingAnimation = false;
+            InitializeComponent();
+        }
+    }
+}

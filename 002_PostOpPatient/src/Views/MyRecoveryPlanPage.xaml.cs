@@ -1,0 +1,13 @@
+using Mirolor.XForms.Views;
+
+namespace PostOp.Patient.Views
+{
+    public partial class MyRecoveryPlanPage : BaseView
+    {
+        public MyRecoveryPlanPage()
+        {
+            EnableFirstLoadingAnimation = false;
+            InitializeComponent();
+        }
+    }
+}
