@@ -663,6 +663,7 @@ namespace PostOpServer
                     FeedbackTime = t.FeedbackTime,
                     FeedbackLevel = t.Level,
                     FeedbackComment = t.Comment,
+                    FeedbackItems = Surveys.Answers(t.FeedbackContent),
                     MessageCount = Notes(store, t.Id).Count,
                     ExactDate = t.ExactDate,
                     Pictures = t.Pictures.Select(p => p.Url).ToList(),

@@ -107,31 +107,37 @@ namespace PostOpServer.Endpoints
             {
                 var record = Fup.PatientCase(store, patientOf(ctx), Http.QId(ctx, "caseId"));
                 var plan = Fup.Plan(store, record.Case.Id);
-                return Http.Json(new JObject { { "id", record.Case.Id }, { "operationDate", (record.Case.OperationDate ?? plan.StartDate).ToString("yyyy-MM-dd") }, { "startDate", plan.StartDate.ToString("yyyy-MM-dd") }, { "template", plan.Template } });
+                return Http.Json(new JObject { { "id", plan.TemplateId }, { "operationDate", (record.Case.OperationDate ?? plan.StartDate).ToString("yyyy-MM-dd") }, { "startDate", plan.StartDate.ToString("yyyy-MM-dd") }, { "template", plan.Template } });
             });
             app.MapGet(P + "recoveryPlans", (HttpContext ctx) =>
             {
                 var patient = patientOf(ctx);
                 lock (store.Sync)
-                    return Http.Json(MyCases(store, patient).Where(c => store.Plans.ContainsKey(c.Case.Id)).Select(c => new JObject
+                    return Http.Json(MyCases(store, patient).Where(c => store.Plans.ContainsKey(c.Case.Id)).Select(c => new RecoverPlan
                     {
-                        { "caseId", c.Case.Id },
-                        { "diagnosis", c.Case.FirstDiagnosis },
-                        { "operation", c.Case.OperationNames },
-                        { "doctorName", Fup.NameOf(store, store.Plans[c.Case.Id].DoctorId) },
-                        { "status", (int)Fup.PlanStatus(store.Plans[c.Case.Id]) },
-                        { "startDate", store.Plans[c.Case.Id].StartDate.ToString("yyyy-MM-dd") }
+                        CaseId = c.Case.Id,
+                        DiagnosisName = c.Case.FirstDiagnosis,
+                        DiagnosisId = c.Case.FirstDiagnosisCode,
+                        OperationName = c.Case.OperationNames,
+                        OperationId = c.Case.OperationCode,
+                        DoctorName = Fup.NameOf(store, store.Plans[c.Case.Id].DoctorId),
+                        InstanceStatus = (InstanceStatus)(int)Fup.PlanStatus(store.Plans[c.Case.Id]),
+                        EffectTime = store.Plans[c.Case.Id].StartDate,
+                        IsCustom = store.Plans[c.Case.Id].DoctorId == patient.Id,
+                        PatientSex = patient.Profile.Sex
                     }).ToList());
             });
             app.MapGet(P + "recoveryPlan", (HttpContext ctx) =>
             {
                 var record = Fup.PatientCase(store, patientOf(ctx), Http.QId(ctx, "caseId"));
                 var plan = Fup.Plan(store, record.Case.Id);
+                long diagnosisId;
                 return Http.Json(new PatientTemplate
                 {
                     Content = plan.Template,
                     IsCustom = plan.DoctorId == record.Case.PatientId,
                     Diagnosis = record.Case.FirstDiagnosis,
+                    DiagnosisId = long.TryParse(record.Case.FirstDiagnosisCode, out diagnosisId) ? diagnosisId : 0,
                     operation = record.Case.OperationNames,
                     operationId = record.Case.OperationCode,
                     DoctorName = Fup.NameOf(store, plan.DoctorId),
@@ -176,16 +182,23 @@ namespace PostOpServer.Endpoints
             app.MapGet(P + "test/list", (HttpContext ctx) =>
             {
                 var record = Fup.PatientCase(store, patientOf(ctx), Http.QId(ctx, "caseId"));
-                lock (store.Sync)
-                    return Http.Json(store.Tasks.Where(t => t.CaseId == record.Case.Id && (t.Type == 6 || t.Type == 7)).GroupBy(t => t.Type)
-                        .Select(g => new TestRouteDto { RouteName = Fup.TypeName(g.Key) }).ToList());
+                // Routes of FeedbackSurvey/{type}/{caseId}/{itemName}: type 0 is the questionnaire, else a scale.
+                var tests = new List<TestRouteDto>();
+                if (Surveys.Questionnaire(store, record.Case.Id).Count > 0)
+                    tests.Add(new TestRouteDto { Type = Mirolor.XCore.IM.IMApplicationType.View, RouteName = "FeedbackSurvey/0/" + record.Case.Id + "/" + store.Reference.DynamicCategories[Surveys.QuestionnaireType] });
+                tests.AddRange(Surveys.ScalesOf(store, record.Case.Id).Select(s => new TestRouteDto { Type = Mirolor.XCore.IM.IMApplicationType.View, RouteName = "FeedbackSurvey/" + s.Id + "/" + record.Case.Id + "/" + s.Name }));
+                return Http.Json(tests);
             });
             app.MapGet(P + "test/questions", (HttpContext ctx) =>
             {
                 var record = Fup.PatientCase(store, patientOf(ctx), Http.QId(ctx, "caseId"));
-                var type = Http.QInt(ctx, "type");
-                lock (store.Sync)
-                    return Http.Json(store.Tasks.Where(t => t.CaseId == record.Case.Id && t.Type == type).Select(t => new PatientFeedbackQuestion { Id = t.Id.ToString(), Title = t.Title, Display = t.Content, Answer = t.Comment }).ToList());
+                var type = Http.Q(ctx, "type");
+                if (type == "0")
+                    return Http.Json(Surveys.Questionnaire(store, record.Case.Id));
+                var scale = Surveys.ScalesOf(store, record.Case.Id).FirstOrDefault(s => s.Id == type);
+                if (scale == null)
+                    throw Http.Fail("量表不存在");
+                return Http.Json(Surveys.Questions(scale));
             });
             app.MapGet(P + "task/detail", (HttpContext ctx) => Http.Json(Fup.Detail(store, Fup.PatientTask(store, patientOf(ctx), Http.QId(ctx, "taskId")))));
             app.MapPost(P + "task/feedback", async (HttpContext ctx) =>
@@ -206,6 +219,8 @@ namespace PostOpServer.Endpoints
                 var category = Http.Q(ctx, "category");
                 var type = Array.IndexOf(Fup.TaskTypeNames, category);
                 int n;
+                if (type <= 0)
+                    type = store.Reference.DynamicCategories.Where(c => c.Value == category).Select(c => c.Key).FirstOrDefault();
                 if (type <= 0)
                     type = int.TryParse(category, out n) ? n : (int)FollowupItemType.Examination;
                 var t = new TaskRecord { Id = store.NextId(), CaseId = record.Case.Id, Type = type, Title = name, Due = (Fup.QDate(ctx, "exactDate") ?? DateTime.Today).Date, Custom = true };
@@ -536,6 +551,11 @@ namespace PostOpServer.Endpoints
         static long StartOwn(Store store, Account patient, Case c)
         {
             if (string.IsNullOrEmpty(c.TemplateCode))
+            {
+                var diagnosis = store.Reference.Diagnoses.FirstOrDefault(d => d.Id.ToString() == c.FirstDiagnosisCode || d.Name == c.FirstDiagnosis);
+                c.TemplateCode = diagnosis == null ? null : diagnosis.TemplateCode;
+            }
+            if (string.IsNullOrEmpty(c.TemplateCode))
                 throw Http.Fail("请选择疾病类型");
             var category = store.Reference.TemplateCategories.FirstOrDefault(t => t.Code == c.TemplateCode);
             List<TemplateItem> items;
@@ -545,7 +565,7 @@ namespace PostOpServer.Endpoints
             lock (store.Sync)
                 store.Cases.Add(record);
             var template = JsonConvert.SerializeObject(new { templateCode = category.Code, name = category.Name, items });
-            Fup.Assign(store, record, patient, (c.OperationDate ?? DateTime.Today).Date, template);
+            Fup.Assign(store, record, patient, (c.OperationDate ?? DateTime.Today).Date, template, store.NextId());
             return c.Id;
         }
 
@@ -559,6 +579,8 @@ namespace PostOpServer.Endpoints
             {
                 var all = store.Tasks.Where(t => t.CaseId == record.Case.Id && filter(t)).ToList();
                 var inMonth = all.Where(t => t.Due.Year == month.Year && t.Due.Month == month.Month).OrderBy(t => t.Due).Select(Fup.Task).ToList();
+                foreach (var task in inMonth.Where(t => (int)t.FollowupItemType == Surveys.QuestionnaireType))
+                    task.Content = Surveys.Questionnaire(store, record.Case.Id);
                 var prev = all.Where(t => t.Due < month).Select(t => (DateTime?)t.Due).Max();
                 var next = all.Where(t => t.Due >= month.AddMonths(1)).Select(t => (DateTime?)t.Due).Min();
                 Func<DateTime?, string> url = d => d.HasValue ? path + "?caseId=" + record.Case.Id + "&period=" + d.Value.ToString("yyyy-MM") : null;

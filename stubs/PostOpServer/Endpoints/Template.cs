@@ -90,9 +90,11 @@ namespace PostOpServer.Endpoints
                 lock (store.Sync)
                 {
                     var record = store.Templates.FirstOrDefault(t => t.Id == id && (t.OwnerId == account.Id || t.IsPublic));
-                    if (record == null)
+                    // A patient reads the template of a plan of theirs as the plan holds it.
+                    var plan = record != null ? null : store.Plans.Values.FirstOrDefault(p => p.TemplateId == id && store.Cases.Any(c => c.Case.Id == p.CaseId && c.Case.PatientId == account.Id));
+                    if (record == null && plan == null)
                         throw Http.Fail("模板不存在");
-                    return Http.Text(record.Content);
+                    return Http.Text(record != null ? record.Content : plan.Template);
                 }
             });
 

@@ -121,6 +121,7 @@ namespace PostOp.Shared.ViewModels.Patients
             // The operation date of the new case is the plan's effect time.
             @case.OperationDate = RecoverPlan.EffectTime;
             string id = await this.PatientFollowupServiceV2.AddFollowup(@case);
+            DialogService.HideLoading();
             // The plan is updated only after AddFollowup completes. If it throws, the plan keeps
             // its previous diagnosis and operation.
             RecoverPlan.DiagnosisName = tmpDiagnosis.Name;
@@ -218,9 +219,18 @@ namespace PostOp.Shared.ViewModels.Patients
                "SelectedSearchOperationResults",
                async (s, t) =>
                {
-                   bool haveOperation = false;
                    tmpOperation = t;
                    await this.NavigationService.PopToAsync<RecoverPlanViewModel>();
+                   // The new diagnosis and operation make the plan anew.
+                   try
+                   {
+                       await SaveData();
+                   }
+                   catch (Exception ex)
+                   {
+                       DialogService.HideLoading();
+                       DialogService.Toast(ex.Message);
+                   }
                });
 
 
@@ -262,9 +272,8 @@ namespace PostOp.Shared.ViewModels.Patients
 
             try
             {
-                // params[0] must be a boxed long. A boxed int throws InvalidCastException here,
-                // which the catch below reports through ShowError.
-                long caseId = (long)@params[0];
+                // The route gives caseId as an int.
+                long caseId = Convert.ToInt64(@params[0]);
 
                 PatientTemplate tempalte = await PatientFollowupServiceV2.GetRecoveryPlanDetail(caseId);
 
