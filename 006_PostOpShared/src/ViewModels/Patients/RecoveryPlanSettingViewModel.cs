@@ -140,9 +140,10 @@ namespace PostOp.Shared.ViewModels.Patients
                     OperationCode = Operation.Id.ToString(),
                     OperationDate = OperationDate
                 };
-                var result = await PatientFollowupServiceV2.AddFollowup(@case);
+                // The answer is the new case's id.
+                await PatientFollowupServiceV2.AddFollowup(@case);
                 DialogService.HideLoading();
-                DialogService.Toast(string.IsNullOrEmpty(result) ? "操作成功" : result);
+                DialogService.Toast("操作成功");
                 MessagingService.Send(CaseMessage.Instance, "Added");
                 await NavigationService.PopAsync();
             }

@@ -150,7 +150,7 @@ namespace PostOp.Shared.ViewModels.Patients
         public override void OnPushed()
         {
             base.OnPushed();
-            MessagingService.Subscribe<DiseaseMessage, DiseaseMessage.SelectedMessage>(this, "Selected", async (s, m) => await Selected(m));
+            MessagingService.Subscribe<DiseaseMessage, DiseaseMessage.SelectedMessage>(this, "Selected", (s, m) => Selected(m));
         }
 
         public override void OnPoped()
@@ -173,10 +173,10 @@ namespace PostOp.Shared.ViewModels.Patients
         }
 
         /// <summary>
-        /// Takes what a disease page chose: the codes, and their names from the list it chose from.
-        /// A diagnosis leads straight into the operation pick.
+        /// Takes what a disease page chose (the page then pops itself): the codes, and their names
+        /// from the list it chose from. A diagnosis leads straight into the operation pick.
         /// </summary>
-        public async Task Selected(DiseaseMessage.SelectedMessage message)
+        public void Selected(DiseaseMessage.SelectedMessage message)
         {
             var codes = (message.SelectedCodes ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             var names = string.Join(",", codes.Select(c => (message.BaseDataList ?? new List<BaseData>()).FirstOrDefault(d => d.Id == c))
@@ -186,7 +186,6 @@ namespace PostOp.Shared.ViewModels.Patients
                 DiagnosisCode = string.Join(",", codes);
                 DiagnosisName = names;
                 OperationNames = OperationCodes = null;
-                await NavigationService.PopToAsync<TemplateListViewModel>();
                 if (codes.Length > 0)
                     SelectTreatmentsCommand.Execute(null);
             }
@@ -194,7 +193,6 @@ namespace PostOp.Shared.ViewModels.Patients
             {
                 OperationCodes = string.Join(",", codes);
                 OperationNames = names;
-                await NavigationService.PopToAsync<TemplateListViewModel>();
             }
         }
 
