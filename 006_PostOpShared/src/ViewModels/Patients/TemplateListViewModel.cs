@@ -209,7 +209,7 @@ namespace PostOp.Shared.ViewModels.Patients
             await NavigationService.PushAsync<DiseaseViewModel, DiseaseMessage.InitArg>(arg);
         }
 
-        async Task Save()
+        public async Task Save()
         {
             if (Template == null)
             {
