@@ -90,6 +90,18 @@ namespace PostOp.Tests.Shared
         }
 
         [Fact]
+        public async System.Threading.Tasks.Task ATaskOpenedFromItsToDoKeepsItsDetailAndTheCommentGoesOnIt()
+        {
+            var detail = new FollowupItemDetailViewModel { GetLongRunningContextDelegate = () => null, OnCommented = () => { } };
+            detail.Init(new FollowupTask { TaskId = 5, Title = "用药指导" }, 7L);
+            await detail.Refresh(false);
+            detail.Comment = "按时吃了";
+            detail.SaveCommand.Execute(null);
+            Assert.Equal("用药指导", detail.TaskDetail.Title);
+            Assert.Equal(new object[] { 5L, "按时吃了", null }, followup.Calls.Single(c => c.Name == "AddFeedbackAsync").Args);
+        }
+
+        [Fact]
         public void ARoutedPlanTakesTheRoutesIntCaseIdAndAnOperationPickMakesItAnew()
         {
             followup.Answers["GetRecoveryPlanDetail"] = a => new PatientTemplate { Content = "{\"items\":[]}", IsCustom = true, DiagnosisId = 11, Diagnosis = "胃癌", operationId = "21", operation = "根治术" };

@@ -69,6 +69,7 @@ namespace PostOp.Shared.ViewModels.Patients
                 // the non-reload branch of Refresh.
                 TaskDetail = new FollowupTaskDetail()
                 {
+                    TaskId = task.TaskId,
                     TaskStatus = null,
                     ExactDate = DateTime.Now,
                     CategoryIndex = task.FollowupItemType,
@@ -519,9 +520,9 @@ namespace PostOp.Shared.ViewModels.Patients
 
                 return false;
             }else{
-                // Without a reload, any placeholder from Init is replaced by an empty detail whose
-                // status is Commented.
-                TaskDetail = new FollowupTaskDetail(){TaskStatus = FeedbackStatus.Commented};
+                // Without a reload, the placeholder from Init stays (its task is what a comment
+                // is saved on), marked Commented.
+                TaskDetail.TaskStatus = FeedbackStatus.Commented;
             }
             return true;
 

@@ -154,6 +154,16 @@ namespace PostOp.Shared.ViewModels.Patients
             await NavigationService.PushAsync<RecoveryPlanSettingViewModel>();
         }, 1000));
 
+        private ICommand getTemplateRecoveryCommand;
+
+        /// <summary>
+        /// A plan from a disease template (the template list files the case).
+        /// </summary>
+        public ICommand GetTemplateRecoveryCommand => getTemplateRecoveryCommand ?? (getTemplateRecoveryCommand = new Command(async t =>
+        {
+            await NavigationService.PushAsync<TemplateListViewModel>();
+        }, 1000));
+
         private ICommand onTappedCellCommand;
 
         public ICommand OnTappedCellCommand => onTappedCellCommand ?? (onTappedCellCommand = new Command(async obj =>
