@@ -28,7 +28,8 @@ namespace PostOp.Shared.ViewModels
         Telephone,
         Num,
 
-        // Names the patient text page uses.
+        // Names the patient and doctor text pages use.
+        Normal = Default,
         Phone = Telephone,
         Number = Num
     }
