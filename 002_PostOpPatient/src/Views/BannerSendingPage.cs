@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Mirolor.XForms.Views;
 using Mirolor.XForms.Controls;
 using PostOp.Shared.ViewModels.Patients;
-using Mirolor.XForms.Interface;
 
 namespace PostOp.Patient.Views
 {

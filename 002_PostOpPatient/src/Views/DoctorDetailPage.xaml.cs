@@ -9,20 +9,13 @@ using PostOp.Shared.Models;
 using XLabs.Platform.Device;
 using XLabs.Enums;
 using PostOp.Core;
-using PostOp.Core.Entities;
 using PostOp.Core.Services;
 using Mirolor.XCore.Mvvm;
 using Mirolor.XCore;
-using Mirolor.XCore.Pages;
 using Mirolor.XForms;
 using Mirolor.XForms.Views;
 using Mirolor.XForms.Controls;
 using Mirolor.XForms.Services;
-using Mirolor.XPlatforms.Droid.Command;
-using ZXing.Net.Mobile.Forms;
-using PostOp.Shared.Models.Enum;
-using PostOp.Shared.Handlers;
-using XLabs.Platform.Services.Geolocation;
 
 namespace PostOp.Patient.Views
 {
@@ -181,7 +174,7 @@ namespace PostOp.Patient.Views
         private void setData()
         {
             // The JavaScript call and the reads of the web view size must run on the UI thread.
-            Device.BeginInvokeOnMainThread(() =>
+            Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
             {
                 var viewModel = this.BindingContext as DoctorDetailViewModel;
                 var data = new

@@ -5,7 +5,6 @@ using PostOp.Shared.ViewModels.Patient;
 using PostOp.Shared.ViewModels.Patients;
 using Mirolor.XForms.Controls;
 using Mirolor.XForms.Views;
-using Mirolor.XPlatforms.Diagnostic;
 using Xamarin.Forms;
 
 namespace PostOp.Patient.Views {

@@ -5,7 +5,7 @@ using Xamarin.Forms;
 using Mirolor.XCore;
 using Mirolor.XCore.Services;
 using System.Collections.Generic;
-using PostOp.Shared.ViewModels.Patients;
+using PostOp.Shared.ViewModels;
 using Mirolor.XCore.IM;
 using Mirolor.XCore.IM.Models;
 using PostOp.Core;
@@ -134,7 +134,7 @@ namespace PostOp.Patient.Views
                     {
                         var imService = ObjectContainer.Resolve<IIMService>();
                         var contextService = ObjectContainer.Resolve<PostOp.Shared.Services.IContextService>();
-                        chatListView.Messages = imService.GetMessages(contextService.CurrentUser.Id, chatListView.SessionId, 0, 20);
+                        chatListView.Messages = imService.GetMessages((int)contextService.CurrentUser.Id, chatListView.SessionId, 0, 20);
                         MessagingService.Send(IMMessage.Instance, "RefreshSession");
                         chatListView.LoadData();
                     }

@@ -5,11 +5,8 @@ using PostOp.Shared.ViewModels;
 using Mirolor.XForms.Controls;
 using System.Collections.Generic;
 using Mirolor.XCore.Mvvm;
-using Mirolor.XForms.ViewModels;
 using PostOp.Core;
 using PostOp.Shared.ViewModels.Patients;
-using Mirolor.XForms.Cells;
-using Mirolor.XCore.Messaging;
 
 
 namespace PostOp.Patient.Views

@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using PostOp.Core;
 using PostOp.Shared.ViewModels;
 using Mirolor.XForms.Views;
-using PostOp.Shared.Data;
 using Mirolor.XForms.Controls;
 using Mirolor.XCore.Services;
 using PostOp.Shared.ViewModels.Patients;

@@ -511,7 +511,7 @@ namespace PostOp.Shared.ViewModels
 						var rres =  DCService.GetGroupoByTeamId(long.Parse(Case.PatientId.ToString()),Case.TeamId);
 						ChatGroupDetail chatGroupDetail = await rres;
 						DialogService.HideLoading ();
-						await NavigationService.PushAsync<Doctors.IMMessageListViewModel, ChatGroupDetail>(chatGroupDetail);
+						await NavigationService.PushAsync<IMMessageListViewModel, ChatGroupDetail>(chatGroupDetail);
 					} catch (Exception ex) {
 						DialogService.Toast (ex.Message);
 					}

@@ -25,6 +25,23 @@ namespace Mirolor.XForms.Services
 			return true;
 		}
 
+		/// <summary>
+		/// Queues a guide picture for the page, shown by Show in the order added: its top at
+		/// startY (its bottom when bottomAligned), its height given for a 375-dip-wide screen.
+		/// </summary>
+		public static void AddPicture (BaseView hostPage, string image, double startY, double height6, bool bottomAligned = false)
+		{
+			if (pictureList == null)
+				pictureList = new List<FollowMePicture> ();
+			pictureList.Add (new FollowMePicture {
+				BaseViewName = hostPage.ToString (),
+				Image = image,
+				StartY = startY,
+				Height6 = height6,
+				BottomAligned = bottomAligned
+			});
+		}
+
 		public static void Show (BaseView hostPage)
 		{
 			var maskService = Mirolor.XCore.ObjectContainer.Resolve<IMaskService> ();

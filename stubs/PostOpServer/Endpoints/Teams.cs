@@ -654,7 +654,8 @@ namespace PostOpServer.Endpoints
             app.MapGet(C + "/userInfo", (HttpContext ctx) =>
             {
                 var user = Http.User(ctx, store);
-                return Http.Json(new JObject { { "userId", user.Id }, { "userName", user.Name }, { "userPhoto", user.Profile.Photo }, { "voipAccount", "voip" + user.Id }, { "subAccountSid", "sub" + user.Id } });
+                return Http.Json(new JObject { { "userId", user.Id }, { "userName", user.Name }, { "userPhoto", user.Profile.Photo }, { "voipAccount", "voip" + user.Id }, { "subAccountSid", "sub" + user.Id },
+                    { "voipPwd", store.NextId().ToString("x") }, { "subToken", store.NextId().ToString("x") } });
             });
             app.MapPost(C + "/supportInfo", (HttpContext ctx) =>
             {
@@ -724,9 +725,9 @@ namespace PostOpServer.Endpoints
             app.MapGet(C + "/imApplications", (HttpContext ctx) =>
             {
                 var user = Http.User(ctx, store);
-                var type = Http.QInt(ctx, "groupType");
-                lock (store.Sync)
-                    return Http.Json(MyChats(store, user).Where(g => g.Group.GroupType == type).Select(g => new JObject { { "groupId", g.Group.GroupId }, { "name", g.Group.GroupName }, { "type", type } }).ToList());
+                // The gifts, with the points the patient has left to give.
+                var left = user.Kind == UserType.Patient ? store.PointsLeft(user.Id) : 0;
+                return Http.Json(store.Reference.IMApplications.Select(a => { var j = JObject.FromObject(a); j["totalPoints"] = left; return j; }).ToList());
             });
             app.MapGet(C + "/reassureCount", (HttpContext ctx) =>
             {
@@ -867,7 +868,7 @@ namespace PostOpServer.Endpoints
                 : store.Cases.Any(c => c.Case.TeamId == t.Team.Id && c.Case.PatientId == user.Id && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined));
         }
 
-        static ChatGroupRecord ChatOf(Store store, Account user, long teamId)
+        internal static ChatGroupRecord ChatOf(Store store, Account user, long teamId)
         {
             var team = store.FindTeam(teamId);
             if (team == null)

@@ -269,6 +269,21 @@ namespace PostOp.Shared.ViewModels.Patients
             }
         }
 
+        ICommand eCardCommand;
+        /// <summary>
+        /// Opens the doctor's e-card with the pennants the doctor was given.
+        /// </summary>
+        public ICommand ECardCommand
+        {
+            get
+            {
+                return eCardCommand ?? (eCardCommand = new Command(async () =>
+                {
+                    await NavigationService.PushAsync<DoctorECardViewModel, int>(doctorId);
+                }, 1000));
+            }
+        }
+
         ICommand shareCommand;
         /// <summary>
         /// Shares the doctor's e-card; the share is then reported to the server, which answers

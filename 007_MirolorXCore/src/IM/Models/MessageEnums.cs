@@ -37,7 +37,12 @@ namespace Mirolor.XCore.IM.Models
         /// </summary>
         Draft = 0,
         Receive = 1,
-        Send = 2
+        Send = 2,
+        /// <summary>
+        /// Other names of Send and Receive.
+        /// </summary>
+        Out = Send,
+        In = Receive
     }
 
     /// <summary>
@@ -74,6 +79,10 @@ namespace Mirolor.XCore.IM.Models
         Notice = 7,
         Gift = 8,
         GroupNotice = 9,
-        CardMessage = 10
+        CardMessage = 10,
+        /// <summary>
+        /// A message an IM application built; it shows as a gift.
+        /// </summary>
+        IMApplication = Gift
     }
 }

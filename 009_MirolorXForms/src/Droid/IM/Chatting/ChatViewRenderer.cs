@@ -13,6 +13,7 @@ using Android.Media;
 using Android.Graphics;
 using Android.Util;
 
+[assembly: ExportRenderer(typeof(ChatListView), typeof(Mirolor.XForms.Droid.IM.Chatting.ChatViewRenderer))]
 namespace Mirolor.XForms.Droid.IM.Chatting
 {
     /// <summary>

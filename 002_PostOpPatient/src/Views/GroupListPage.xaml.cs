@@ -1,0 +1,12 @@
+using Mirolor.XForms.Views;
+
+namespace PostOp.Patient.Views
+{
+    public partial class GroupListPage : BaseView
+    {
+        public GroupListPage()
+        {
+            InitializeComponent();
+        }
+    }
+}
