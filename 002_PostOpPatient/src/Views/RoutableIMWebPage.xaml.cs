@@ -45,7 +45,7 @@ namespace PostOp.Patient.Views
 			hybridWebView.RegisterCallback("IMMessageCommand", (string s) => {
 				if (viewModel!= null) {
 					var message = JsonConvert.DeserializeObject<IMApplicationMessage>(s.ToString());
-					viewModel.IMMessageCommand.Execute(s);
+					viewModel.IMMessageCommand.Execute(message.ToSend());
 				}
 			});
 

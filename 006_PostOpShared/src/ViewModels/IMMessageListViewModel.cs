@@ -409,6 +409,10 @@ namespace PostOp.Shared.ViewModels
             message.SenderId = SenderVoipId;
             message.ReceiverId = SessionId;
             message.SessionId = SessionId;
+            // Like the chat view's own application messages: the sender's name first, so the
+            // chat shows who gave it.
+            var sender = Members == null ? null : Members.FirstOrDefault(m => m.VoipAccount == SenderVoipId);
+            message.UserData = (sender == null ? string.Empty : sender.Name) + "|$|" + message.UserData;
             IMService.SendMessage(message, false);
             try
             {

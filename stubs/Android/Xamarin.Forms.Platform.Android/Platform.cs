@@ -50,7 +50,7 @@ namespace Xamarin.Forms.Platform.Android
                 {
                     if (!scanned.Add(assembly) || assembly.IsDynamic) continue;
                     foreach (var attribute in assembly.GetCustomAttributes<ExportRendererAttribute>())
-                        handlers[attribute.Target] = attribute.Handler;
+                        handlers[attribute.Handler] = attribute.Target;
                 }
                 for (var type = elementType; type != null; type = type.BaseType)
                 {
