@@ -86,7 +86,7 @@ namespace PostOp.Shared.ViewModels
                             return;
                         }
                         ContextService.CurrentUser = user;
-                        var patient = user as Patient;
+                        var patient = user as PostOp.Shared.Models.Patient;
                         if (patient != null && patient.IsDefaultPwd)
                         {
                             await NavigationService.PushAsync<Patients.SetInitialPasswordViewModel>(true);

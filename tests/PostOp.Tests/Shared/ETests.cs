@@ -89,21 +89,13 @@ namespace PostOp.Tests.Shared
         }
 
         [Fact]
-        public async Task TheChatListIsDrawnByTheChatView()
+        public void TheChatListIsDrawnByTheChatView()
         {
-            var activity = new XLabs.Forms.XFormsApplicationDroid();
-            var done = new TaskCompletionSource<object>();
-            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
-            {
-                try
-                {
-                    Xamarin.Forms.Forms.Init(activity, null);
-                    done.SetResult(Xamarin.Forms.Platform.Android.Platform.CreateRendererWithContext(new Mirolor.XForms.Controls.ChatListView(), activity));
-                }
-                catch (Exception e) { done.SetException(e); }
-            });
+            // The renderer the platform makes for the element (making one would start a chat view).
+            var handler = typeof(Xamarin.Forms.Platform.Android.Platform).GetMethod("GetHandlerType", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { typeof(Mirolor.XForms.Controls.ChatListView) });
 
-            Assert.IsType<Mirolor.XForms.Droid.IM.Chatting.ChatViewRenderer>(await done.Task);
+            Assert.Equal(typeof(Mirolor.XForms.Droid.IM.Chatting.ChatViewRenderer), handler);
         }
 
         [Fact]

@@ -154,7 +154,7 @@ namespace PostOp.Shared.ViewModels.Patients
                 Patient1.Sex = Sex.Type;
                 Patient1.Birthday = Birthday;
                 var patient = await PatientBaseService.UpdateCurrentUserAsync(Patient1);
-                var current = ContextService.CurrentUser as Patient;
+                var current = ContextService.CurrentUser as PostOp.Shared.Models.Patient;
                 if (current != null)
                     patient.HasNoDoctor = current.HasNoDoctor;
                 ContextService.CurrentUser = patient;
