@@ -139,6 +139,8 @@ namespace PostOp.Tests.XFormsDroid
                 element.LoadData();
                 return renderer.Control;
             });
+            // The renderer hands the session to the chat view in work posted to the main looper.
+            await OnMain(() => 0);
 
             // While the doctor is away, the patient and another patient write to them.
             service.Register("key", "token", patient, "pwd", null, null, null, callbacks);
