@@ -88,7 +88,7 @@ namespace PostOpServer.Endpoints
                     {
                         Doctor = store.FindAccount(m.AccountId).Doctor,
                         Status = m.Status,
-                        Role = m.Role,
+                        Role = m.Status == TeamDoctorStatus.Joined ? m.Role : "未加入",
                         IsAdmin = m.IsAdmin
                     }).ToList());
             });
@@ -156,8 +156,8 @@ namespace PostOpServer.Endpoints
                     var m = record.Members.FirstOrDefault(x => x.AccountId == userId && x.Status == TeamDoctorStatus.Joined);
                     if (m == null)
                         throw Http.Fail("该医生不在团队中");
-                    record.Members.First(x => x.AccountId == doctor.Id).Role = "member";
-                    m.Role = "leader";
+                    record.Members.First(x => x.AccountId == doctor.Id).Role = "组员";
+                    m.Role = "组长";
                     m.IsAdmin = true;
                     record.LeaderId = userId;
                 }
@@ -176,7 +176,7 @@ namespace PostOpServer.Endpoints
                     if (m != null && m.Status == TeamDoctorStatus.Joined)
                         throw Http.Fail("您已在该团队中");
                     if (m == null)
-                        record.Members.Add(m = new TeamMember { AccountId = doctor.Id, Role = "member" });
+                        record.Members.Add(m = new TeamMember { AccountId = doctor.Id, Role = "组员" });
                     m.Status = TeamDoctorStatus.JoinApplication;
                     store.AddNotice(record.LeaderId, "入队申请", doctor.Name + "申请加入" + record.Team.Name, doctor.Name);
                 }
@@ -761,7 +761,7 @@ namespace PostOpServer.Endpoints
                 if (m != null && m.Status == TeamDoctorStatus.Joined)
                     throw Http.Fail("该医生已在团队中");
                 if (m == null)
-                    record.Members.Add(m = new TeamMember { AccountId = invited.Id, Role = "member" });
+                    record.Members.Add(m = new TeamMember { AccountId = invited.Id, Role = "组员" });
                 m.Status = TeamDoctorStatus.Invited;
                 store.AddNotice(invited.Id, "团队邀请", doctor.Name + "邀请您加入" + record.Team.Name, doctor.Name);
             }

@@ -156,7 +156,7 @@ namespace PostOpServer.Endpoints
                     if (m != null && m.Status == TeamDoctorStatus.Joined)
                         throw Http.Fail("该医生已在团队中");
                     if (m == null)
-                        record.Members.Add(m = new TeamMember { AccountId = invited.Id, Role = "member" });
+                        record.Members.Add(m = new TeamMember { AccountId = invited.Id, Role = "组员" });
                     m.Status = TeamDoctorStatus.Invited;
                     store.AddNotice(invited.Id, "团队邀请", doctor.Name + "邀请您加入" + record.Team.Name, doctor.Name);
                 }
@@ -211,8 +211,8 @@ namespace PostOpServer.Endpoints
                     if (m == null)
                         throw Http.Fail("该医生不在团队中");
                     var me = record.Members.First(x => x.AccountId == doctor.Id);
-                    me.Role = "member";
-                    m.Role = "leader";
+                    me.Role = "组员";
+                    m.Role = "组长";
                     m.IsAdmin = true;
                     record.LeaderId = userId;
                 }
@@ -343,7 +343,7 @@ namespace PostOpServer.Endpoints
                     UserStatus = TeamDoctorStatus.Joined
                 };
                 var record = new TeamRecord { Team = team, LeaderId = doctor.Id, CreatorId = doctor.Id };
-                record.Members.Add(new TeamMember { AccountId = doctor.Id, Status = TeamDoctorStatus.Joined, Role = "leader", IsAdmin = true });
+                record.Members.Add(new TeamMember { AccountId = doctor.Id, Status = TeamDoctorStatus.Joined, Role = "组长", IsAdmin = true });
                 store.Teams.Add(record);
                 doctor.Profile.NotJoinTeam = false;
                 return record;

@@ -10,14 +10,17 @@ using PostOp.Shared.Services;
 namespace PostOp.Shared.ViewModels.Doctors
 {
     /// <summary>
-    /// The doctor's teams; shown after the first team is created, and refreshed when another one
-    /// is created.
+    /// The doctor's teams; shown after the first team is created, and read again on every showing
+    /// and when another one is created. A team opens its members; the doctor creates a team or
+    /// looks for one to join.
     /// </summary>
     public class TeamListViewModel : BaseViewModel
     {
         ObservableCollection<Team> teams = new ObservableCollection<Team>();
         ICommand refreshCommand;
         ICommand createTeamCommand;
+        ICommand itemSelectedCommand;
+        ICommand joinTeamCommand;
 
         public TeamListViewModel()
         {
@@ -44,11 +47,8 @@ namespace PostOp.Shared.ViewModels.Doctors
         public override async void OnViewAppearing()
         {
             base.OnViewAppearing();
-            if (IsFirstAppear)
-            {
-                await LoadAsync();
-                IsFirstAppear = false;
-            }
+            // A team renamed, left or joined on the pages pushed from here shows when coming back.
+            await LoadAsync();
         }
 
         public override void OnPushed()
@@ -95,6 +95,30 @@ namespace PostOp.Shared.ViewModels.Doctors
                 return createTeamCommand ?? (createTeamCommand = new Command(async () =>
                 {
                     await NavigationService.PushAsync<CreateTeamV2ViewModel>(true);
+                }, 1000));
+            }
+        }
+
+        public ICommand ItemSelectedCommand
+        {
+            get
+            {
+                return itemSelectedCommand ?? (itemSelectedCommand = new Command(async t =>
+                {
+                    var team = t as Team;
+                    if (team != null)
+                        await NavigationService.PushAsync<TeamMemberListViewModel, Team>(team, true);
+                }, 1000));
+            }
+        }
+
+        public ICommand JoinTeamCommand
+        {
+            get
+            {
+                return joinTeamCommand ?? (joinTeamCommand = new Command(async () =>
+                {
+                    await NavigationService.PushAsync<RecommentTeamViewModel>(true);
                 }, 1000));
             }
         }
