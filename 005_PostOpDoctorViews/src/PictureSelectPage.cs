@@ -1,5 +1,4 @@
 using PostOp.Core.Views;
-using PostOp.Shared.Repositories;
 using Mirolor.XCore;
 using Mirolor.XCore.Services;
 using Mirolor.XForms;

@@ -1,4 +1,3 @@
-using Mirolor.XForms.Converters;
 using Mirolor.XForms.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -29,6 +29,21 @@ namespace PostOp.Shared.Models
             }
         }
 
+        [JsonProperty("recordComment")]
+        public string RecordComment { get; set; }
+
+        [JsonProperty("reportDate")]
+        public DateTime? ReportDate { get; set; }
+
+        [JsonProperty("isPatientVisible")]
+        public bool IsPatientVisible { get; set; }
+
+        [JsonProperty("tags")]
+        public List<Tag> Tags { get; set; }
+
+        [JsonProperty("attachments")]
+        public List<Attachment> Attachments { get; set; }
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         public virtual void OnPropertyChanged(string propertyName)

@@ -44,6 +44,20 @@ namespace PostOp.Shared.ViewModels
 			await base.OnPatientApplyDoctor();
 		}
 
+		/// <summary>
+		/// While a work log waits for its case, the tapped patient's case is handed to it.
+		/// </summary>
+		protected override async void OnPatientTapped(Case c)
+		{
+			if (!WorklogAddingViewModel.IsCaseSelectMode)
+			{
+				base.OnPatientTapped(c);
+				return;
+			}
+			MessagingService.Send<CaseMessage, Case>(CaseMessage.Instance, "Selected", c);
+			await NavigationService.PopAsync(true);
+		}
+
 		bool _HasNewPatient;
 		public bool HasNewPatient
 		{

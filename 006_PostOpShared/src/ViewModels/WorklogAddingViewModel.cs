@@ -20,10 +20,10 @@ namespace PostOp.Shared.ViewModels
     /// <summary>
     /// A doctor's work log entry (handling record) for a case: report date, tags, comment,
     /// whether the patient may see it, and photos. It is opened with the case, with the photos
-    /// just taken (then the case is still to be chosen), or routed with an existing record and its
-    /// case. The photos are uploaded afterwards, on Wi-Fi (the main view model starts and stops the
-    /// upload); until then they are kept in LocalPhotoItems under the record id, so the case
-    /// dynamics show them at once.
+    /// just taken (then the case is chosen from the patient list), or routed with an existing
+    /// record and its case (then the record is read first). The photos are uploaded afterwards, on
+    /// Wi-Fi (the main view model starts and stops the upload); until then they are kept in
+    /// LocalPhotoItems under the record id, so the case dynamics show them at once.
     /// </summary>
     public class WorklogAddingViewModel : RoutableBaseViewModel
     {
@@ -36,10 +36,11 @@ namespace PostOp.Shared.ViewModels
         string comment;
         DateTime reportDate = DateTime.Today;
         bool isPatientVisible;
+        bool canSelectCase;
         ObservableCollection<Tag> tags = new ObservableCollection<Tag>();
         ObservableCollection<PhotoItem> photoItems = new ObservableCollection<PhotoItem>();
+        ICommand selectCaseCommand;
         ICommand selectTagsCommand;
-        ICommand removePhotoCommand;
         ICommand saveCommand;
 
         public WorklogAddingViewModel()
@@ -56,14 +57,13 @@ namespace PostOp.Shared.ViewModels
         }
 
         /// <summary>
-        /// True while a work log that has no case yet is open, so the patient list serves to
-        /// choose its case.
+        /// True while the patient list is open to choose the case of a work log.
         /// </summary>
         public static bool IsCaseSelectMode { get; private set; }
 
-        protected virtual IDoctorFollowupService3 FollowupService
+        protected virtual IDoctorFollowupService FollowupService
         {
-            get { return ObjectContainer.Resolve<IDoctorFollowupService3>(); }
+            get { return ObjectContainer.Resolve<IDoctorFollowupService>(); }
         }
 
         public Case Case
@@ -114,6 +114,21 @@ namespace PostOp.Shared.ViewModels
             }
         }
 
+        /// <summary>
+        /// True for a work log opened without its case: the case is chosen from the patient list.
+        /// </summary>
+        public bool CanSelectCase
+        {
+            get { return canSelectCase; }
+            set
+            {
+                if (canSelectCase == value)
+                    return;
+                canSelectCase = value;
+                OnPropertyChanged("CanSelectCase");
+            }
+        }
+
         public ObservableCollection<Tag> Tags
         {
             get { return tags; }
@@ -152,7 +167,7 @@ namespace PostOp.Shared.ViewModels
             {
                 AddPhotos(arg as List<string>);
             }
-            IsCaseSelectMode = Case == null;
+            CanSelectCase = Case == null;
         }
 
         /// <summary>
@@ -169,7 +184,6 @@ namespace PostOp.Shared.ViewModels
             else if (arg2 is string)
                 Case = JsonConvert.DeserializeObject<Case>(arg2 as string);
             Title = "编辑工作记录";
-            IsCaseSelectMode = Case == null;
         }
 
         public override void OnPushed()
@@ -179,13 +193,61 @@ namespace PostOp.Shared.ViewModels
             {
                 Tags = new ObservableCollection<Tag>(selected ?? new List<Tag>());
             });
+            // The patient list in selection mode hands over the case tapped.
+            MessagingService.Subscribe<CaseMessage, Case>(this, "Selected", (sender, selected) =>
+            {
+                IsCaseSelectMode = false;
+                if (selected != null && (Case == null || Case.Id != selected.Id))
+                {
+                    Case = selected;
+                    Tags = new ObservableCollection<Tag>();
+                }
+            });
         }
 
         public override void OnPoped()
         {
             base.OnPoped();
             MessagingService.Unsubscribe<HandlingMessage, List<Tag>>(this, "TagSelected");
+            MessagingService.Unsubscribe<CaseMessage, Case>(this, "Selected");
             IsCaseSelectMode = false;
+        }
+
+        public override async void OnViewAppearing()
+        {
+            base.OnViewAppearing();
+            IsCaseSelectMode = false;
+            if (IsFirstAppear)
+            {
+                IsFirstAppear = false;
+                if (handlingRecordId > 0)
+                    await LoadRecord();
+            }
+        }
+
+        /// <summary>
+        /// Shows the saved record being edited: its text, date, visibility, tags and photos.
+        /// </summary>
+        async Task LoadRecord()
+        {
+            DialogService.ShowLoading();
+            try
+            {
+                var record = await FollowupService.GetHandling((int)handlingRecordId);
+                DialogService.HideLoading();
+                Comment = record.RecordComment;
+                if (record.ReportDate.HasValue)
+                    ReportDate = record.ReportDate.Value;
+                IsPatientVisible = record.IsPatientVisible;
+                Tags = new ObservableCollection<Tag>(record.Tags ?? new List<Tag>());
+                PhotoItems = new ObservableCollection<PhotoItem>((record.Attachments ?? new List<Attachment>())
+                    .Select((a, i) => new PhotoItem { Id = (int)a.Id, Url = a.Url, ItemIndex = i, ParentId = (int)record.Id }));
+            }
+            catch (WebServiceException e)
+            {
+                DialogService.HideLoading();
+                DialogService.ShowError(e.Message);
+            }
         }
 
         void AddPhotos(IEnumerable<string> paths)
@@ -195,6 +257,23 @@ namespace PostOp.Shared.ViewModels
             foreach (var path in paths)
             {
                 PhotoItems.Add(new PhotoItem { Url = path, IsLocal = true, ItemIndex = PhotoItems.Count, Created = DateTime.Now });
+            }
+        }
+
+        /// <summary>
+        /// Opens the patient list to choose the case of a work log opened without one.
+        /// </summary>
+        public ICommand SelectCaseCommand
+        {
+            get
+            {
+                return selectCaseCommand ?? (selectCaseCommand = new Command(async () =>
+                {
+                    if (!CanSelectCase)
+                        return;
+                    IsCaseSelectMode = true;
+                    await NavigationService.PushAsync<PatientManagementViewModel>();
+                }, 1000));
             }
         }
 
@@ -215,19 +294,6 @@ namespace PostOp.Shared.ViewModels
             }
         }
 
-        public ICommand RemovePhotoCommand
-        {
-            get
-            {
-                return removePhotoCommand ?? (removePhotoCommand = new Command(o =>
-                {
-                    var item = o as PhotoItem;
-                    if (item != null)
-                        PhotoItems.Remove(item);
-                }));
-            }
-        }
-
         public ICommand SaveCommand
         {
             get
@@ -245,14 +311,17 @@ namespace PostOp.Shared.ViewModels
                         return;
                     }
                     var tagIds = string.Join(",", Tags.Where(t => t.Id > 0).Select(t => t.Id));
+                    // The photos already on the server stay with the record; the new ones follow
+                    // with the upload.
+                    var attachmentIds = string.Join(",", PhotoItems.Where(p => !p.IsLocal).Select(p => p.Id));
                     DialogService.ShowLoading("保存中");
                     try
                     {
                         HandlingRecord record;
                         if (handlingRecordId > 0)
-                            record = await FollowupService.UpdateHandling((int)handlingRecordId, tagIds, string.Empty, Comment, ReportDate.ToString("yyyy-MM-dd"), IsPatientVisible);
+                            record = await FollowupService.UpdateHandling((int)handlingRecordId, tagIds, attachmentIds, Comment, ReportDate.ToString("yyyy-MM-dd"), IsPatientVisible);
                         else
-                            record = await FollowupService.CreateHandling((int)Case.Id, tagIds, string.Empty, Comment, ReportDate.ToString("yyyy-MM-dd"), IsPatientVisible);
+                            record = await FollowupService.CreateHandling((int)Case.Id, tagIds, attachmentIds, Comment, ReportDate.ToString("yyyy-MM-dd"), IsPatientVisible);
                         DialogService.HideLoading();
 
                         var localPhotos = PhotoItems.Where(p => p.IsLocal).ToList();
@@ -282,7 +351,8 @@ namespace PostOp.Shared.ViewModels
 
         /// <summary>
         /// Starts the upload run: while it runs, each record's waiting photos go up together and
-        /// are then attached to the record. A run already going on is left alone.
+        /// are then attached to the record beside the photos it has. A run already going on is
+        /// left alone.
         /// </summary>
         public static void StartUpload()
         {
@@ -329,8 +399,10 @@ namespace PostOp.Shared.ViewModels
                         var attachments = await ObjectContainer.Resolve<IDoctorBaseService>().UploadPhotoAsync(batch.Select(p => p.Url).ToList(), cancellation);
                         if (cancellation.IsCancellationRequested)
                             break;
-                        var attachmentIds = string.Join(",", (attachments ?? new List<Attachment>()).Select(a => a.Id));
-                        await ObjectContainer.Resolve<IDoctorFollowupService3>().UpdateHandling(recordId, attachmentIds);
+                        var followupService = ObjectContainer.Resolve<IDoctorFollowupService>();
+                        var saved = await followupService.GetHandling(recordId);
+                        var attachmentIds = string.Join(",", (saved.Attachments ?? new List<Attachment>()).Concat(attachments ?? new List<Attachment>()).Select(a => a.Id));
+                        await followupService.UpdateHandling(recordId, attachmentIds);
                         lock (uploadLock)
                         {
                             foreach (var photo in batch)

@@ -67,7 +67,21 @@ namespace PostOpServer.Endpoints
             app.MapPost(V2 + "/case/add", (HttpContext ctx) =>
             {
                 var doctor = doctorOf(ctx);
-                return Http.Json(Fup.View(store, Fup.AddCase(store, doctor, ctx, null), doctor.Id));
+                var record = Fup.AddCase(store, doctor, ctx, null);
+                // A case made for a patient who applied to the team accepts the application: the
+                // patient joins through the new case, which takes the application's place.
+                lock (store.Sync)
+                {
+                    var applied = store.Cases.FirstOrDefault(c => c != record && c.Case.TeamId == record.Case.TeamId && c.Case.Status == TeamPatientStatus.Applying && record.Case.PatientId.HasValue && c.Case.PatientId == record.Case.PatientId);
+                    if (applied != null)
+                    {
+                        store.Cases.Remove(applied);
+                        record.Case.Status = TeamPatientStatus.Joined;
+                        store.ExtraOf(record.Case.Id).StatusTime = DateTime.Now;
+                        store.AddNotice(record.Case.PatientId.Value, "申请结果", doctor.Name + "医生接收了您的申请", doctor.Name);
+                    }
+                }
+                return Http.Json(Fup.View(store, record, doctor.Id));
             });
 
             Func<HttpContext, Task<IResult>> modify = ctx =>
