@@ -7,6 +7,8 @@ using XLabs.Platform.Mvvm;
 using XLabs.Forms;
 using Android.App;
 
+// The pages reach the viewer through DependencyService.Get<IPhotoBrowserService>().
+[assembly: Xamarin.Forms.Dependency(typeof(Mirolor.XForms.Droid.Services.PhotoBrowserService.PhotoBrowserService))]
 namespace Mirolor.XForms.Droid.Services.PhotoBrowserService
 {
 	public class PhotoBrowserService : IPhotoBrowserService
