@@ -2,15 +2,19 @@
 // screen or leaves it. Whenever the main looper has run empty, the pages on screen (the top modal
 // page, or else the main page, and down from it a navigation page's current page and a tabbed
 // page's current tab) are compared with the last ones: the pages that left get SendDisappearing, the new ones
-// SendAppearing.
+// SendAppearing. A page on screen has its renderer (made once) and is platform-enabled, as the
+// platform's renderers make it, so its alerts are shown and its navigation goes through its renderer.
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace Xamarin.Forms.Platform.Android
 {
     static class PageLifecycle
     {
         static List<Page> shown = new List<Page>();
+        static readonly PropertyInfo IsPlatformEnabled = typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
 
         internal static void Update()
         {
@@ -24,6 +28,18 @@ namespace Xamarin.Forms.Platform.Android
                 return;
             var old = shown;
             shown = now;
+            foreach (var page in now.Where(p => Platform.GetRenderer(p) == null))
+            {
+                try
+                {
+                    Platform.CreateRenderer(page);
+                }
+                catch (Exception ex)
+                {
+                    Console.Error.WriteLine("[host] no renderer for " + page.GetType().Name + ": " + ex.Message);
+                }
+                IsPlatformEnabled.SetValue(page, true);
+            }
             foreach (var page in Enumerable.Reverse(old).Where(p => !now.Contains(p)))
                 page.SendDisappearing();
             foreach (var page in now.Where(p => !old.Contains(p)))
