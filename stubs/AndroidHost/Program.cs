@@ -88,6 +88,8 @@ namespace AndroidHost
                     Console.WriteLine("== " + dialog.Title + " ==");
                     if (!string.IsNullOrEmpty(dialog.Message))
                         Console.WriteLine(dialog.Message);
+                    if (dialog.IsPrompt)
+                        Add("[entry] " + dialog.Text, null, text => dialog.Text = text);
                     for (var i = 0; i < dialog.Buttons.Count; i++)
                     {
                         var index = i;

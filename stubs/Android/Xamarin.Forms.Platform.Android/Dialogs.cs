@@ -1,5 +1,5 @@
-// Stand-in for Xamarin.Forms' Android platform: the alert and action-sheet dialogs that pages ask
-// for (Page.DisplayAlert, DisplayActionSheet). Forms.Init subscribes to them; each waits, open, in
+// Stand-in for Xamarin.Forms' Android platform: the alert, action-sheet and prompt dialogs that
+// pages ask for (Page.DisplayAlert, DisplayActionSheet, DisplayPromptAsync). Forms.Init subscribes to them; each waits, open, in
 // Dialogs.Open until the host picks one of its buttons with Answer.
 using System.Collections.Generic;
 using System.Linq;
@@ -11,6 +11,7 @@ namespace Xamarin.Forms.Platform.Android
     {
         readonly AlertArguments alert;
         readonly ActionSheetArguments sheet;
+        readonly PromptArguments prompt;
 
         internal PlatformDialog(AlertArguments alert)
         {
@@ -27,6 +28,25 @@ namespace Xamarin.Forms.Platform.Android
             Buttons = (sheet.Buttons ?? Enumerable.Empty<string>()).Concat(new[] { sheet.Destruction, sheet.Cancel }).Where(b => b != null).ToList();
         }
 
+        internal PlatformDialog(PromptArguments prompt)
+        {
+            this.prompt = prompt;
+            Title = prompt.Title;
+            Message = prompt.Message;
+            Text = prompt.InitialValue;
+            Buttons = new[] { prompt.Accept, prompt.Cancel }.Where(b => b != null).ToList();
+        }
+
+        public bool IsPrompt
+        {
+            get { return prompt != null; }
+        }
+
+        /// <summary>
+        /// A prompt's text, as typed; its first button answers with it.
+        /// </summary>
+        public string Text { get; set; }
+
         public string Title { get; }
 
         public string Message { get; }
@@ -41,6 +61,8 @@ namespace Xamarin.Forms.Platform.Android
             lock (Dialogs.Open) Dialogs.Open.Remove(this);
             if (alert != null)
                 alert.SetResult(button == 0 && alert.Accept != null);
+            else if (prompt != null)
+                prompt.SetResult(button == 0 ? Text ?? string.Empty : null);
             else
                 sheet.SetResult(Buttons[button]);
         }
@@ -54,6 +76,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             MessagingCenter.Subscribe<Page, AlertArguments>(Open, Page.AlertSignalName, (page, args) => Add(new PlatformDialog(args)));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(Open, Page.ActionSheetSignalName, (page, args) => Add(new PlatformDialog(args)));
+            MessagingCenter.Subscribe<Page, PromptArguments>(Open, Page.PromptSignalName, (page, args) => Add(new PlatformDialog(args)));
         }
 
         static void Add(PlatformDialog dialog)
