@@ -111,24 +111,15 @@ namespace PostOpServer
     }
 
     /// <summary>
-    /// A template as the template lists answer it: the FollowupTemplate the client reads (id,
-    /// operationDate) with its name, comment, standard template and categories.
+    /// A template as the template lists answer it: the FollowupTemplate the client reads with its
+    /// template category code, and its categories as stored.
     /// </summary>
     public class FollowupTemplateAnswer : FollowupTemplate
     {
-        [JsonProperty("name")]
-        public string Name;
-
-        [JsonProperty("comment")]
-        public string Comment;
-
-        [JsonProperty("sysId")]
-        public long SysId;
-
         [JsonProperty("templateCode")]
         public string TemplateCode;
 
         [JsonProperty("categories")]
-        public JToken Categories;
+        public new JToken Categories;
     }
 }

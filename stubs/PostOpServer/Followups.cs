@@ -489,7 +489,8 @@ namespace PostOpServer
 
         /// <summary>
         /// The items of a follow-up template: a JSON object with "items" ({type, title, content,
-        /// day}), or a list of such items. Text that is neither gives no items.
+        /// day}), or a list of such items, or a template with "categories" (tpl/custom). Text that
+        /// is none of these gives no items.
         /// </summary>
         public static List<TemplateItem> TemplateItems(string template)
         {
@@ -498,6 +499,8 @@ namespace PostOpServer
             try
             {
                 var token = JToken.Parse(template);
+                if (token.Type == JTokenType.Object && token["categories"] is JArray)
+                    return Endpoints.CustomTemplateEndpoints.Tasks((JArray)token["categories"]).Where(i => !string.IsNullOrWhiteSpace(i.Title)).ToList();
                 var items = token.Type == JTokenType.Array ? token : token["items"];
                 if (items == null || items.Type != JTokenType.Array)
                     return new List<TemplateItem>();

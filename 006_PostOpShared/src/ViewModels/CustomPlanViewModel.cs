@@ -16,7 +16,7 @@ namespace PostOp.Shared.ViewModels
 {
     /// <summary>
     /// Screen for building a rehabilitation plan: the case is validated and saved before
-    /// recommended or personal templates are offered.
+    /// recommended, personal or follow-up templates are offered.
     /// </summary>
     public class CustomPlanViewModel : CaseEditBaseViewModel
     {
@@ -182,6 +182,30 @@ namespace PostOp.Shared.ViewModels
                         DialogService.Toast(ex.Message);
                     }
 
+                }, 1000));
+            }
+        }
+
+        private ICommand selectTemplateCommand;
+        /// <summary>
+        /// The follow-up templates, for the saved case.
+        /// </summary>
+        public ICommand SelectTemplateCommand
+        {
+            get
+            {
+                return selectTemplateCommand ?? (selectTemplateCommand = new Command(async t =>
+                {
+                    if (!Check()) return;
+                    try
+                    {
+                        await SaveCase();
+                        await NavigationService.PushAsync<SelectFollowupTemplateViewModel, Case>(Case, true);
+                    }
+                    catch (Exception ex)
+                    {
+                        DialogService.Toast(ex.Message);
+                    }
                 }, 1000));
             }
         }

@@ -187,6 +187,99 @@ namespace PostOpServer.Endpoints
         }
 
         /// <summary>
+        /// A standard template or the doctor's own as the content of the plan it makes (the
+        /// template with its categories), or null when the id is neither.
+        /// </summary>
+        public static string Content(Store store, Account doctor, long id)
+        {
+            var standard = store.TemplateReference.FindStandard(id);
+            if (standard != null)
+                return JsonConvert.SerializeObject(Answer(standard, null), Http.JsonSettings);
+            CustomTemplateRecord own;
+            lock (store.Sync)
+                own = store.CustomTemplates.FirstOrDefault(t => t.Id == id && t.OwnerId == doctor.Id);
+            return own == null ? null : JsonConvert.SerializeObject(Answer(store, own), Http.JsonSettings);
+        }
+
+        static readonly Dictionary<string, int> TaskTypes = new Dictionary<string, int>
+        {
+            { "doctorAdvice", 1 }, { "emergency", 2 }, { "medical", 3 }, { "examination", 5 }, { "questionnaire", 6 }, { "scale", 7 }
+        };
+
+        /// <summary>
+        /// The tasks of a template's categories: each item on each day its reminders (else its
+        /// category's) name, counted from the plan's start; an item without reminders on day 0.
+        /// </summary>
+        public static List<TemplateItem> Tasks(JArray categories)
+        {
+            var tasks = new List<TemplateItem>();
+            foreach (var category in categories.OfType<JObject>())
+            {
+                int type;
+                if (!TaskTypes.TryGetValue((string)category["category"] ?? string.Empty, out type))
+                    type = 1;
+                foreach (var item in (category["items"] as JArray ?? new JArray()).OfType<JObject>())
+                    foreach (var day in Days(Reminders(item) ?? Reminders(category)))
+                        tasks.Add(new TemplateItem { Type = type, Title = (string)item["title"], Content = (string)item["display"], Day = day });
+            }
+            return tasks;
+        }
+
+        static JArray Reminders(JObject item)
+        {
+            foreach (var name in new[] { "reminders", "sysReminders" })
+            {
+                var list = item[name] as JArray;
+                if (list != null && list.Count > 0)
+                    return list;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The days of reminders: a "once" reminder's days and months (30 days each), a cycle's
+        /// start and each interval after it for its duration (a year when lifelong).
+        /// </summary>
+        static List<int> Days(JArray reminders)
+        {
+            if (reminders == null)
+                return new List<int> { 0 };
+            var days = new List<int>();
+            foreach (var r in reminders.OfType<JObject>())
+            {
+                if ((string)r["type"] == "cycle")
+                {
+                    var step = Math.Max(1, Length((string)r["interval"]));
+                    var length = (string)r["duration"] == "-1" ? 365 : Length((string)r["duration"]);
+                    var start = Length((string)r["start"]);
+                    for (var d = start; d <= start + length && days.Count < 100; d += step)
+                        days.Add(d);
+                    continue;
+                }
+                days.AddRange((r["day"] as JArray ?? new JArray()).Select(d => (int)d));
+                days.AddRange((r["month"] as JArray ?? new JArray()).Select(m => (int)m * 30));
+            }
+            return days.Count == 0 ? new List<int> { 0 } : days.Distinct().OrderBy(d => d).ToList();
+        }
+
+        /// <summary>Days of a "number,unit" text (unit day, week, month or year); 0 for other text.</summary>
+        static int Length(string text)
+        {
+            var parts = (text ?? string.Empty).Split(',');
+            int n;
+            if (parts.Length != 2 || !int.TryParse(parts[0], out n))
+                return 0;
+            switch (parts[1])
+            {
+                case "week": return n * 7;
+                case "month": return n * 30;
+                case "year": return n * 365;
+                case "day": return n;
+                default: return 0;
+            }
+        }
+
+        /// <summary>
         /// The standard templates made for the diagnosis; when none are, those of the template
         /// category.
         /// </summary>

@@ -87,6 +87,10 @@ namespace PostOpServer.Endpoints
             {
                 var account = Http.User(ctx, store);
                 var id = Http.QId(ctx, "templateId");
+                // A standard template or a doctor's own (tpl/custom) reads as the plan it makes.
+                var content = account.Kind == UserType.Doctor ? CustomTemplateEndpoints.Content(store, account, id) : null;
+                if (content != null)
+                    return Http.Text(content);
                 lock (store.Sync)
                 {
                     var record = store.Templates.FirstOrDefault(t => t.Id == id && (t.OwnerId == account.Id || t.IsPublic));

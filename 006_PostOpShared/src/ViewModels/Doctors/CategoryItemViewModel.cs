@@ -143,6 +143,43 @@ namespace PostOp.Shared.ViewModels.Doctors
                 }
                 IsFirstAppear = false;
             }
+            else if (customerDrugs != null)
+            {
+                // The medicines ticked on the custom medicine page come back as new items.
+                foreach (var item in customerDrugs)
+                {
+                    item.Parent = CategoryItem;
+                    item.Template = CategoryItem.Template;
+                    CategoryItem.Items.Add(item);
+                }
+                if (customerDrugs.Count > 0)
+                    CategoryItem.IsModify = true;
+                customerDrugs = null;
+            }
+        }
+
+        private List<TaskItem> customerDrugs;
+
+        private ICommand customerDrugCommand;
+        /// <summary>
+        /// Opens the doctor's own medicines; the ones ticked there are added to this category when
+        /// it shows again.
+        /// </summary>
+        public ICommand CustomerDrugCommand
+        {
+            get
+            {
+                return customerDrugCommand ?? (customerDrugCommand = new Command(async () =>
+                {
+                    if (!IsDataReady || Medication == null)
+                    {
+                        this.DialogService.ShowError("数据没有加载完成，暂不能打开.", showTime: Mirolor.XCore.Services.ToastTime.ShortTime);
+                        return;
+                    }
+                    customerDrugs = new List<TaskItem>();
+                    await NavigationService.PushAsync<PostOp.Shared.ViewModels.Doctors.FollowUpTemplate.CustomerDrugSelectorViewModel, Medication, List<TaskItem>>(Medication, customerDrugs);
+                }, 1000));
+            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Diagnostics;
 using Newtonsoft.Json;
@@ -44,6 +45,66 @@ namespace PostOp.Shared.ViewModels.Doctors
                 }
                 _operationDate = value;
                 OnPropertyChanged("OperationDate");
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _name;
+
+        [JsonProperty("name")]
+        public string Name
+        {
+            get { return _name; }
+            set
+            {
+                if (string.Equals(_name, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                _name = value;
+                OnPropertyChanged("Name");
+            }
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _comment;
+
+        [JsonProperty("comment")]
+        public string Comment
+        {
+            get { return _comment; }
+            set
+            {
+                if (string.Equals(_comment, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                _comment = value;
+                OnPropertyChanged("Comment");
+            }
+        }
+
+        /// <summary>
+        /// The standard template a doctor's own template was made from.
+        /// </summary>
+        [JsonProperty("sysId")]
+        public long SysId { get; set; }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private ObservableCollection<CategoryItem> _categories;
+
+        [JsonProperty("categories")]
+        public ObservableCollection<CategoryItem> Categories
+        {
+            get { return _categories; }
+            set
+            {
+                if (Equals(_categories, value))
+                {
+                    return;
+                }
+                _categories = value;
+                OnPropertyChanged("Categories");
             }
         }
 

@@ -1,14 +1,18 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
+using Mirolor.XCore;
 using Mirolor.XCore.Mvvm;
 using PostOp.Shared.Models;
+using PostOp.Shared.Services;
 
 namespace PostOp.Shared.ViewModels.Doctors
 {
     /// <summary>
     /// The templates a custom plan can start from: recommended ones ("Recomment") or the doctor's
-    /// own ("MyTemplate"). Tapping one opens its preview for the case.
+    /// own ("MyTemplate"), which can be managed from here. Tapping one opens its preview for the
+    /// case.
     /// </summary>
     public class PlanListViewModel : BaseViewModel
     {
@@ -17,10 +21,16 @@ namespace PostOp.Shared.ViewModels.Doctors
         string category;
         ObservableCollection<FollowupTemplate> viewModelList = new ObservableCollection<FollowupTemplate>();
         ICommand selectTemplateCommand;
+        ICommand manageCommand;
 
         public PlanListViewModel()
         {
             Title = "选择模板";
+        }
+
+        protected virtual ITemplateService TemplateService
+        {
+            get { return ObjectContainer.Resolve<ITemplateService>(); }
         }
 
         public Case Case
@@ -47,6 +57,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                     return;
                 category = value;
                 OnPropertyChanged("Category");
+                OnPropertyChanged("IsMyTemplate");
             }
         }
 
@@ -66,6 +77,48 @@ namespace PostOp.Shared.ViewModels.Doctors
         public bool IsEmpty
         {
             get { return ViewModelList == null || ViewModelList.Count == 0; }
+        }
+
+        /// <summary>
+        /// The doctor's own templates are listed; they can be managed from here.
+        /// </summary>
+        public bool IsMyTemplate
+        {
+            get { return Category == "MyTemplate"; }
+        }
+
+        /// <summary>
+        /// Back from managing them, the doctor's own templates are read again.
+        /// </summary>
+        public override async void OnViewAppearing()
+        {
+            base.OnViewAppearing();
+            if (IsFirstAppear)
+            {
+                IsFirstAppear = false;
+                return;
+            }
+            if (!IsMyTemplate)
+                return;
+            try
+            {
+                ViewModelList = new ObservableCollection<FollowupTemplate>(await TemplateService.GetCustomTemplates4Instance() ?? new List<FollowupTemplate>());
+            }
+            catch (Exception ex)
+            {
+                DialogService.Toast(ex.Message);
+            }
+        }
+
+        public ICommand ManageCommand
+        {
+            get
+            {
+                return manageCommand ?? (manageCommand = new Command(async () =>
+                {
+                    await NavigationService.PushAsync<TemplateListViewModel>(true);
+                }, 1000));
+            }
         }
 
         /// <summary>

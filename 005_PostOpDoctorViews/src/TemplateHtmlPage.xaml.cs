@@ -1,0 +1,34 @@
+using System;
+using Mirolor.XForms.Views;
+using PostOp.Shared.ViewModels.Doctors;
+
+namespace PostOp.Doctor.Views
+{
+    /// <summary>
+    /// The template web page: it is given the template's JSON and content once loaded, and its
+    /// commands (back, rendercomplete, submit) go to the view model's FinishedCommand.
+    /// </summary>
+    public partial class TemplateHtmlPage : BaseView
+    {
+        public TemplateHtmlPage()
+        {
+            InitializeComponent();
+            EnableFirstLoadingAnimation = false;
+            hybridWebView.RegisterCallback("FinishedCommand", data =>
+            {
+                var viewModel = BindingContext as TemplateHtmlViewModel;
+                if (viewModel != null)
+                    viewModel.FinishedCommand.Execute(data);
+            });
+            hybridWebView.LoadFinished += LoadFinished;
+            hybridWebView.LoadFromContent("Html/template/template.html");
+        }
+
+        void LoadFinished(object sender, EventArgs e)
+        {
+            var viewModel = BindingContext as TemplateHtmlViewModel;
+            if (viewModel != null)
+                hybridWebView.CallJsFunction("LoadData", viewModel.TemplateJson, viewModel.ContentString);
+        }
+    }
+}
