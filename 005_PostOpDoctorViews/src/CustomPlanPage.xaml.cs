@@ -11,6 +11,7 @@ namespace PostOp.Doctor.Views
         public CustomPlanPage()
         {
             InitializeComponent();
+            EnableFirstLoadingAnimation = false;
         }
     }
 }

@@ -10,6 +10,7 @@ namespace PostOp.Doctor.Views
         public SelectFollowupDiagnosisAndOperationPage()
         {
             InitializeComponent();
+            EnableFirstLoadingAnimation = false;
         }
     }
 }

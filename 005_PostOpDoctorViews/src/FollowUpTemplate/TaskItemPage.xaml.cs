@@ -7,7 +7,6 @@ using Xamarin.Forms;
 using Mirolor.XCore;
 using Mirolor.XForms.Services;
 using Mirolor.XForms.Views;
-using Mirolor.XForms.Controls.Drags;
 
 namespace PostOp.Doctor.Views.FollowUpTemplate
 {
