@@ -100,25 +100,23 @@ namespace PostOp.Shared.ViewModels
 
         public ICommand SelectCommand
         {
-            get
+            get { return selectCommand ?? (selectCommand = new Command(async t => await Select(t as BaseData), 1000)); }
+        }
+
+        public async Task Select(BaseData disease)
+        {
+            if (disease == null)
+                return;
+            try
             {
-                return selectCommand ?? (selectCommand = new Command(async t =>
-                {
-                    var disease = t as BaseData;
-                    if (disease == null)
-                        return;
-                    try
-                    {
-                        var content = await TemplateService.GetTemplateByDiseaseAsync(Case.Id, templateCode, disease.Title, disease.Code,
-                            Case.OtherDiagnosisCodes, Case.OperationNames, Case.OperationCode, Case.OtherParas);
-                        var template = new FupTemplateDto { Name = disease.Title };
-                        await NavigationService.PushModalAsync<TemplateHtmlViewModel, FupTemplateDto, string, string>(template, JsonConvert.SerializeObject(template), content);
-                    }
-                    catch (Exception ex)
-                    {
-                        DialogService.Toast(ex.Message);
-                    }
-                }, 1000));
+                var content = await TemplateService.GetTemplateByDiseaseAsync(Case.Id, templateCode, disease.Title, disease.Code,
+                    Case.OtherDiagnosisCodes, Case.OperationNames, Case.OperationCode, Case.OtherParas);
+                var template = new FupTemplateDto { Name = disease.Title };
+                await NavigationService.PushModalAsync<TemplateHtmlViewModel, FupTemplateDto, string, string>(template, JsonConvert.SerializeObject(template), content);
+            }
+            catch (Exception ex)
+            {
+                DialogService.Toast(ex.Message);
             }
         }
     }

@@ -204,28 +204,30 @@ namespace PostOp.Shared.ViewModels.Doctors
         {
             get
             {
-                return nextCommand ?? (nextCommand = new Command(async () =>
-                {
-                    if (string.IsNullOrWhiteSpace(Name))
-                    {
-                        DialogService.Alert("请输入模板名称", "错误", "确定");
-                        return;
-                    }
-                    if (SelectedTemplate == null)
-                    {
-                        DialogService.Alert("请选择标准模板", "错误", "确定");
-                        return;
-                    }
-                    var template = new FollowupTemplate
-                    {
-                        Id = SelectedTemplate.Id,
-                        SysId = SelectedTemplate.Id,
-                        Name = Name.Trim(),
-                        Categories = JsonConvert.DeserializeObject<ObservableCollection<CategoryItem>>(JsonConvert.SerializeObject(SelectedTemplate.Categories))
-                    };
-                    await NavigationService.PushAsync<TemplateSectionViewModel, FollowupTemplate, bool>(template, true, true);
-                }, 1000));
+                return nextCommand ?? (nextCommand = new Command(async () => await Next(), 1000));
             }
+        }
+
+        public async Task Next()
+        {
+            if (string.IsNullOrWhiteSpace(Name))
+            {
+                DialogService.Alert("请输入模板名称", "错误", "确定");
+                return;
+            }
+            if (SelectedTemplate == null)
+            {
+                DialogService.Alert("请选择标准模板", "错误", "确定");
+                return;
+            }
+            var template = new FollowupTemplate
+            {
+                Id = SelectedTemplate.Id,
+                SysId = SelectedTemplate.Id,
+                Name = Name.Trim(),
+                Categories = JsonConvert.DeserializeObject<ObservableCollection<CategoryItem>>(JsonConvert.SerializeObject(SelectedTemplate.Categories))
+            };
+            await NavigationService.PushAsync<TemplateSectionViewModel, FollowupTemplate, bool>(template, true, true);
         }
     }
 }

@@ -93,24 +93,22 @@ namespace PostOp.Shared.ViewModels.Doctors
 
         public ICommand DeleteCommand
         {
-            get
+            get { return deleteCommand ?? (deleteCommand = new Command(async t => await Delete(t as FollowupTemplate), 1000)); }
+        }
+
+        public async Task Delete(FollowupTemplate template)
+        {
+            if (template == null || !await DialogService.ConfirmAsync("是否删除模板 " + template.Name + "？", "确认信息", "确定", "取消"))
+                return;
+            try
             {
-                return deleteCommand ?? (deleteCommand = new Command(async t =>
-                {
-                    var template = t as FollowupTemplate;
-                    if (template == null || !await DialogService.ConfirmAsync("是否删除模板 " + template.Name + "？", "确认信息", "确定", "取消"))
-                        return;
-                    try
-                    {
-                        DialogService.Toast(await TemplateService.DeleteTemplate((int)template.Id));
-                        ViewModelList.Remove(template);
-                        OnPropertyChanged("IsEmpty");
-                    }
-                    catch (Exception ex)
-                    {
-                        DialogService.Toast(ex.Message);
-                    }
-                }, 1000));
+                DialogService.Toast(await TemplateService.DeleteTemplate((int)template.Id));
+                ViewModelList.Remove(template);
+                OnPropertyChanged("IsEmpty");
+            }
+            catch (Exception ex)
+            {
+                DialogService.Toast(ex.Message);
             }
         }
     }

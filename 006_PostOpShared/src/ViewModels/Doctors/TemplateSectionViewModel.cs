@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Threading.Tasks;
 using System.Windows.Input;
 using Mirolor.XCore;
 using Mirolor.XCore.Mvvm;
@@ -111,37 +112,39 @@ namespace PostOp.Shared.ViewModels.Doctors
 
         public ICommand SaveCommand
         {
-            get
+            get { return saveCommand ?? (saveCommand = new Command(async () => await Save(), 1000)); }
+        }
+
+        /// <summary>
+        /// A new template is added (then the list shows again), an existing one modified.
+        /// </summary>
+        public async Task Save()
+        {
+            if (string.IsNullOrWhiteSpace(Template.Name))
             {
-                return saveCommand ?? (saveCommand = new Command(async () =>
-                {
-                    if (string.IsNullOrWhiteSpace(Template.Name))
-                    {
-                        DialogService.Alert("请输入模板名称", "错误", "确定");
-                        return;
-                    }
-                    try
-                    {
-                        DialogService.ShowLoading("正在保存");
-                        var detail = JsonConvert.SerializeObject(Template.Categories);
-                        if (isNew)
-                            await TemplateService.SaveTemplate((int)Template.SysId, Template.Name.Trim(), Template.Comment, detail);
-                        else
-                            await TemplateService.ModifyTemplate((int)Template.Id, (int)Template.SysId, Template.Name.Trim(), Template.Comment, detail);
-                        DialogService.HideLoading();
-                        DialogService.Toast("保存成功");
-                        Template.IsModify = false;
-                        if (isNew)
-                            await NavigationService.PopToAsync<TemplateListViewModel>(true);
-                        else
-                            await NavigationService.PopAsync();
-                    }
-                    catch (Exception ex)
-                    {
-                        DialogService.HideLoading();
-                        DialogService.Toast(ex.Message);
-                    }
-                }, 1000));
+                DialogService.Alert("请输入模板名称", "错误", "确定");
+                return;
+            }
+            try
+            {
+                DialogService.ShowLoading("正在保存");
+                var detail = JsonConvert.SerializeObject(Template.Categories);
+                if (isNew)
+                    await TemplateService.SaveTemplate((int)Template.SysId, Template.Name.Trim(), Template.Comment, detail);
+                else
+                    await TemplateService.ModifyTemplate((int)Template.Id, (int)Template.SysId, Template.Name.Trim(), Template.Comment, detail);
+                DialogService.HideLoading();
+                DialogService.Toast("保存成功");
+                Template.IsModify = false;
+                if (isNew)
+                    await NavigationService.PopToAsync<TemplateListViewModel>(true);
+                else
+                    await NavigationService.PopAsync();
+            }
+            catch (Exception ex)
+            {
+                DialogService.HideLoading();
+                DialogService.Toast(ex.Message);
             }
         }
 
@@ -150,16 +153,15 @@ namespace PostOp.Shared.ViewModels.Doctors
         /// </summary>
         public ICommand BackCommand
         {
-            get
-            {
-                return backCommand ?? (backCommand = new Command(async () =>
-                {
-                    if (Template != null && Template.IsModify
-                        && !await DialogService.ConfirmAsync("是否放弃对该模板的修改？", string.Empty, "放弃修改", "继续编辑"))
-                        return;
-                    await NavigationService.PopAsync();
-                }, 1000));
-            }
+            get { return backCommand ?? (backCommand = new Command(async () => await Back(), 1000)); }
+        }
+
+        public async Task Back()
+        {
+            if (Template != null && Template.IsModify
+                && !await DialogService.ConfirmAsync("是否放弃对该模板的修改？", string.Empty, "放弃修改", "继续编辑"))
+                return;
+            await NavigationService.PopAsync();
         }
     }
 }
