@@ -86,6 +86,7 @@ namespace PostOp.Tests.Shared
             Assert.Same(template, medical.Template);
             Assert.Same(medical, medical.Items[0].Parent);
             Assert.Equal((true, false), (medical.HasReminders, template.Categories[1].HasReminders));
+            Assert.NotNull(medical.Reminders);
 
             await fresh.Save();
             var saved = templates.Calls.Single(c => c.Name == "SaveTemplate").Args;

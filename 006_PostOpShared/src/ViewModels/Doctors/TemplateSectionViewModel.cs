@@ -68,11 +68,15 @@ namespace PostOp.Shared.ViewModels.Doctors
                 Template.Categories = new ObservableCollection<CategoryItem>();
             // Sections and items read from JSON know neither their template nor their parent;
             // the category editors need both, and reminders on every section but advice and
-            // emergencies.
+            // emergencies (a reminder edit is kept only in a Reminders list).
             foreach (var section in Template.Categories)
             {
                 section.Template = Template;
                 section.HasReminders = section.Category != "doctorAdvice" && section.Category != "emergency";
+                if (section.HasReminders && section.Reminders == null)
+                    section.Reminders = new ObservableCollection<ReminderItem>();
+                if (section.HasReminders && section.SysReminders == null)
+                    section.SysReminders = new ObservableCollection<ReminderItem>();
                 if (section.Items == null)
                     section.Items = new ObservableCollection<TaskItem>();
                 foreach (var item in section.Items)
