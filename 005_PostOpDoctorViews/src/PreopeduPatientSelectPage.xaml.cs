@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using PostOp.Core.Models;
 using PostOp.Shared.ViewModels.Doctors;
 using Mirolor.XForms.Controls;
 using Mirolor.XForms.Views;

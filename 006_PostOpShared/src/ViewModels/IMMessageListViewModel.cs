@@ -356,6 +356,11 @@ namespace PostOp.Shared.ViewModels
                 IMService.CurrentConversationSessionId = SessionId;
                 IMStorageService.ResetUnreadMessage(SessionId);
             }
+            if (ChatGroupDetail != null && ChatGroupDetail.ChatGroup != null)
+            {
+                // A name changed in the settings shows on return.
+                Title = ChatGroupDetail.ChatGroup.GroupName;
+            }
             if (!IsFirstAppear || ChatGroupDetail == null || ChatGroupDetail.ChatGroup == null)
             {
                 return;
@@ -434,8 +439,9 @@ namespace PostOp.Shared.ViewModels
         }
 
         /// <summary>
-        /// Opens the chat's settings: those of a private chat (one patient with the team's
-        /// doctors), or those of a group.
+        /// Opens the chat's settings: the doctor's group settings in the doctor app; for the
+        /// patient, those of a private chat (one patient with the team's doctors), or those of a
+        /// group.
         /// </summary>
         public ICommand SettingCommand
         {
@@ -447,7 +453,11 @@ namespace PostOp.Shared.ViewModels
                     {
                         return;
                     }
-                    if (ChatGroupDetail.ChatGroup.GroupType == (int)IMGroupType.OneToMore)
+                    if (IsDoctorApp)
+                    {
+                        await NavigationService.PushAsync<Doctors.GroupChatSettingViewModel, ChatGroupDetail>(ChatGroupDetail);
+                    }
+                    else if (ChatGroupDetail.ChatGroup.GroupType == (int)IMGroupType.OneToMore)
                     {
                         await NavigationService.PushAsync<ChatSettingViewModel, ChatGroupDetail>(ChatGroupDetail);
                     }

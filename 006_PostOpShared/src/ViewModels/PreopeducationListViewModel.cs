@@ -100,7 +100,7 @@ namespace PostOp.Shared.ViewModels
                 if (!IsDoctorApp)
                     return;
                 var guide = new Guide { Id = article.Id, Title = article.Title, SubTitle = article.SubTitle, Url = article.Url };
-                await NavigationService.PushAsync<Doctors.PatientSelectViewModel, Guide>(guide, true);
+                await NavigationService.PushAsync<Doctors.PreopeduPatientSelectViewModel, Guide>(guide, true);
             }, 1000);
         }
 

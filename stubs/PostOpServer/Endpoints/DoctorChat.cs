@@ -118,6 +118,13 @@ namespace PostOpServer.Endpoints
                     return Http.Text(line.Id.ToString());
                 }
             });
+            // The chat applications a doctor may use: those not routed to the patients' services
+            // (the gifts are the patients').
+            app.MapGet(C + "/imApplications", (HttpContext ctx) =>
+            {
+                DoctorBaseEndpoints.Doctor(ctx, store);
+                return Http.Json(store.Reference.IMApplications.Where(a => !(a.RouteName ?? string.Empty).StartsWith("/services/pt/")).ToList());
+            });
             app.MapGet(C + "/team", (HttpContext ctx) =>
             {
                 var doctor = DoctorBaseEndpoints.Doctor(ctx, store);

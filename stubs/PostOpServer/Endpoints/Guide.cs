@@ -61,15 +61,15 @@ namespace PostOpServer.Endpoints
                 return Http.Text("发送成功");
             });
 
-            // The articles sent to the patient's cases.
+            // The articles sent to the patient's cases; for a doctor, the articles the doctor sent.
             app.MapGet(P + "list", (HttpContext ctx) =>
             {
-                var patient = PatientBaseEndpoints.Patient(ctx, store);
+                var user = Http.User(ctx, store);
                 lock (store.Sync)
                 {
-                    var caseIds = store.Cases.Where(c => c.Case.PatientId == patient.Id).Select(c => c.Case.Id).ToList();
-                    var guideIds = store.GuideSends.Where(s => caseIds.Contains(s.CaseId)).OrderByDescending(s => s.Time)
-                        .Select(s => s.GuideId).Distinct().ToList();
+                    var caseIds = store.Cases.Where(c => c.Case.PatientId == user.Id).Select(c => c.Case.Id).ToList();
+                    var guideIds = store.GuideSends.Where(s => user.Kind == UserType.Doctor ? s.DoctorId == user.Id : caseIds.Contains(s.CaseId))
+                        .OrderByDescending(s => s.Time).Select(s => s.GuideId).Distinct().ToList();
                     var list = guideIds.Select(id => store.Reference.Guides.First(g => g.Id == id)).Select(g => new Guide
                     {
                         Id = g.Id,

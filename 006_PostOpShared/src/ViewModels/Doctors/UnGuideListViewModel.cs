@@ -31,6 +31,11 @@ namespace PostOp.Shared.ViewModels.Doctors
 	{
 	}
 
+	/// <summary>
+	/// Sends the guide to the ticked patients; set by the screen that owns the send.
+	/// </summary>
+	public System.Windows.Input.ICommand SendCommand { get; set; }
+
 	protected override Task<PageableDto<Case>> GetData (int guideId,int pageIdx, int pageSize)
 	{
 		// Passes the zero-based page index straight to the service.
