@@ -95,6 +95,7 @@ namespace Mirolor.XForms.Controls
             TitleColor = DefaultNavigationBarTitleColor;
             TintColor = DefaultNavigationBarTintColor;
             SeparatorView = new ExtSeparator { Color = DefaultNavigationBarSeparatorColor };
+            RightButtonItems = new ObservableCollection<View>();
         }
 
         public string Title
@@ -200,7 +201,8 @@ namespace Mirolor.XForms.Controls
         }
 
         /// <summary>
-        /// The right-hand buttons, left to right; later changes to the collection show at once.
+        /// The right-hand buttons, left to right (none at first); later changes to the collection
+        /// show at once.
         /// </summary>
         public ObservableCollection<View> RightButtonItems
         {
