@@ -30,6 +30,11 @@ namespace PostOp.Core
         /// </summary>
         public static readonly Color GrayBarBgColor = Color.FromHex("f2f2f2");
 
+        /// <summary>
+        /// 页面灰色背景色
+        /// </summary>
+        public static readonly Color BackgroundGrayColor = Color.FromHex("f6f6f6");
+
 
         public static readonly Color FollowDetailColor = Color.FromHex("8f9797");
 

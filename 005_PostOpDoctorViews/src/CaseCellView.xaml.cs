@@ -3,8 +3,6 @@ using System.Windows.Input;
 
 using Xamarin.Forms;
 using PostOp.Shared.ViewModels;
-using PostOp.Shared.Language;
-using PostOp.Shared.Common;
 
 namespace PostOp.Doctor.Views
 {

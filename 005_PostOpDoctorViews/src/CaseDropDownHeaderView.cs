@@ -1,5 +1,6 @@
 using System;
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
 using PostOp.Shared.Models;
 using PostOp.Shared.ViewModels;
 using System.Threading.Tasks;

@@ -3,8 +3,9 @@ using System.Threading.Tasks;
 
 using Xamarin.Forms;
 
+using Device = Xamarin.Forms.Device;
 
-using PostOp.Shared.Common;
+
 using XLabs.Forms.Controls;
 using PostOp.Shared.Models;
 
@@ -35,7 +36,7 @@ namespace PostOp.Doctor.Views
 			}); 
 		}
 
-		public async Task<bool> Expand(bool isExpand)
+		public async Task<bool> Expand(bool isExpand = true)
 		{
             // On Android no animation runs and the call reports success at once.
             if (Device.OS == TargetPlatform.Android)

@@ -5,6 +5,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
+using MenuItem = Xamarin.Forms.MenuItem;
 using PostOp.Shared.Models;
 using XLabs.Forms.Controls;
 using PostOp.Core;

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Mirolor.XForms.Views;
 using Xamarin.Forms;
-using Mirolor.XForms.Utils;
 using PostOp.Core;
 using Xamarin.Forms.Xaml;
 using Mirolor.XForms.Controls;
@@ -36,7 +35,7 @@ namespace PostOp.Doctor.Views
 		/// </summary>
 		async void textEntryView_TextChanged (object sender, TextChangedEventArgs e)
 		{
-			var vm = BindingContext as PostOp.Shared.ViewModels.DiseaseSearchViewModel;
+			var vm = BindingContext as PostOp.Shared.ViewModels.Doctors.DiseaseSearchViewModel;
 			if (vm == null || vm.SearchCommand == null) {
 				return;
 			}

@@ -1,13 +1,8 @@
 using System;
 using System.Collections.ObjectModel;
-using PostOp.Core.Infrastructure;
 using PostOp.Shared.Models;
 using PostOp.Shared.ViewModels;
 using PostOp.Shared.ViewModels.Doctors;
-using Splat;
-using Mirolor.XForms.Client;
-using Mirolor.XForms.Client.Services;
-using Mirolor.XCore.Rest;
 using Mirolor.XForms.Controls;
 using Mirolor.XForms.Services;
 using Mirolor.XForms.Views;

@@ -5,10 +5,10 @@ using PostOp.Shared.Models;
 using PostOp.Shared.ViewModels;
 using Mirolor.XCore;
 using Mirolor.XForms.Controls;
-using Mirolor.XForms.Resources;
 using Mirolor.XForms.Services;
 using Mirolor.XForms.Views;
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
 using Xamarin.Forms.Xaml;
 
 
@@ -129,8 +129,9 @@ namespace PostOp.Doctor.Views
                                 // When the header sits inside the list, the dropdown starts just
                                 // below the header's current on-screen position, which is
                                 // ViewHeight minus how far the list has scrolled.
-                                var scrollY = pltv.GetContentScrollY(80, PatientManagementHeaderView.ViewHeight);
-                                var startY = PatientManagementHeaderView.ViewHeight - scrollY;
+                                var headerHeight = (pltv.Header as PatientManagementHeaderView).ViewHeight;
+                                var scrollY = pltv.GetContentScrollY(80, headerHeight);
+                                var startY = headerHeight - scrollY;
 
                                 ShowPopup(popAry[idx],startY);
                                 await popAry[idx].Item1.Expand();

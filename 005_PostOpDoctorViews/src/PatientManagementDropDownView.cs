@@ -1,4 +1,5 @@
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
 using XLabs.Forms.Controls;
 using PostOp.Shared.Models;
 using System.Threading.Tasks;
@@ -37,7 +38,7 @@ namespace PostOp.Doctor.Views
 			});
         }
 
-		public async Task<bool> Expand(bool isExpand)
+		public async Task<bool> Expand(bool isExpand = true)
 		{
 			// Android returns immediately with no slide animation.
 			if (Device.OS == TargetPlatform.Android)

@@ -2,11 +2,8 @@ using System;
 
 using PostOp.Core;
 using PostOp.Core.Converters;
-using PostOp.Core.Models.Events;
-using PostOp.Core.ViewModels;
 using PostOp.Shared.ViewModels;
 
-using Mirolor.XForms.ViewCells;
 using Mirolor.XForms.Views;
 
 using Xamarin.Forms;

@@ -93,6 +93,19 @@ namespace XLabs.Forms.Controls
             get { return (bool)GetValue(HasBorderProperty); }
             set { SetValue(HasBorderProperty, value); }
         }
+
+        /// <summary>
+        /// The text's font: its size and attributes go to the entry.
+        /// </summary>
+        public Font Font
+        {
+            get { return Font.SystemFontOfSize(FontSize, FontAttributes); }
+            set
+            {
+                FontSize = value.FontSize;
+                FontAttributes = value.FontAttributes;
+            }
+        }
     }
 
     /// <summary>
@@ -172,6 +185,11 @@ namespace XLabs.Forms.Controls
             set { SetValue(ItemTemplateProperty, value); }
         }
 
+        /// <summary>
+        /// Run with the item when its view is tapped.
+        /// </summary>
+        public System.Windows.Input.ICommand ItemClickCommand { get; set; }
+
         void Fill()
         {
             Children.Clear();
@@ -182,6 +200,12 @@ namespace XLabs.Forms.Controls
                 var view = content is ViewCell ? ((ViewCell)content).View : content as View;
                 if (view == null) continue;
                 view.BindingContext = item;
+                var tapped = item;
+                view.GestureRecognizers.Add(new TapGestureRecognizer((v, e) =>
+                {
+                    if (ItemClickCommand != null)
+                        ItemClickCommand.Execute(tapped);
+                }));
                 Children.Add(view);
             }
         }

@@ -11,6 +11,7 @@ using Mirolor.XCore.Services;
 using PostOp.Shared.Messages;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
+using PostOp.Shared.ViewModels.Doctors;
 
 namespace PostOp.Shared.ViewModels
 {
@@ -25,10 +26,10 @@ namespace PostOp.Shared.ViewModels
         protected static readonly int defaultPageSize = 10;
 
         /// <summary>Keys of the condition lists in the /case/statistics/all answer.</summary>
-        public const string DiseaseKey = "disease";
-        public const string OperationKey = "operation";
+        public const string DiseaseKey = "firstDiagnosis";
+        public const string OperationKey = "operationNames";
         public const string PeriodKey = "circle";
-        public const string TagKey = "tag";
+        public const string TagKey = "tags";
 
         protected int pageIdx;
         protected int pageSize = defaultPageSize;
@@ -497,8 +498,7 @@ namespace PostOp.Shared.ViewModels
         {
             try
             {
-                var pageableDto = await FollowupServiceV2.SearchCaseListAsync(TeamId, AttendanceStatus, IsFollowup,
-                    Code(CurrentDisease), Code(CurrentOperation), Code(CurrentPeriod), Code(CurrentTag), pageIdx, pageSize);
+                var pageableDto = await LoadPage(pageIdx, pageSize);
                 var list = pageableDto.List ?? new List<Case>();
 
                 if (pageIdx + 1 >= pageableDto.TotalPages)
@@ -518,6 +518,15 @@ namespace PostOp.Shared.ViewModels
                 DialogService.Toast(ex.Message, 3, null, MaskType.Clear, true);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// One page of the cases under the current filters.
+        /// </summary>
+        protected virtual Task<PageableDto<Case>> LoadPage(int pageNumber, int size)
+        {
+            return FollowupServiceV2.SearchCaseListAsync(TeamId, AttendanceStatus, IsFollowup,
+                Code(CurrentDisease), Code(CurrentOperation), Code(CurrentPeriod), Code(CurrentTag), pageNumber, size);
         }
 
         protected long TeamId
@@ -562,6 +571,15 @@ namespace PostOp.Shared.ViewModels
                     }
                 }));
             }
+        }
+
+        ICommand searchCommand;
+        /// <summary>
+        /// Opens the search of the doctor's patients by name or mobile number.
+        /// </summary>
+        public virtual ICommand SearchCommand
+        {
+            get { return searchCommand ?? (searchCommand = new Command(async obj => await NavigationService.PushAsync<PatientSearchViewModel>(), 1000)); }
         }
 
         ICommand tappedCommand;

@@ -151,6 +151,9 @@ namespace PostOp.Shared.ViewModels
 			MessagingService.Subscribe<CaseMessage>(this,"InfoChanged",async s=>{
 				await Refresh ();
 			});
+			MessagingService.Subscribe<MoreMessage>(this, MoreMessage.PatientGroupSelected, async s => {
+				await NavigationService.PushAsync<SelectGroupViewModel, Case> (Case);
+			});
 			MessagingService.Subscribe<FollowupMessage> (this, "SaveDraft", async e=>{
 				await NavigationService.PopToAsync<PatientDetailViewModel>(this,true);
 				DialogService.ShowLoading ();
@@ -171,6 +174,7 @@ namespace PostOp.Shared.ViewModels
 			MessagingService.Unsubscribe<PushMessage> (this, PushMessage.PatientComment);
 			MessagingService.Unsubscribe<FollowupMessage> (this, "DeleteTemplate");
 			MessagingService.Unsubscribe<CaseMessage> (this, "InfoChanged");
+			MessagingService.Unsubscribe<MoreMessage> (this, MoreMessage.PatientGroupSelected);
 			MessagingService.Unsubscribe<FollowupMessage> (this, "SaveDraft");
 		}
 

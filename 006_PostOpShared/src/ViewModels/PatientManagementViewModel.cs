@@ -129,6 +129,13 @@ namespace PostOp.Shared.ViewModels
 			}
 		}
 
+		ICommand createPatientCommand;
+		/// <summary>
+		/// Opens the form that records a new patient and case.
+		/// </summary>
+		public ICommand CreatePatientCommand => createPatientCommand ??
+			(createPatientCommand = new Command(async obj => await NavigationService.PushAsync<AddPatientDataViewModel>(), intervalMillseconds: 1000));
+
 		ICommand navigateToFollowupListCommand;
 		public ICommand NavigateToFollowupListCommand => navigateToFollowupListCommand ??
 			(navigateToFollowupListCommand = new Command(obj =>

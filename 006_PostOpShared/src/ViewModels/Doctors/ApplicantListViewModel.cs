@@ -3,6 +3,7 @@ using PostOp.Shared.Messages;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
 using System;
+using System.Windows.Input;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
@@ -170,6 +171,32 @@ namespace PostOp.Shared.ViewModels.Doctors
             catch (WebServiceException ex)
             {
                 DialogService.ShowError(ex.Message);
+            }
+        }
+
+        ICommand buttonCommand;
+        /// <summary>
+        /// The action of an applicant's row: the patient is received as a new case.
+        /// </summary>
+        public ICommand ButtonCommand
+        {
+            get { return buttonCommand ?? (buttonCommand = new Command(t => AcceptAndGoToPatientDetailPage(t as TeamPatient), 1000)); }
+        }
+
+        ICommand cellCommand;
+        /// <summary>
+        /// A tap elsewhere on an applicant's row opens the application.
+        /// </summary>
+        public ICommand CellCommand
+        {
+            get
+            {
+                return cellCommand ?? (cellCommand = new Command(t =>
+                {
+                    var applicant = t as TeamPatient;
+                    if (applicant != null)
+                        NavigationService.PushAsync<PatientApplicationViewModel, long>(applicant.Id);
+                }, 1000));
             }
         }
 

@@ -16,7 +16,7 @@ namespace PostOp.Shared.ViewModels.Doctors
     /// Creates a diagnosis under one chosen body part. A name is refused if it is blank or matches,
     /// exactly and case-sensitively, a name already in Datas.
     /// </summary>
-    public class NewDiagnosisViewModel : DiseaseSearchViewModel
+    public class NewDiagnosisViewModel : PostOp.Shared.ViewModels.DiseaseSearchViewModel
     {
         private string customName;
 

@@ -41,7 +41,7 @@ namespace PostOp.Doctor.Droid.Renderers
                 // The converter may return a bundled file name instead of a URL; those names are
                 // mapped to local drawables so the loader never tries to fetch them.
                 var path = avatarSourceConverter.Convert(c.BindingContext, null,
-                    PhotoSizeType.small, null);
+                    PhotoSizeType.Small, null);
 
                 // When the converter returns null the ImageView keeps whatever it showed before,
                 // which in a recycled row can be another patient's photo.
@@ -82,12 +82,12 @@ namespace PostOp.Doctor.Droid.Renderers
                 // age it stays "未知".
                 var age = "未知";
                 var color = Color.FromHex("52C2C1");
-                if (model.Sex == Shared.Models.SexType.女)
+                if (model.Sex == Shared.Models.SexType.Female)
                 {
                     age = "女";
                     color = Color.FromHex("EF72D9");
                 }
-                else if (model.Sex == Shared.Models.SexType.男)
+                else if (model.Sex == Shared.Models.SexType.Male)
                 {
                     age = "男";
                     color = Color.FromHex("4297DF");

@@ -1,0 +1,12 @@
+using Mirolor.XForms.Views;
+
+namespace PostOp.Doctor.Views
+{
+    public partial class DiseaseDataPage : BaseView
+    {
+        public DiseaseDataPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

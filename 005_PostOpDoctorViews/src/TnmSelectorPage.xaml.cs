@@ -1,0 +1,12 @@
+using Mirolor.XForms.Views;
+
+namespace PostOp.Doctor.Views
+{
+    public partial class TnmSelectorPage : BaseView
+    {
+        public TnmSelectorPage()
+        {
+            InitializeComponent();
+        }
+    }
+}
