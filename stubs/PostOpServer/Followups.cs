@@ -428,6 +428,8 @@ namespace PostOpServer
             return "术后1年以上";
         }
 
+        public const long SpecialTagId = 1;
+
         /// <summary>The case search shared by the list calls: every filter given narrows it.</summary>
         public static List<CaseRecord> Search(Store store, Account doctor, HttpContext ctx)
         {
@@ -452,7 +454,10 @@ namespace PostOpServer
                         return false;
                     if (circle != null && Circle(c.OperationDate) != circle)
                         return false;
-                    if (tags.Count > 0 && (c.Tags == null || !tags.All(t => c.Tags.Any(x => x.Id == t))))
+                    // Tag 1 is the doctor's special attention (the cases it focuses on).
+                    if (tags.Contains(SpecialTagId) && !store.ExtraOf(c.Id).FocusedBy.Contains(doctor.Id))
+                        return false;
+                    if (tags.Any(t => t != SpecialTagId) && (c.Tags == null || !tags.Where(t => t != SpecialTagId).All(t => c.Tags.Any(x => x.Id == t))))
                         return false;
                     if (group > 0 && (c.TeamGroups == null || !c.TeamGroups.Any(g => g.Id == group)))
                         return false;

@@ -190,8 +190,8 @@ namespace PostOpServer.Endpoints
                 var list = Fup.Search(store, doctorOf(ctx), ctx);
                 return Done(Http.Json(new Dictionary<string, long>
                 {
-                    { "total", list.Count },
-                    { "today", list.Count(c => c.Created.Date == DateTime.Today) }
+                    { "all", list.Count },
+                    { "toDay", list.Count(c => c.Created.Date == DateTime.Today) }
                 }));
             });
 
@@ -307,7 +307,8 @@ namespace PostOpServer.Endpoints
                 {
                     { "teamId", t.Team.Id },
                     { "teamName", t.Team.Name },
-                    { "count", Fup.WorkCases(store, doctor, t.Team.Id).Count }
+                    { "isPublic", t.Team.IsPublic },
+                    { "caseCount", Fup.WorkCases(store, doctor, t.Team.Id).Count }
                 }).ToList()));
             });
 
@@ -344,7 +345,7 @@ namespace PostOpServer.Endpoints
                     { "firstDiagnosis", WithTeam(Fup.CountBy(list, c => new[] { c.FirstDiagnosis }, "/case/list/disease", "diseaseName", "firstDiagnosis"), suffix) },
                     { "operationNames", WithTeam(Fup.CountBy(list, c => Fup.Split(c.OperationNames), "/case/list/operation", "operationName", "operationNames"), suffix) },
                     { "circle", WithTeam(Fup.CountBy(list, c => new[] { Fup.Circle(c.OperationDate) }, "/case/list/postOpDate", "postOpDate", "circle"), suffix) },
-                    { "tags", WithTeam(Fup.CountBy(list, c => (c.Tags ?? new List<Tag>()).Select(t => t.Name), "/case/list/search", "key", "tags"), suffix) }
+                    { "tags", WithTeam(TagCounts(list), suffix) }
                 }));
             });
 
@@ -779,6 +780,21 @@ namespace PostOpServer.Endpoints
             if (t.StartsWith("{") && t.IndexOf('\'') < 0 && t.IndexOf('\\') < 0 && t.IndexOf('\n') < 0)
                 return Results.Text(t, "application/json", System.Text.Encoding.UTF8);
             return Http.Text(text);
+        }
+
+        /// <summary>Counts of cases per tag; a tag's code is its id, the value the lists filter by.</summary>
+        static List<PatientsStatistics> TagCounts(IEnumerable<CaseRecord> cases)
+        {
+            return cases.SelectMany(c => (c.Case.Tags ?? new List<Tag>()).GroupBy(t => t.Id).Select(g => g.First()))
+                .GroupBy(t => t.Id).OrderByDescending(g => g.Count()).ThenBy(g => g.First().Name)
+                .Select(g => new PatientsStatistics
+                {
+                    Count = g.Count(),
+                    Display = g.First().Name,
+                    Code = g.Key.ToString(),
+                    Category = "tags",
+                    Url = "/case/list/search?tagIds=" + g.Key
+                }).ToList();
         }
 
         static List<PatientsStatistics> WithTeam(List<PatientsStatistics> list, string suffix)

@@ -69,11 +69,14 @@ namespace PostOpServer.Endpoints
             {
                 var doctor = doctorOf(ctx);
                 var teamId = Http.QLong(ctx, "teamId");
-                var cases = Fup.WorkCases(store, doctor, teamId);
+                // The patients' applications to the team (all of the doctor's teams for team 0).
+                List<CaseRecord> applying;
+                lock (store.Sync)
+                    applying = store.CasesOf(doctor.Id).Where(c => c.Case.Status == TeamPatientStatus.Applying && (teamId <= 0 || c.Case.TeamId == teamId)).ToList();
                 return Http.Json(new Dictionary<string, long>
                 {
-                    { "total", cases.Count },
-                    { "today", cases.Count(c => c.Created.Date == DateTime.Today) }
+                    { "all", applying.Count },
+                    { "toDay", applying.Count(c => c.Created.Date == DateTime.Today) }
                 });
             });
 
