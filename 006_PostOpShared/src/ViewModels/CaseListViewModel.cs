@@ -638,7 +638,7 @@ namespace PostOp.Shared.ViewModels
                     c.AttendanceStatus = (AttendanceStatus)status;
                     DialogService.HideLoading();
                     DialogService.Toast(res);
-                    await Refresh();
+                    MessagingService.Send(CaseMessage.Instance, "AttendanceChanged");
                 }
                 catch (Exception ex)
                 {

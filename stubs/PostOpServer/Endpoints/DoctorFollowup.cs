@@ -994,7 +994,7 @@ namespace PostOpServer.Endpoints
                 Fup.MemberTeam(store, doctor, teamId);
             lock (store.Sync)
             {
-                if (store.Tags.Any(t => t.Type == type && t.TeamId == teamId && t.Tag.Name == name))
+                if (store.Tags.Any(t => t.Type == type && t.TeamId == teamId && (teamId > 0 || t.OwnerId == doctor.Id) && t.Tag.Name == name))
                     throw Http.Fail("标签已存在");
                 var tag = new Tag { Id = store.NextId(), Name = name, BusinessId = teamId, Status = (int)(teamId > 0 ? TagStatus.Public : TagStatus.Private) };
                 store.Tags.Add(new TagRecord { Tag = tag, TeamId = teamId, Type = type, OwnerId = doctor.Id });

@@ -29,6 +29,7 @@ namespace PostOp.Shared.ViewModels.Doctors
         }
 
         List<BaseData> dataList;
+        string itemCategory;
         List<string> selectedCodeList = new List<string>();
         int teamId;
         int rootLevel;
@@ -55,6 +56,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                     EnableCustom = false;
                     EnableSearch = false;
                     Title = a.Title;
+                    itemCategory = a.ItemCategory;
                     dataList = a.BaseDatas;
 
                     teamId = a.TeamId;
@@ -221,10 +223,25 @@ namespace PostOp.Shared.ViewModels.Doctors
             }
         }
 
-        public override void OnViewAppearing()
+        /// <summary>
+        /// The templates are loaded once, for the segments the page shows.
+        /// </summary>
+        public override async void OnViewAppearing()
         {
             base.OnViewAppearing();
+            if (!IsFirstAppear)
+                return;
             IsFirstAppear = false;
+            try
+            {
+                await GetTemplates();
+                OnPropertyChanged("TemplateCode");
+            }
+            catch (Exception ex)
+            {
+                DialogService.HideLoading();
+                DialogService.Toast(ex.Message);
+            }
         }
 
         protected virtual async Task<List<BaseData>> GetDiseases()
@@ -739,6 +756,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                     var arg = new DiseaseMessage.InitArg
                     {
                         BaseDatas = dataList,
+                        ItemCategory = itemCategory,
                         TemplateCode = TemplateCode,
                         EnableSearch = true,
                         Title = title
