@@ -26,6 +26,11 @@ namespace PostOp.Shared.ViewModels
         /// </summary>
         Default,
         Telephone,
-        Num
+        Num,
+
+        // Names the patient and doctor text pages use.
+        Normal = Default,
+        Phone = Telephone,
+        Number = Num
     }
 }

@@ -1,57 +1,63 @@
 using System;
-using System.Collections.Generic;
 using Xamarin.Forms;
 
 namespace Mirolor.XForms.Controls
 {
     /// <summary>
-    /// A row of segments, one button per title added; the selected one is shown bold. Choosing a
-    /// segment (or setting SelectedSegment to another index) raises SelectedSegmentChanged with the
-    /// new index.
+    /// A row of segment buttons, one selected at a time: the page adds the segments in order and
+    /// hears SelectedSegmentChanged with the index of the one the user tapped.
     /// </summary>
     public class SegmentControl : ContentView
     {
-        public static readonly BindableProperty SelectedSegmentProperty = BindableProperty.Create("SelectedSegment", typeof(int), typeof(SegmentControl), 0,
-            propertyChanged: (b, o, n) => ((SegmentControl)b).OnSelectedSegmentChanged((int)n));
+        public static readonly BindableProperty TintColorProperty = BindableProperty.Create("TintColor", typeof(Color), typeof(SegmentControl), Color.FromHex("e9546b"),
+            propertyChanged: (b, o, n) => ((SegmentControl)b).UpdateButtons());
 
-        readonly StackLayout layout = new StackLayout { Orientation = StackOrientation.Horizontal, Spacing = 0 };
-        readonly List<Button> buttons = new List<Button>();
-
-        public event EventHandler<int> SelectedSegmentChanged;
+        readonly StackLayout stack = new StackLayout { Orientation = StackOrientation.Horizontal, Spacing = 0 };
+        int selectedSegment;
 
         public SegmentControl()
         {
-            Content = layout;
+            Content = stack;
+        }
+
+        public event EventHandler<int> SelectedSegmentChanged;
+
+        public Color TintColor
+        {
+            get { return (Color)GetValue(TintColorProperty); }
+            set { SetValue(TintColorProperty, value); }
         }
 
         public int SelectedSegment
         {
-            get { return (int)GetValue(SelectedSegmentProperty); }
-            set { SetValue(SelectedSegmentProperty, value); }
+            get { return selectedSegment; }
+            set
+            {
+                if (selectedSegment == value)
+                    return;
+                selectedSegment = value;
+                UpdateButtons();
+                SelectedSegmentChanged?.Invoke(this, value);
+            }
         }
 
-        public void AddSegment(string title)
+        public void AddSegment(string text)
         {
-            var index = buttons.Count;
-            var button = new Button { Text = title, HorizontalOptions = LayoutOptions.FillAndExpand };
-            button.Clicked += (sender, e) => SelectedSegment = index;
-            buttons.Add(button);
-            layout.Children.Add(button);
-            ShowSelected();
+            var button = new Button { Text = text, HorizontalOptions = LayoutOptions.FillAndExpand, BorderWidth = 1 };
+            button.Clicked += (s, e) => SelectedSegment = stack.Children.IndexOf(button);
+            stack.Children.Add(button);
+            UpdateButtons();
         }
 
-        void OnSelectedSegmentChanged(int index)
+        void UpdateButtons()
         {
-            ShowSelected();
-            var handler = SelectedSegmentChanged;
-            if (handler != null)
-                handler(this, index);
-        }
-
-        void ShowSelected()
-        {
-            for (int i = 0; i < buttons.Count; i++)
-                buttons[i].FontAttributes = i == SelectedSegment ? FontAttributes.Bold : FontAttributes.None;
+            for (int i = 0; i < stack.Children.Count; i++)
+            {
+                var button = (Button)stack.Children[i];
+                button.BorderColor = TintColor;
+                button.BackgroundColor = i == selectedSegment ? TintColor : Color.White;
+                button.TextColor = i == selectedSegment ? Color.White : TintColor;
+            }
         }
     }
 }

@@ -67,7 +67,21 @@ namespace PostOpServer.Endpoints
             app.MapPost(V2 + "/case/add", (HttpContext ctx) =>
             {
                 var doctor = doctorOf(ctx);
-                return Http.Json(Fup.View(store, Fup.AddCase(store, doctor, ctx, null), doctor.Id));
+                var record = Fup.AddCase(store, doctor, ctx, null);
+                // A case made for a patient who applied to the team accepts the application: the
+                // patient joins through the new case, which takes the application's place.
+                lock (store.Sync)
+                {
+                    var applied = store.Cases.FirstOrDefault(c => c != record && c.Case.TeamId == record.Case.TeamId && c.Case.Status == TeamPatientStatus.Applying && record.Case.PatientId.HasValue && c.Case.PatientId == record.Case.PatientId);
+                    if (applied != null)
+                    {
+                        store.Cases.Remove(applied);
+                        record.Case.Status = TeamPatientStatus.Joined;
+                        store.ExtraOf(record.Case.Id).StatusTime = DateTime.Now;
+                        store.AddNotice(record.Case.PatientId.Value, "申请结果", doctor.Name + "医生接收了您的申请", doctor.Name);
+                    }
+                }
+                return Http.Json(Fup.View(store, record, doctor.Id));
             });
 
             Func<HttpContext, Task<IResult>> modify = ctx =>
@@ -810,7 +824,8 @@ namespace PostOpServer.Endpoints
             lock (store.Sync)
             {
                 var team = store.FindTeam(record.Case.TeamId);
-                var patient = store.FindAccount(UserType.Patient, record.Case.PatientMobile ?? string.Empty);
+                var patient = store.FindAccount(UserType.Patient, record.Case.PatientMobile ?? string.Empty)
+                    ?? InitialPasswords.CreateInvited(store, record.Case.PatientMobile, record.Case.PatientName);
                 record.Case.Status = TeamPatientStatus.Invited;
                 if (patient != null)
                     record.Case.PatientId = patient.Id;
@@ -837,10 +852,15 @@ namespace PostOpServer.Endpoints
                 {
                     id++;
                     long manual;
-                    counts.TryGetValue(id, out manual);
-                    return new OperationItem { DepartCategoryId = (int)id, Name = t.Name, Count = (int)(manual + cases.Count(c => c.Case.TemplateCode == t.Code)) };
+                    var count = counts.TryGetValue(id, out manual) ? manual : cases.Count(c => c.Case.TemplateCode == t.Code);
+                    return new OperationItem { DepartCategoryId = (int)id, Name = t.Name, Count = (int)count };
                 }).ToList();
-                var treat = Fup.CountBy(cases, c => Fup.Split(c.OperationNames), "", "", "").Select((s, i) => new OperationItem { DepartCategoryId = 1000 + i, Name = s.Display, Count = s.Count }).ToList();
+                var treat = Fup.CountBy(cases, c => Fup.Split(c.OperationNames), "", "", "").Select((s, i) =>
+                {
+                    long manual;
+                    var count = counts.TryGetValue(1000 + i, out manual) ? manual : s.Count;
+                    return new OperationItem { DepartCategoryId = 1000 + i, Name = s.Display, Count = (int)count };
+                }).ToList();
                 return JObject.FromObject(new CaseStatistics { Department = doctor.Doctor.DepartmentName, Diagnosis = diagnosis, Treat = treat });
             }
         }

@@ -16,9 +16,10 @@ namespace PostOpServer.Endpoints
 
         public static void Map(WebApplication app, Store store)
         {
+            // The articles for everyone: the doctors' list to send from and the patients' reading.
             app.MapGet(P + "guides", (HttpContext ctx) =>
             {
-                DoctorBaseEndpoints.Doctor(ctx, store);
+                Http.User(ctx, store);
                 var list = store.Reference.Guides.Select(g => WithAddress(ctx, g));
                 return Http.Json(Http.Page(list, Http.QInt(ctx, "pageNumber"), Http.QInt(ctx, "pageSize", 20)));
             });
@@ -60,15 +61,15 @@ namespace PostOpServer.Endpoints
                 return Http.Text("发送成功");
             });
 
-            // The articles sent to the patient's cases.
+            // The articles sent to the patient's cases; for a doctor, the articles the doctor sent.
             app.MapGet(P + "list", (HttpContext ctx) =>
             {
-                var patient = PatientBaseEndpoints.Patient(ctx, store);
+                var user = Http.User(ctx, store);
                 lock (store.Sync)
                 {
-                    var caseIds = store.Cases.Where(c => c.Case.PatientId == patient.Id).Select(c => c.Case.Id).ToList();
-                    var guideIds = store.GuideSends.Where(s => caseIds.Contains(s.CaseId)).OrderByDescending(s => s.Time)
-                        .Select(s => s.GuideId).Distinct().ToList();
+                    var caseIds = store.Cases.Where(c => c.Case.PatientId == user.Id).Select(c => c.Case.Id).ToList();
+                    var guideIds = store.GuideSends.Where(s => user.Kind == UserType.Doctor ? s.DoctorId == user.Id : caseIds.Contains(s.CaseId))
+                        .OrderByDescending(s => s.Time).Select(s => s.GuideId).Distinct().ToList();
                     var list = guideIds.Select(id => store.Reference.Guides.First(g => g.Id == id)).Select(g => new Guide
                     {
                         Id = g.Id,

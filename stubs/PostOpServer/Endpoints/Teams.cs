@@ -91,7 +91,7 @@ namespace PostOpServer.Endpoints
                     {
                         Doctor = store.FindAccount(m.AccountId).Doctor,
                         Status = m.Status,
-                        Role = m.Role,
+                        Role = m.Status == TeamDoctorStatus.Joined ? m.Role : "未加入",
                         IsAdmin = m.IsAdmin
                     }).ToList());
             });
@@ -159,8 +159,8 @@ namespace PostOpServer.Endpoints
                     var m = record.Members.FirstOrDefault(x => x.AccountId == userId && x.Status == TeamDoctorStatus.Joined);
                     if (m == null)
                         throw Http.Fail("该医生不在团队中");
-                    record.Members.First(x => x.AccountId == doctor.Id).Role = "member";
-                    m.Role = "leader";
+                    record.Members.First(x => x.AccountId == doctor.Id).Role = "组员";
+                    m.Role = "组长";
                     m.IsAdmin = true;
                     record.LeaderId = userId;
                 }
@@ -179,7 +179,7 @@ namespace PostOpServer.Endpoints
                     if (m != null && m.Status == TeamDoctorStatus.Joined)
                         throw Http.Fail("您已在该团队中");
                     if (m == null)
-                        record.Members.Add(m = new TeamMember { AccountId = doctor.Id, Role = "member" });
+                        record.Members.Add(m = new TeamMember { AccountId = doctor.Id, Role = "组员" });
                     m.Status = TeamDoctorStatus.JoinApplication;
                     store.AddNotice(record.LeaderId, "入队申请", doctor.Name + "申请加入" + record.Team.Name, doctor.Name);
                 }
@@ -561,7 +561,7 @@ namespace PostOpServer.Endpoints
                     AddAttachments(store, record, Http.Q(ctx, "attachmentIds"));
                     foreach (var m in team.Members.Where(m => m.Status == TeamDoctorStatus.Joined))
                         store.AddDynamic(m.AccountId, new PatientDynamic { PatientName = c.PatientName, PatientSex = c.PatientSex, PatientAge = c.PatientAge ?? 0, PatientPhoto = patient.Profile.Photo, Message = c.PatientName + "申请加入" + team.Team.Name, BusinessId = c.Id, NoticeType = NoticeType.PatientApply });
-                    return Http.Text(c.Id.ToString());
+                    return Http.Text("申请已发送，请等待医生确认");
                 }
             });
             app.MapPost(P + "doctor/reApply", (HttpContext ctx) =>
@@ -657,7 +657,8 @@ namespace PostOpServer.Endpoints
             app.MapGet(C + "/userInfo", (HttpContext ctx) =>
             {
                 var user = Http.User(ctx, store);
-                return Http.Json(new JObject { { "userId", user.Id }, { "userName", user.Name }, { "userPhoto", user.Profile.Photo }, { "voipAccount", "voip" + user.Id }, { "subAccountSid", "sub" + user.Id } });
+                return Http.Json(new JObject { { "userId", user.Id }, { "userName", user.Name }, { "userPhoto", user.Profile.Photo }, { "voipAccount", "voip" + user.Id }, { "subAccountSid", "sub" + user.Id },
+                    { "voipPwd", store.NextId().ToString("x") }, { "subToken", store.NextId().ToString("x") } });
             });
             app.MapPost(C + "/supportInfo", (HttpContext ctx) =>
             {
@@ -727,9 +728,9 @@ namespace PostOpServer.Endpoints
             app.MapGet(C + "/imApplications", (HttpContext ctx) =>
             {
                 var user = Http.User(ctx, store);
-                var type = Http.QInt(ctx, "groupType");
-                lock (store.Sync)
-                    return Http.Json(MyChats(store, user).Where(g => g.Group.GroupType == type).Select(g => new JObject { { "groupId", g.Group.GroupId }, { "name", g.Group.GroupName }, { "type", type } }).ToList());
+                // The gifts, with the points the patient has left to give.
+                var left = user.Kind == UserType.Patient ? store.PointsLeft(user.Id) : 0;
+                return Http.Json(store.Reference.IMApplications.Select(a => { var j = JObject.FromObject(a); j["totalPoints"] = left; return j; }).ToList());
             });
             app.MapGet(C + "/reassureCount", (HttpContext ctx) =>
             {
@@ -764,7 +765,7 @@ namespace PostOpServer.Endpoints
                 if (m != null && m.Status == TeamDoctorStatus.Joined)
                     throw Http.Fail("该医生已在团队中");
                 if (m == null)
-                    record.Members.Add(m = new TeamMember { AccountId = invited.Id, Role = "member" });
+                    record.Members.Add(m = new TeamMember { AccountId = invited.Id, Role = "组员" });
                 m.Status = TeamDoctorStatus.Invited;
                 store.AddNotice(invited.Id, "团队邀请", doctor.Name + "邀请您加入" + record.Team.Name, doctor.Name);
             }
@@ -863,14 +864,14 @@ namespace PostOpServer.Endpoints
 
         // ---- chat groups: one per team, its members the team's doctors and joined patients ----
 
-        static bool InTeam(Store store, Account user, TeamRecord t)
+        internal static bool InTeam(Store store, Account user, TeamRecord t)
         {
             return user.Kind == UserType.Doctor
                 ? t.Members.Any(m => m.AccountId == user.Id && m.Status == TeamDoctorStatus.Joined)
                 : store.Cases.Any(c => c.Case.TeamId == t.Team.Id && c.Case.PatientId == user.Id && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined));
         }
 
-        static ChatGroupRecord ChatOf(Store store, Account user, long teamId)
+        internal static ChatGroupRecord ChatOf(Store store, Account user, long teamId)
         {
             var team = store.FindTeam(teamId);
             if (team == null)
@@ -893,7 +894,7 @@ namespace PostOpServer.Endpoints
             }
             var leader = store.FindAccount(team.LeaderId);
             var doctors = team.Members.Where(m => m.Status == TeamDoctorStatus.Joined).Select(m => store.FindAccount(m.AccountId)).ToList();
-            g.Group.GroupName = team.Team.Name;
+            g.Group.GroupName = g.Name ?? team.Team.Name;
             g.Group.LeaderName = leader == null ? null : leader.Name;
             g.Group.LeaderPhoto = leader == null ? null : leader.Profile.Photo;
             g.Group.DoctorCount = doctors.Count;
@@ -902,7 +903,7 @@ namespace PostOpServer.Endpoints
             return g;
         }
 
-        static ChatGroupRecord ChatById(Store store, Account user, string id)
+        internal static ChatGroupRecord ChatById(Store store, Account user, string id)
         {
             lock (store.Sync)
             {
@@ -913,7 +914,7 @@ namespace PostOpServer.Endpoints
             }
         }
 
-        static List<ChatGroupRecord> MyChats(Store store, Account user)
+        internal static List<ChatGroupRecord> MyChats(Store store, Account user)
         {
             lock (store.Sync)
                 return store.Teams.Where(t => InTeam(store, user, t)).Select(t => Chat(store, t)).ToList();
@@ -949,7 +950,7 @@ namespace PostOpServer.Endpoints
             };
         }
 
-        static ChatGroupDetail Detail(Store store, ChatGroupRecord g, Account user)
+        internal static ChatGroupDetail Detail(Store store, ChatGroupRecord g, Account user)
         {
             lock (store.Sync)
             {
@@ -961,7 +962,7 @@ namespace PostOpServer.Endpoints
             }
         }
 
-        static ChatGroupInfo Info(Store store, ChatGroupRecord g)
+        internal static ChatGroupInfo Info(Store store, ChatGroupRecord g)
         {
             var j = JObject.FromObject(g.Group);
             var info = j.ToObject<ChatGroupInfo>();

@@ -205,7 +205,10 @@ namespace PostOp.Shared.ViewModels.Doctors
             try
             {
                 RegionList = RegionHelper.Data;
+                var titleCode = orignDoctor == null ? null : orignDoctor.Title;
                 TitleList = await BaseDataHelper.LoadTitleList();
+                // The title shown and saved is the list's item of the doctor's title code.
+                TitleData = TitleList.FirstOrDefault(t => t.Code == titleCode) ?? TitleData;
             }
             catch (Exception e)
             {
@@ -365,9 +368,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                 return saveOrUpdateCommand ?? new Command(async t =>
                 {
                     var contextService = ObjectContainer.Resolve<IContextService>();
-                    // Title is taken from TitleData.Value, while Init filled TitleData through
-                    // Code and Name only.
-                    Doctor1.Title = TitleData == null ? string.Empty : TitleData.Value;
+                    Doctor1.Title = TitleData == null ? string.Empty : TitleData.Code;
                     try
                     {
                         DialogService.ShowLoading("正在保存", default(MaskType));
