@@ -220,7 +220,7 @@ namespace PostOp.Tests.Shared
             var chat = new IMMessageListViewModel();
             chat.Init(Newtonsoft.Json.JsonConvert.DeserializeObject<ChatGroupDetail>(Detail));
             chat.OnViewAppearing();
-            await Until(() => chat.NotifyMessage != null);
+            await Until(() => chat.NotifyMessage != null && chat.CanSendGift && chat.Members != null && chat.Members.Count() == 2);
 
             Assert.True(chat.CanSendGift);
             Assert.Equal("王医生: 请按时复查", chat.NotifyMessage);
@@ -239,8 +239,7 @@ namespace PostOp.Tests.Shared
 
             chat.NeedNotShowGiftImage = true;
             messaging.Send(IMMessage.Instance, IMMessage.IMApplication, new IMApplicationMessage { Title = "鲜花", PhotoUrl = "flower.png", Points = 1 }.ToSend());
-            await Until(() => Calls(im, "SendMessage") == 2 && chat.IsGiftSendedSuccess);
-            Assert.Null(chat.TmpMessageStorage);
+            await Until(() => Calls(im, "SendMessage") == 2 && chat.IsGiftSendedSuccess && chat.TmpMessageStorage == null);
             chat.OnPoped();
         }
     }
