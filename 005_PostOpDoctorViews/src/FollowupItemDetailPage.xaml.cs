@@ -11,6 +11,7 @@ using Mirolor.XForms.Views;
 using PostOp.Shared.Models;
 using Acr.UserDialogs;
 using PostOp.Core;
+using Device = Xamarin.Forms.Device;
 
 namespace PostOp.Doctor.Views
 {

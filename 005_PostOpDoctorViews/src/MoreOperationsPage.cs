@@ -1,9 +1,9 @@
 using PostOp.Shared.ViewModels;
 using Mirolor.XCore;
 using XLabs.Forms.Controls;
-using Mirolor.XForms.Extensions;
 using PostOp.Core;
 using Xamarin.Forms;
+using ImageButton = XLabs.Forms.Controls.ImageButton;
 
 namespace PostOp.Doctor.Views
 {

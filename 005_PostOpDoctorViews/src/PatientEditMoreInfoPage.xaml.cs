@@ -5,7 +5,6 @@ using PostOp.Shared.ViewModels;
 using PostOp.Doctor.ViewCells;
 using PostOp.Shared.Models;
 using Mirolor.XForms.Controls;
-using PostOp.Shared.Commands;
 
 namespace PostOp.Doctor.Views
 {

@@ -625,7 +625,15 @@ namespace PostOp.Shared.Models
         HandlingRecord = 2,
         FollowupItem = 3,
         SysNotice = 4,
-        DoctorReceivePatient = 5
+        DoctorReceivePatient = 5,
+
+        // Names the doctor's case detail page uses for the same categories.
+        Invite = Notify,
+        CreateFollowup = SmartFollowup,
+        WorkLog = HandlingRecord,
+        Followup = FollowupItem,
+        SystemNotification = SysNotice,
+        Application = DoctorReceivePatient
     }
 
     /// <summary>

@@ -45,6 +45,7 @@ namespace PostOp.Shared.ViewModels
         ICommand expandCommand;
         ICommand saveHandleNotesCommand;
         ICommand refreshCommand;
+        ICommand reviewCommand;
 
         public FollowupItemDetailViewModel()
         {
@@ -126,6 +127,11 @@ namespace PostOp.Shared.ViewModels
                 await LoadTags();
                 DialogService.HideLoading();
                 IsFirstAppear = false;
+            }
+            else
+            {
+                // Back from the comment page: its comment is among the messages now.
+                await Refresh();
             }
         }
 
@@ -428,6 +434,20 @@ namespace PostOp.Shared.ViewModels
                 {
                     await Refresh();
                     IsRefreshing = false;
+                }, 1000));
+            }
+        }
+
+        /// <summary>
+        /// Opens the comment page (点评) for the patient's feedback.
+        /// </summary>
+        public ICommand ReviewCommand
+        {
+            get
+            {
+                return reviewCommand ?? (reviewCommand = new BaseViewModel.Command(async obj =>
+                {
+                    await NavigationService.PushAsync<CommentViewModel, long>(taskId);
                 }, 1000));
             }
         }

@@ -149,6 +149,9 @@ namespace PostOp.Shared.ViewModels
                               // Ignores null, empty or non-string parameters.
                               if (!(obj is string) || string.IsNullOrEmpty(obj as string)) return;
                               var item = obj as string;
+                              // The menu closes first, so the screen an action opens comes on top.
+                              if (item != "终止随访" || IsEnabled)
+                                  await NavigationService.PopModalAsync();
                               //绑定MessagingService发送一个更多界面的消息
                               if (item == "拨打电话")
                                   MessagingService.Send(MoreMessage.Instance, MoreMessage.PhoneCall);

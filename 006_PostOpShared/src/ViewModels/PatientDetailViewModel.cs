@@ -117,6 +117,15 @@ namespace PostOp.Shared.ViewModels
 		{
 			base.OnPushed ();
 
+			// The choices of the more-operations screen.
+			MessagingService.Subscribe<MoreMessage> (this, MoreMessage.PhoneCall, s => CallCommand.Execute (null));
+			MessagingService.Subscribe<MoreMessage> (this, MoreMessage.PatientStopFollowup, async s => {
+				await NavigationService.PushAsync<StopFupViewModel, Case> (Case);
+			});
+			MessagingService.Subscribe<MoreMessage, Case> (this, MoreMessage.PatientSpecialFollow, async (s, c) => {
+				await SetFocus ();
+			});
+
 			// Each handler is registered with this instance as subscriber and removed by the
 			// matching Unsubscribe in OnPoped. A new key must be added in both places, or a popped
 			// screen keeps refreshing.
@@ -163,6 +172,10 @@ namespace PostOp.Shared.ViewModels
 		public override void OnPoped ()
 		{
 			base.OnPoped ();
+
+			MessagingService.Unsubscribe<MoreMessage> (this, MoreMessage.PhoneCall);
+			MessagingService.Unsubscribe<MoreMessage> (this, MoreMessage.PatientStopFollowup);
+			MessagingService.Unsubscribe<MoreMessage, Case> (this, MoreMessage.PatientSpecialFollow);
 
 			MessagingService.Unsubscribe<FollowupMessage> (this, "PublishSucess");
 			MessagingService.Unsubscribe<FollowupItemMessage> (this, "DoctorSaveFeedback");
@@ -590,6 +603,7 @@ namespace PostOp.Shared.ViewModels
 						new DropDownConfig{ Title = "删除患者", Command = DeleteCommand },
 						new DropDownConfig{ Title = "患者标签", Command = TagCommand },
 						new DropDownConfig{ Title = "修改就诊状态", Command = AttendanceStatusCommand },
+						new DropDownConfig{ Title = "更多操作", Command = MoreOperationsCommand },
 						new DropDownConfig{ Title = "拨打电话", Command = CallCommand,Seperator=false },
 
 
@@ -605,6 +619,42 @@ namespace PostOp.Shared.ViewModels
 			}
 		}
 
+
+		ICommand moreOperationsCommand;
+
+		/// <summary>
+		/// Opens the more-operations screen (call, group, stop follow-up, special attention) over
+		/// this one.
+		/// </summary>
+		public ICommand MoreOperationsCommand {
+			get {
+				return moreOperationsCommand ?? (moreOperationsCommand = new BaseViewModel.Command (async obj => {
+					if (Case == null) {
+						return;
+					}
+					await NavigationService.PushModalAsync<MoreOperationsViewModel, Case> (Case);
+				}, 1000));
+			}
+		}
+
+		/// <summary>
+		/// Turns the doctor's special attention on the case on or off.
+		/// </summary>
+		async Task SetFocus ()
+		{
+			if (Case == null) {
+				return;
+			}
+			try {
+				var focus = !Case.IsFavorite;
+				await FollowupService.SetCaseFocusAsync ((int)Case.Id, focus);
+				Case.IsFavorite = focus;
+				DialogService.Toast (focus ? "已特别关注" : "已取消关注");
+				MessagingService.Send (CaseMessage.Instance, CaseMessage.InfoChanged);
+			} catch (Exception ex) {
+				DialogService.Toast (ex.Message);
+			}
+		}
 
 		#region TeamCommand
 
