@@ -647,7 +647,8 @@ namespace PostOpServer.Endpoints
                         BusinessId = t.Id, BuildTime = t.FeedbackTime ?? t.Due, Category = CaseDynamicCategory.FollowupItem,
                         FollowupItemCategory = (FollowupTaskCategory)Math.Max(1, Math.Min(7, t.Type)), Title = t.Title, Summary = t.Comment,
                         Pictures = t.Pictures.Select(p => p.Url).ToList(), MessageCount = Fup.Notes(store, t.Id).Count,
-                        FeedbackLevel = t.Level ?? FeedbackLevel.NoAnswer, IsRead = t.Viewed
+                        FeedbackLevel = t.Level ?? FeedbackLevel.NoAnswer, IsRead = t.Viewed,
+                        RouteType = Mirolor.XCore.IM.IMApplicationType.View, RouteName = "FupTask"
                     });
                 foreach (var h in store.Handlings.Where(h => h.CaseId == record.Case.Id))
                 {

@@ -120,6 +120,10 @@ namespace PostOpServer.Endpoints
                 f.JudgeTime = DateTime.Now;
                 f.JudgeComment = comment;
                 record.Notes.Add(new FeedbackNote { AccountId = doctor.Id, Kind = UserType.Doctor, Comment = comment });
+                // The patient's task shows the doctor's reply.
+                var task = store.Tasks.FirstOrDefault(t => t.Id == record.FupItemId);
+                if (task != null)
+                    task.Viewed = task.Replied = true;
                 if (f.FeedBackUserId.HasValue)
                     store.AddNotice(f.FeedBackUserId.Value, "医生回复", doctor.Name + "医生：" + comment, doctor.Name);
             }
