@@ -69,6 +69,7 @@ namespace PostOp.Shared.ViewModels.Patients
                 // the non-reload branch of Refresh.
                 TaskDetail = new FollowupTaskDetail()
                 {
+                    TaskId = task.TaskId,
                     TaskStatus = null,
                     ExactDate = DateTime.Now,
                     CategoryIndex = task.FollowupItemType,
@@ -138,6 +139,7 @@ namespace PostOp.Shared.ViewModels.Patients
         {
             
             base.OnViewAppearing();
+            HasDisappear = false;
             if (IsFirstAppear)
             {
                 await FirstLoad();
@@ -146,6 +148,12 @@ namespace PostOp.Shared.ViewModels.Patients
                 IsFirstAppear = false;
             }
 
+        }
+
+        public override void OnViewDisappearing()
+        {
+            base.OnViewDisappearing();
+            HasDisappear = true;
         }
 
         async System.Threading.Tasks.Task FirstLoad()
@@ -159,6 +167,25 @@ namespace PostOp.Shared.ViewModels.Patients
         }
         #endregion
         #region Properties
+        bool hasDisappear;
+        /// <summary>
+        /// True once the page has disappeared (and until it appears again).
+        /// </summary>
+        public bool HasDisappear
+        {
+            get
+            {
+                return hasDisappear;
+            }
+            set
+            {
+                if (hasDisappear == value)
+                    return;
+                hasDisappear = value;
+                OnPropertyChanged();
+            }
+        }
+
         string subTitle;
         public string SubTitle
         {
@@ -493,9 +520,9 @@ namespace PostOp.Shared.ViewModels.Patients
 
                 return false;
             }else{
-                // Without a reload, any placeholder from Init is replaced by an empty detail whose
-                // status is Commented.
-                TaskDetail = new FollowupTaskDetail(){TaskStatus = FeedbackStatus.Commented};
+                // Without a reload, the placeholder from Init stays (its task is what a comment
+                // is saved on), marked Commented.
+                TaskDetail.TaskStatus = FeedbackStatus.Commented;
             }
             return true;
 
