@@ -45,13 +45,13 @@ namespace PostOp.Doctor.Views
         {
            
             // Brings the comment box to the top on Android so it stays above the keyboard.
-            Device.OnPlatform(android: async () => {
+            Device.OnPlatform(Android: async () => {
                 await this.scrollView.ScrollToAsync(this.txt_comment, ScrollToPosition.Start, true);
             });
         }
         private async Task ResetScrollPostion()
         {
-            Device.OnPlatform(android: async () =>
+            Device.OnPlatform(Android: async () =>
             {
                 // Waits briefly for the layout to settle after a comment before reading heights;
                 // bails out if the view model is gone or the page has disappeared.
