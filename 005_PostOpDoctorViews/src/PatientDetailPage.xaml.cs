@@ -9,6 +9,7 @@ using PostOp.Shared.Models;
 using Mirolor.XCore;
 using Mirolor.XForms.Services;
 using Mirolor.XPlatforms.Devices;
+using Device = Xamarin.Forms.Device;
 
 namespace PostOp.Doctor.Views
 {

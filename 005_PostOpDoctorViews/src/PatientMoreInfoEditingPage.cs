@@ -4,8 +4,6 @@ using Mirolor.XForms.Views;
 using PostOp.Shared.ViewModels.Doctors;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using PostOp.Shared.ServiceProxies;
-using Mirolor.XCore.ServiceProxies;
 using PostOp.Shared;
 using PostOp.Shared.ViewModels;
 using Mirolor.XCore;

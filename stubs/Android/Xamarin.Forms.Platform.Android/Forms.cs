@@ -35,7 +35,40 @@ namespace Xamarin.Forms
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
             Xamarin.Forms.Platform.Android.Dialogs.Subscribe();
             Looper.MainLooper.AddIdleHandler(Xamarin.Forms.Platform.Android.PageLifecycle.Update);
+            ExpressionSearch.Default = new ExpressionSearcher();
             IsInitialized = true;
+        }
+
+        /// <summary>
+        /// Finds the objects of a type that an expression reads from its captured variables (the
+        /// views a BoundsConstraint.FromExpression depends on).
+        /// </summary>
+        class ExpressionSearcher : System.Linq.Expressions.ExpressionVisitor, IExpressionSearch
+        {
+            readonly System.Collections.Generic.List<object> found = new System.Collections.Generic.List<object>();
+
+            public System.Collections.Generic.List<T> FindObjects<T>(System.Linq.Expressions.Expression expression) where T : class
+            {
+                var result = new System.Collections.Generic.List<T>();
+                lock (found)
+                {
+                    found.Clear();
+                    Visit(expression);
+                    foreach (var value in found)
+                        if (value is T)
+                            result.Add((T)value);
+                }
+                return result;
+            }
+
+            protected override System.Linq.Expressions.Expression VisitMember(System.Linq.Expressions.MemberExpression node)
+            {
+                var constant = node.Expression as System.Linq.Expressions.ConstantExpression;
+                var field = node.Member as FieldInfo;
+                if (constant != null && field != null)
+                    found.Add(field.GetValue(constant.Value));
+                return base.VisitMember(node);
+            }
         }
 
         class SystemResourcesProvider : ISystemResourcesProvider
