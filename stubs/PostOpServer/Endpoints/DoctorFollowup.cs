@@ -204,8 +204,8 @@ namespace PostOpServer.Endpoints
                 var list = Fup.Search(store, doctorOf(ctx), ctx);
                 return Done(Http.Json(new Dictionary<string, long>
                 {
-                    { "total", list.Count },
-                    { "today", list.Count(c => c.Created.Date == DateTime.Today) }
+                    { "all", list.Count },
+                    { "toDay", list.Count(c => c.Created.Date == DateTime.Today) }
                 }));
             });
 
@@ -321,7 +321,8 @@ namespace PostOpServer.Endpoints
                 {
                     { "teamId", t.Team.Id },
                     { "teamName", t.Team.Name },
-                    { "count", Fup.WorkCases(store, doctor, t.Team.Id).Count }
+                    { "isPublic", t.Team.IsPublic },
+                    { "caseCount", Fup.WorkCases(store, doctor, t.Team.Id).Count }
                 }).ToList()));
             });
 
@@ -358,7 +359,7 @@ namespace PostOpServer.Endpoints
                     { "firstDiagnosis", WithTeam(Fup.CountBy(list, c => new[] { c.FirstDiagnosis }, "/case/list/disease", "diseaseName", "firstDiagnosis"), suffix) },
                     { "operationNames", WithTeam(Fup.CountBy(list, c => Fup.Split(c.OperationNames), "/case/list/operation", "operationName", "operationNames"), suffix) },
                     { "circle", WithTeam(Fup.CountBy(list, c => new[] { Fup.Circle(c.OperationDate) }, "/case/list/postOpDate", "postOpDate", "circle"), suffix) },
-                    { "tags", WithTeam(Fup.CountBy(list, c => (c.Tags ?? new List<Tag>()).Select(t => t.Name), "/case/list/search", "key", "tags"), suffix) }
+                    { "tags", WithTeam(TagCounts(list), suffix) }
                 }));
             });
 
@@ -795,6 +796,21 @@ namespace PostOpServer.Endpoints
             return Http.Text(text);
         }
 
+        /// <summary>Counts of cases per tag; a tag's code is its id, the value the lists filter by.</summary>
+        static List<PatientsStatistics> TagCounts(IEnumerable<CaseRecord> cases)
+        {
+            return cases.SelectMany(c => (c.Case.Tags ?? new List<Tag>()).GroupBy(t => t.Id).Select(g => g.First()))
+                .GroupBy(t => t.Id).OrderByDescending(g => g.Count()).ThenBy(g => g.First().Name)
+                .Select(g => new PatientsStatistics
+                {
+                    Count = g.Count(),
+                    Display = g.First().Name,
+                    Code = g.Key.ToString(),
+                    Category = "tags",
+                    Url = "/case/list/search?tagIds=" + g.Key
+                }).ToList();
+        }
+
         static List<PatientsStatistics> WithTeam(List<PatientsStatistics> list, string suffix)
         {
             foreach (var s in list)
@@ -998,7 +1014,7 @@ namespace PostOpServer.Endpoints
                 Fup.MemberTeam(store, doctor, teamId);
             lock (store.Sync)
             {
-                if (store.Tags.Any(t => t.Type == type && t.TeamId == teamId && t.Tag.Name == name))
+                if (store.Tags.Any(t => t.Type == type && t.TeamId == teamId && (teamId > 0 || t.OwnerId == doctor.Id) && t.Tag.Name == name))
                     throw Http.Fail("标签已存在");
                 var tag = new Tag { Id = store.NextId(), Name = name, BusinessId = teamId, Status = (int)(teamId > 0 ? TagStatus.Public : TagStatus.Private) };
                 store.Tags.Add(new TagRecord { Tag = tag, TeamId = teamId, Type = type, OwnerId = doctor.Id });

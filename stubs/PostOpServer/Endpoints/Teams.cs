@@ -69,11 +69,14 @@ namespace PostOpServer.Endpoints
             {
                 var doctor = doctorOf(ctx);
                 var teamId = Http.QLong(ctx, "teamId");
-                var cases = Fup.WorkCases(store, doctor, teamId);
+                // The patients' applications to the team (all of the doctor's teams for team 0).
+                List<CaseRecord> applying;
+                lock (store.Sync)
+                    applying = store.CasesOf(doctor.Id).Where(c => c.Case.Status == TeamPatientStatus.Applying && (teamId <= 0 || c.Case.TeamId == teamId)).ToList();
                 return Http.Json(new Dictionary<string, long>
                 {
-                    { "total", cases.Count },
-                    { "today", cases.Count(c => c.Created.Date == DateTime.Today) }
+                    { "all", applying.Count },
+                    { "toDay", applying.Count(c => c.Created.Date == DateTime.Today) }
                 });
             });
 
@@ -557,7 +560,7 @@ namespace PostOpServer.Endpoints
                     store.ExtraOf(c.Id).PatientComment = Http.Q(ctx, "comment");
                     AddAttachments(store, record, Http.Q(ctx, "attachmentIds"));
                     foreach (var m in team.Members.Where(m => m.Status == TeamDoctorStatus.Joined))
-                        store.AddDynamic(m.AccountId, new PatientDynamic { PatientName = c.PatientName, PatientSex = c.PatientSex, PatientAge = c.PatientAge ?? 0, PatientPhoto = patient.Profile.Photo, Message = c.PatientName + "申请加入" + team.Team.Name, BusinessId = c.Id, NoticeType = NoticeType.PatientApply });
+                        store.AddDynamic(m.AccountId, new PatientDynamic { PatientName = c.PatientName, PatientSex = c.PatientSex, PatientAge = c.PatientAge ?? 0, PatientPhoto = patient.Profile.Photo, Message = c.PatientName + "申请加入" + team.Team.Name, BusinessId = c.Id, NoticeType = NoticeType.PatientApply, RouteName = "PatientApply/" + c.TeamPatientId, RouteType = Mirolor.XCore.IM.IMApplicationType.View });
                     return Http.Text("申请已发送，请等待医生确认");
                 }
             });
