@@ -1,44 +1,17 @@
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.Threading.Tasks;
-using System.Windows.Input;
 using Mirolor.XCore;
-using Mirolor.XCore.Mvvm;
-using PostOp.Shared.Models;
 using PostOp.Shared.Services;
 
 namespace PostOp.Shared.ViewModels.Doctors
 {
     /// <summary>
-    /// A work-log list read page by page: loads when pushed (on its own page or as a tab of the work
-    /// log), again on pull to refresh, and the next page on load-more.
+    /// A work-log list read page by page: it loads also when pushed (on its own page or as a tab of
+    /// the work log, which does not appear by itself).
     /// </summary>
-    public abstract class WorkLogPagedListViewModel<T> : BaseViewModel
+    public abstract class WorkLogPagedListViewModel<T> : PagedListViewModel<T>
     {
-        const int PageSize = 20;
-
-        int pageIdx;
-        ObservableCollection<T> viewModelList = new ObservableCollection<T>();
-        ICommand refreshCommand;
-        ICommand loadMoreCommand;
-
         protected virtual IDoctorWorkLogService WorkLogService
         {
             get { return ObjectContainer.Resolve<IDoctorWorkLogService>(); }
-        }
-
-        protected abstract Task<PageableDto<T>> GetPageAsync(int page, int pageSize);
-
-        public ObservableCollection<T> ViewModelList
-        {
-            get { return viewModelList; }
-            set
-            {
-                if (viewModelList == value)
-                    return;
-                viewModelList = value;
-                OnPropertyChanged("ViewModelList");
-            }
         }
 
         public override async void OnPushed()
@@ -46,56 +19,8 @@ namespace PostOp.Shared.ViewModels.Doctors
             base.OnPushed();
             if (IsFirstAppear)
             {
-                await LoadAsync(true);
                 IsFirstAppear = false;
-            }
-        }
-
-        async Task LoadAsync(bool fromStart)
-        {
-            try
-            {
-                var page = fromStart ? 0 : pageIdx + 1;
-                var dto = await GetPageAsync(page, PageSize);
-                var list = dto == null || dto.List == null ? new List<T>() : dto.List;
-                if (fromStart)
-                    ViewModelList = new ObservableCollection<T>(list);
-                else
-                    foreach (var item in list)
-                        ViewModelList.Add(item);
-                pageIdx = page;
-                CanLoadMoreData = dto != null && page + 1 < dto.TotalPages;
-            }
-            catch (WebServiceException e)
-            {
-                DialogService.Toast(e.Message);
-            }
-        }
-
-        public ICommand RefreshCommand
-        {
-            get
-            {
-                return refreshCommand ?? (refreshCommand = new Command(async () =>
-                {
-                    await LoadAsync(true);
-                    IsRefreshing = false;
-                }, 1000));
-            }
-        }
-
-        public ICommand LoadMoreCommand
-        {
-            get
-            {
-                return loadMoreCommand ?? (loadMoreCommand = new Command(async () =>
-                {
-                    if (!CanLoadMoreData || IsLoadingMoreData)
-                        return;
-                    IsLoadingMoreData = true;
-                    await LoadAsync(false);
-                    IsLoadingMoreData = false;
-                }));
+                await LoadAsync(true);
             }
         }
     }

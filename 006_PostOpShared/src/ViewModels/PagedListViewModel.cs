@@ -6,7 +6,7 @@ using Mirolor.XCore.Mvvm;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
 
-namespace PostOp.Shared.ViewModels.Patients
+namespace PostOp.Shared.ViewModels
 {
     /// <summary>
     /// A list read page by page: the first page when the view first appears and on pull to
