@@ -105,6 +105,7 @@ namespace PostOp.Tests.Shared
             ((ChatGroupDetail)Push.Args[0]).ChatGroup.GroupName = "骨科术后交流群";
             list.OnViewAppearing();
             Assert.Equal("骨科术后交流群", list.Title);
+            list.OnPoped();
         }
 
         [Fact]
