@@ -29,10 +29,10 @@ using Mirolor.XForms.Controls;
 using XLabs.Platform.Device;
 using PostOp.Shared.Models;
 using XLabs.Ioc;
-using PostOp.Shared.Routes;
-using PostOp.Core.Routes;
 using Mirolor.XPlatforms.Services;
 using Mirolor.XPlatforms;
+using FollowupItemDetailViewModel = PostOp.Shared.ViewModels.Patients.FollowupItemDetailViewModel;
+using DiseaseViewModel = PostOp.Shared.ViewModels.Doctors.DiseaseViewModel;
 
 namespace PostOp.Patient
 {
@@ -183,6 +183,7 @@ namespace PostOp.Patient
             ObjectContainer.Register<IPatientCmsService, PatientCmsService>(LifeStyle.Singleton);
             ObjectContainer.Register<IGuideService, GuideService>(LifeStyle.Singleton);
             ObjectContainer.Register<IPatientFollowupService, PatientFollowupService>(LifeStyle.Singleton);
+            ObjectContainer.Register<IPatientFollowupService3, PatientFollowupService3>(LifeStyle.Singleton);
             ObjectContainer.Register<ITemplateService, TemplateService>(LifeStyle.Singleton);
             ObjectContainer.Register<IPatientChatService, PatientChatService>(LifeStyle.Singleton);
         }
@@ -249,6 +250,7 @@ namespace PostOp.Patient
             ViewFactory.Register<MakeTestPage, MakeTestViewModel>();
             ViewFactory.Register<RoutableWebPage, RoutableWebViewModel>();
             ViewFactory.Register<RoutableIMWebPage, RoutableIMWebViewModel>();
+            ViewFactory.Register<SupportChatPage, SupportChatViewModel>();
        
         }
 

@@ -25,7 +25,6 @@ using Mirolor.XPlatforms.Droid.Devices;
 using Mirolor.XPlatforms;
 using Mirolor.XPlatforms.Droid;
 using Mirolor.XForms.Droid.Services.CropService;
-using Mirolor.XForms.Droid.App;
 using System.IO;
 using Android.Util;
 

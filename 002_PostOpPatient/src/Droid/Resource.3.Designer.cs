@@ -5,7 +5,7 @@ namespace PostOp.Patient.Droid
 	public partial class Resource
 	{
 		
-		public class Id
+		public partial class Id
 		{
 			
 			// aapt resource value: 0x7f0a00de
@@ -1099,7 +1099,7 @@ namespace PostOp.Patient.Droid
 			}
 		}
 		
-		public class Layout
+		public partial class Layout
 		{
 			
 			// aapt resource value: 0x7f030000

@@ -3,18 +3,14 @@ using Xamarin.Forms;
 using Mirolor.XForms;
 using Mirolor.XCore.Mvvm;
 using XLabs.Forms.Controls;
-using Mirolor.XForms.ViewModels;
 using Mirolor.XForms.Controls;
 using Mirolor.XForms.Views;
 using Mirolor.XForms.Services;
-using PostOp.Core.Models;
 using Mirolor.XCore;
 using Mirolor.XCore.Services;
-using Mirolor.XForms.CustomRenderers;
 using PostOp.Shared.ViewModels.Patients;
 using PostOp.Shared.ViewModels;
 using PostOp.Core;
-using Mirolor.XForms.CustomRenderer;
 
 namespace PostOp.Patient.Views
 {

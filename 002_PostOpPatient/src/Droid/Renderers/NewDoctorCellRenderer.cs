@@ -3,7 +3,7 @@ using Android.Content;
 using Android.Views;
 using Android.Widget;
 using Java.Lang;
-using PostOp.Core.Cells;
+using PostOp.Core.Controls;
 using Mirolor.XForms.Droid.Renderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;

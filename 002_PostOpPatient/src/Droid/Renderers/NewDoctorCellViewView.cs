@@ -1,7 +1,7 @@
 using Android.Content;
 using Android.Views;
 using Mirolor.XForms.Droid.Renderers;
-using PostOp.Core.Cells;
+using PostOp.Core.Controls;
 using MonoDroidToolkit.ImageLoader;
 using Android.App;
 using Android.Graphics;
