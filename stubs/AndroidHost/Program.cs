@@ -117,7 +117,7 @@ namespace AndroidHost
                 return CurrentPage(page.Navigation.ModalStack.Last());
             if (page is NavigationPage navigation)
                 return CurrentPage(navigation.CurrentPage);
-            if (page is TabbedPage tabbed)
+            if (page is MultiPage<Page> tabbed)
             {
                 foreach (var tab in tabbed.Children)
                     Add("[tab] " + tab.Title + (tab == tabbed.CurrentPage ? " *" : ""), () => tabbed.CurrentPage = tab);
@@ -139,14 +139,16 @@ namespace AndroidHost
             var view = element as View;
             var tap = view?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
             if (tap != null)
-                Add("[tap] " + string.Join(" ", Texts(view)), () => Tapped(tap, view));
+                Add("[tap] " + string.Join(" ", Texts(view).DefaultIfEmpty(Picture(view))), () => Tapped(tap, view));
             switch (element)
             {
                 case Label label when !string.IsNullOrEmpty(label.Text) && tap == null:
                     Add(label.Text);
                     break;
+                case Button button when string.IsNullOrEmpty(button.Text) && button.ImageSource == null:
+                    return;
                 case Button button:
-                    Add("[button] " + button.Text, () => ((IButtonController)button).SendClicked());
+                    Add("[button] " + (string.IsNullOrEmpty(button.Text) ? (button.ImageSource as FileImageSource)?.File : button.Text), () => ((IButtonController)button).SendClicked());
                     return;
                 case Entry entry:
                     Add("[entry] " + (entry.IsPassword ? new string('*', (entry.Text ?? "").Length) : entry.Text) + " (" + entry.Placeholder + ")",
@@ -176,6 +178,12 @@ namespace AndroidHost
             foreach (var child in ((IElementController)element).LogicalChildren)
                 foreach (var text in Texts(child))
                     yield return text;
+        }
+
+        static string Picture(Element element)
+        {
+            return element is Image image ? (image.Source as FileImageSource)?.File
+                : ((IElementController)element).LogicalChildren.Select(Picture).FirstOrDefault(p => p != null);
         }
 
         static void Tapped(TapGestureRecognizer tap, View view)

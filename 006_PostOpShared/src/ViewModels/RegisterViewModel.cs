@@ -246,15 +246,12 @@ namespace PostOp.Shared.ViewModels
                         }
                         ContextService.CurrentUser = user;
                         DialogService.ShowSuccess("注册成功");
-                        // A new doctor fills in the e-card first; completing it enters the app.
+                        // A new doctor fills in the e-card first, a new patient the personal details;
+                        // completing them enters the app.
                         if (IsDoctorApp)
-                        {
                             await NavigationService.PushAsync<ECardViewModel>(true);
-                            return;
-                        }
-                        if (RootViewModel.Current != null)
-                            RootViewModel.Current.UnregisterMessages();
-                        NavigationService.PushToMain<RootViewModel>(false);
+                        else
+                            await NavigationService.PushAsync<Patients.CompletePersonalViewModel>(true);
                     }
                     catch (WebServiceException e)
                     {

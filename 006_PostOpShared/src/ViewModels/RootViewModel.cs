@@ -33,6 +33,7 @@ namespace PostOp.Shared.ViewModels
         readonly RootSettingAd rootSettingAd = new RootSettingAd();
         ICommand closeAdPageCommand;
         bool leaving;
+        bool launching;
 
         public RootViewModel()
         {
@@ -70,6 +71,7 @@ namespace PostOp.Shared.ViewModels
             if (!adShown)
             {
                 adShown = true;
+                launching = true;
                 try
                 {
                     var ads = IsDoctorApp
@@ -142,6 +144,11 @@ namespace PostOp.Shared.ViewModels
                     NavigationService.PushToMain<Doctors.MainViewModel>(true);
                 else
                     NavigationService.PushToMain<Patients.MainViewModel>(true);
+            }
+            else if (launching && !IsDoctorApp)
+            {
+                // A patient who starts the app signed out sees the boot page first.
+                NavigationService.PushToMain<BootViewModel>(true);
             }
             else
             {

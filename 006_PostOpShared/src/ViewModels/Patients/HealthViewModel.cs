@@ -30,6 +30,8 @@ namespace PostOp.Shared.ViewModels.Patients
         ICommand goToTaskCommand;
         ICommand goToRecoverCommand;
         ICommand startCommand;
+        ICommand signCommand;
+        ICommand makeTestCommand;
 
         public HealthViewModel()
         {
@@ -185,6 +187,36 @@ namespace PostOp.Shared.ViewModels.Patients
                 return startCommand ?? (startCommand = new Command(async () =>
                 {
                     await NavigationService.PushAsync<HealthEmptyViewModel>();
+                }, 1000));
+            }
+        }
+
+        /// <summary>
+        /// 报平安: the daily sign-in page.
+        /// </summary>
+        public ICommand SignCommand
+        {
+            get
+            {
+                return signCommand ?? (signCommand = new Command(async () =>
+                {
+                    await NavigationService.PushAsync<SignViewModelV2>();
+                }, 1000));
+            }
+        }
+
+        /// <summary>
+        /// 测一测: the self-tests of the current case and its doctor.
+        /// </summary>
+        public ICommand MakeTestCommand
+        {
+            get
+            {
+                return makeTestCommand ?? (makeTestCommand = new Command(async () =>
+                {
+                    if (Current == null || Current.Case == null || Current.Doctor == null)
+                        return;
+                    await NavigationService.PushAsync<MakeTestViewModel, Case, Doctor>(Current.Case, Current.Doctor);
                 }, 1000));
             }
         }

@@ -160,13 +160,16 @@ namespace PostOp.Shared.ViewModels.Patients
         }
 
         /// <summary>
-        /// A task with questions is answered on the survey page; any other opens the task's page.
+        /// A task with a guide shows the guide first; one with questions is answered on the survey
+        /// page; any other opens the task's page.
         /// </summary>
         internal static async Task OpenTask(INavigationService navigation, FollowupTask task, long caseId)
         {
             if (task == null)
                 return;
-            if (task.Content != null && task.Content.Count > 0)
+            if (task.FollowupGuide != null)
+                await navigation.PushAsync<FeedBackGuideViewModel, FollowupTask>(task);
+            else if (task.Content != null && task.Content.Count > 0)
                 await navigation.PushAsync<FeedbackSurveyViewModel, FollowupTask>(task);
             else
                 await navigation.PushAsync<FollowupItemDetailViewModel, FollowupTask, long>(task, caseId);
