@@ -1,0 +1,170 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using PostOp.Core.Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using Environment = System.Environment;
+
+namespace PostOp.Tests.Jobs
+{
+    /// <summary>
+    /// Starts an app ("patient" or "doctor") as stubs/AndroidHost does, its launcher activity on the
+    /// host stand-in, as a new process would (the activities' once-per-process flags cleared, an
+    /// empty working folder, where its database goes), against the server replacement run in-process on a
+    /// free loopback port. Stop points the services back at the test listener of the other tests.
+    /// </summary>
+    static class AppHost
+    {
+        public static WebApplication Server;
+        public static PostOpServer.Store Store;
+        static string listener;
+        static string home;
+
+        /// <summary>
+        /// Starts the app; with a new server unless asked to go on with the one running.
+        /// </summary>
+        public static void Start(string app, bool newServer = true)
+        {
+            if (newServer || Server == null)
+            {
+                Stop();
+                Server = PostOpServer.Program.Start(0);
+                Store = Server.Services.GetRequiredService<PostOpServer.Store>();
+                listener = Environment.GetEnvironmentVariable("POSTOP_SERVER");
+                home = Directory.GetCurrentDirectory();
+                PointAt(PostOpServer.Program.Address(Server));
+            }
+            Directory.SetCurrentDirectory(Directory.CreateTempSubdirectory("postop-app").FullName);
+            var assembly = Assembly.Load(app == "doctor" ? "PostOp.Doctor" : "PostOp.Patient");
+            foreach (var field in assembly.GetTypes().Where(t => typeof(Activity).IsAssignableFrom(t))
+                .Select(t => t.GetField("isRegisterService", BindingFlags.Static | BindingFlags.NonPublic)).Where(f => f != null))
+                field.SetValue(null, false);
+            typeof(PostOp.Shared.ViewModels.RootViewModel).GetField("adShown", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+            typeof(WebService).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            foreach (var type in new[] { typeof(WebService), typeof(BaseWebService) })
+                ((System.Collections.IDictionary)type.GetField("requestTime", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
+            lock (Dialogs.Open) Dialogs.Open.Clear();
+            var launcher = assembly.GetTypes().First(t => typeof(Activity).IsAssignableFrom(t)
+                && t.GetCustomAttribute<ActivityAttribute>() is ActivityAttribute a && a.MainLauncher);
+            Android.App.Application.Context.StartActivity(new Intent(Android.App.Application.Context, launcher));
+        }
+
+        public static void Stop()
+        {
+            if (Server == null)
+                return;
+            OnMain(() => Xamarin.Forms.Application.Current = null);
+            PointAt(listener);
+            Directory.SetCurrentDirectory(home);
+            Server.StopAsync().Wait();
+            Server = null;
+        }
+
+        /// <summary>
+        /// POSTOP_SERVER, and the address the services read from it once per process.
+        /// </summary>
+        static void PointAt(string address)
+        {
+            Environment.SetEnvironmentVariable("POSTOP_SERVER", address);
+            foreach (var name in new[] { "baseUrl", "baseHttpsUrl" })
+                typeof(BaseWebService).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, address);
+        }
+
+        public static T OnMain<T>(Func<T> func)
+        {
+            var result = new TaskCompletionSource<T>();
+            new Handler(Looper.MainLooper).Post(() =>
+            {
+                try { result.SetResult(func()); }
+                catch (Exception e) { result.SetException(e); }
+            });
+            return result.Task.Result;
+        }
+
+        public static void OnMain(Action action)
+        {
+            OnMain(() => { action(); return 0; });
+        }
+
+        /// <summary>
+        /// Waits (up to ten seconds) until the value read on the main thread is there.
+        /// </summary>
+        public static T Until<T>(Func<T> read) where T : class
+        {
+            T value = null;
+            for (int i = 0; i < 200 && value == null; i++)
+            {
+                value = OnMain(() => { try { return read(); } catch (Exception) { return null; } });
+                if (value == null)
+                    Thread.Sleep(50);
+            }
+            Assert.NotNull(value);
+            return value;
+        }
+
+        /// <summary>
+        /// The page on screen, as the host shows it: the top modal, the navigation's top page, the
+        /// current tab.
+        /// </summary>
+        public static Page Current
+        {
+            get { return OnMain(() => Top(Xamarin.Forms.Application.Current?.MainPage)); }
+        }
+
+        static Page Top(Page page)
+        {
+            if (page == null)
+                return null;
+            if (page.Navigation.ModalStack.Count > 0)
+                return Top(page.Navigation.ModalStack.Last());
+            if (page is NavigationPage navigation)
+                return Top(navigation.CurrentPage);
+            if (page is MultiPage<Page> tabs)
+                return Top(tabs.CurrentPage);
+            return page;
+        }
+
+        /// <summary>
+        /// Waits for the page on screen to be bound to a T, and gives the T.
+        /// </summary>
+        public static T Screen<T>() where T : class
+        {
+            for (int i = 0; i < 200; i++)
+            {
+                var context = OnMain(() => Top(Xamarin.Forms.Application.Current?.MainPage)?.BindingContext);
+                if (context is T)
+                    return (T)context;
+                Thread.Sleep(50);
+            }
+            throw new Xunit.Sdk.XunitException("on screen: " + OnMain(() => Top(Xamarin.Forms.Application.Current?.MainPage)?.BindingContext)
+                + "; dialog: " + OnMain(() => Dialogs.Open.LastOrDefault()?.Message) + ", not " + typeof(T).Name);
+        }
+
+        /// <summary>
+        /// Runs a command as a tap on the main thread.
+        /// </summary>
+        public static void Tap(System.Windows.Input.ICommand command, object parameter = null)
+        {
+            OnMain(() => command.Execute(parameter));
+        }
+
+        /// <summary>
+        /// Answers the dialog that opens with the button of that text.
+        /// </summary>
+        public static void Answer(string button)
+        {
+            var dialog = Until(() => Dialogs.Open.LastOrDefault());
+            dialog.Answer(dialog.Buttons.ToList().IndexOf(button));
+        }
+    }
+}
