@@ -1,6 +1,6 @@
 // Stand-in for Xamarin.Forms' Android platform: what its page renderers do when a page comes on
 // screen or leaves it. Whenever the main looper has run empty, the pages on screen (the top modal
-// page, or else the main page, and down from it a navigation page's current page and a tabbed
+// page, or else the main page, and down from it a navigation page's current page and a tabbed (multi)
 // page's current tab) are compared with the last ones: the pages that left get SendDisappearing, the new ones
 // SendAppearing.
 using System.Collections.Generic;
@@ -34,7 +34,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (page is NavigationPage navigation)
                 return navigation.CurrentPage;
-            if (page is TabbedPage tabbed)
+            if (page is MultiPage<Page> tabbed)
                 return tabbed.CurrentPage;
             return null;
         }

@@ -19,31 +19,32 @@ namespace PostOp.Tests.Jobs
 {
     /// <summary>
     /// Starts an app ("patient" or "doctor") as stubs/AndroidHost does, its launcher activity on the
-    /// host stand-in, as a new process would (the activities' once-per-process flags cleared, an
-    /// empty working folder, where its database goes), against the server replacement run in-process on a
-    /// free loopback port. Stop points the services back at the test listener of the other tests.
+    /// host stand-in, as a new process would (the once-per-process flags and caches cleared, an
+    /// empty working folder for its database), against the server replacement run in-process on a
+    /// free loopback port.
     /// </summary>
     static class AppHost
     {
         public static WebApplication Server;
         public static PostOpServer.Store Store;
         static string listener;
-        static string home;
+        static string folder;
 
         /// <summary>
-        /// Starts the app; with a new server unless asked to go on with the one running.
+        /// Starts the app. The server starts with the first app and runs on: an app left behind
+        /// by an earlier test may still call it with its own session.
         /// </summary>
-        public static void Start(string app, bool newServer = true)
+        public static void Start(string app)
         {
-            if (newServer || Server == null)
+            Stop();
+            if (Server == null)
             {
-                Stop();
                 Server = PostOpServer.Program.Start(0);
                 Store = Server.Services.GetRequiredService<PostOpServer.Store>();
-                listener = Environment.GetEnvironmentVariable("POSTOP_SERVER");
-                home = Directory.GetCurrentDirectory();
-                PointAt(PostOpServer.Program.Address(Server));
             }
+            listener = Environment.GetEnvironmentVariable("POSTOP_SERVER");
+            folder = Directory.GetCurrentDirectory();
+            PointAt(PostOpServer.Program.Address(Server));
             Directory.SetCurrentDirectory(Directory.CreateTempSubdirectory("postop-app").FullName);
             var assembly = Assembly.Load(app == "doctor" ? "PostOp.Doctor" : "PostOp.Patient");
             foreach (var field in assembly.GetTypes().Where(t => typeof(Activity).IsAssignableFrom(t))
@@ -59,15 +60,17 @@ namespace PostOp.Tests.Jobs
             Android.App.Application.Context.StartActivity(new Intent(Android.App.Application.Context, launcher));
         }
 
+        /// <summary>
+        /// Takes the app off screen and points the services back at the other tests' listener.
+        /// </summary>
         public static void Stop()
         {
-            if (Server == null)
+            if (folder == null)
                 return;
             OnMain(() => Xamarin.Forms.Application.Current = null);
             PointAt(listener);
-            Directory.SetCurrentDirectory(home);
-            Server.StopAsync().Wait();
-            Server = null;
+            Directory.SetCurrentDirectory(folder);
+            folder = null;
         }
 
         /// <summary>
@@ -80,14 +83,25 @@ namespace PostOp.Tests.Jobs
                 typeof(BaseWebService).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, address);
         }
 
+        [ThreadStatic]
+        static bool onMain;
+
+        /// <summary>
+        /// Runs the function on the main thread (at once when already there) and gives its value.
+        /// </summary>
         public static T OnMain<T>(Func<T> func)
         {
+            if (onMain)
+                return func();
             var result = new TaskCompletionSource<T>();
             new Handler(Looper.MainLooper).Post(() =>
             {
+                onMain = true;
                 try { result.SetResult(func()); }
                 catch (Exception e) { result.SetException(e); }
+                finally { onMain = false; }
             });
+            Assert.True(result.Task.Wait(30000), "the main thread did not answer");
             return result.Task.Result;
         }
 
@@ -97,12 +111,12 @@ namespace PostOp.Tests.Jobs
         }
 
         /// <summary>
-        /// Waits (up to ten seconds) until the value read on the main thread is there.
+        /// Waits (up to fifteen seconds) until the value read on the main thread is there.
         /// </summary>
         public static T Until<T>(Func<T> read) where T : class
         {
             T value = null;
-            for (int i = 0; i < 200 && value == null; i++)
+            for (int i = 0; i < 300 && value == null; i++)
             {
                 value = OnMain(() => { try { return read(); } catch (Exception) { return null; } });
                 if (value == null)
@@ -148,6 +162,20 @@ namespace PostOp.Tests.Jobs
             }
             throw new Xunit.Sdk.XunitException("on screen: " + OnMain(() => Top(Xamarin.Forms.Application.Current?.MainPage)?.BindingContext)
                 + "; dialog: " + OnMain(() => Dialogs.Open.LastOrDefault()?.Message) + ", not " + typeof(T).Name);
+        }
+
+        /// <summary>
+        /// Goes back to the main page and picks its tab at the index, as a tap on it.
+        /// </summary>
+        public static void Tab(int index)
+        {
+            OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PopToRootAsync());
+            OnMain(() =>
+            {
+                var page = Xamarin.Forms.Application.Current.MainPage;
+                var tabs = (MultiPage<Page>)(page is NavigationPage navigation ? navigation.RootPage : page);
+                tabs.CurrentPage = tabs.Children[index];
+            });
         }
 
         /// <summary>

@@ -1,9 +1,18 @@
 using System;
 using System.Linq;
+using System.Net.Http;
+using Mirolor.XCore;
+using Mirolor.XCore.IM;
+using Mirolor.XCore.IM.Models;
+using Mirolor.XCore.Mvvm;
+using Mirolor.XCore.Services;
+using PostOp.Shared.Services;
 using PostOp.Shared.Models;
 using PostOp.Shared.ViewModels;
 using PostOp.Shared.ViewModels.Patients;
 using Xunit;
+using FollowupItemDetailViewModel = PostOp.Shared.ViewModels.Patients.FollowupItemDetailViewModel;
+using Message = Mirolor.XCore.IM.Models.Message;
 using static PostOp.Tests.Jobs.AppHost;
 
 namespace PostOp.Tests.Jobs
@@ -15,6 +24,18 @@ namespace PostOp.Tests.Jobs
     public class PatientJobTests : IDisposable
     {
         static int mobiles;
+        static string mobile;
+
+        /// <summary>The account of this test's patient on the server.</summary>
+        static PostOpServer.Account Me
+        {
+            get { lock (Store.Sync) return Store.Accounts.Single(a => a.Kind == UserType.Patient && a.Mobile == mobile); }
+        }
+
+        static PostOp.Shared.Models.Case MyCase
+        {
+            get { lock (Store.Sync) return Store.Cases.Select(c => c.Case).SingleOrDefault(c => c.PatientId == Me.Id); }
+        }
 
         public void Dispose()
         {
@@ -30,7 +51,7 @@ namespace PostOp.Tests.Jobs
             Start("patient");
             Tap(Screen<BootViewModel>().GotoRegisterCommand);
             var register = Screen<RegisterViewModel>();
-            var mobile = "139" + (10000000 + ++mobiles);
+            mobile = "139" + (10000000 + ++mobiles);
             OnMain(() => register.Mobile = mobile);
             Tap(register.GetCodeCommand);
             register.RandCode = Until(() => Store.SmsCodes.Where(c => c.Key.EndsWith(mobile)).Select(c => c.Value).FirstOrDefault());
@@ -51,6 +72,92 @@ namespace PostOp.Tests.Jobs
             return Screen<HealthViewModel>();
         }
 
+
+        /// <summary>
+        /// A signed-up patient who made a recovery plan (gastric cancer, laparoscopic radical
+        /// gastrectomy, two weeks ago) from the health tab.
+        /// </summary>
+        static HealthViewModel WithPlan()
+        {
+            Tap(SignUp().StartCommand);
+            Tap(Screen<HealthEmptyViewModel>().CreatePlanCommand);
+            var setting = Screen<RecoveryPlanSettingViewModel>();
+            OnMain(() =>
+            {
+                setting.Diagnosis = new Diagnosis { Id = 11, Name = "胃癌" };
+                setting.Operation = new Operation { Id = 21, Name = "腹腔镜胃癌根治术" };
+                setting.OperationDate = DateTime.Today.AddDays(-14);
+            });
+            Tap(setting.SaveCommand);
+            Screen<HealthEmptyViewModel>();
+            OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PopAsync());
+            var health = Screen<HealthViewModel>();
+            Until(() => health.Current?.Tasks);
+            return health;
+        }
+
+        /// <summary>
+        /// A doctor with a team, as the doctor app leaves them on the server.
+        /// </summary>
+        static PostOpServer.Account Doctor()
+        {
+            var doctor = PostOpServer.Accounts.Register(Store, new PostOpServer.Session(), UserType.Doctor, "137" + (10000000 + mobiles), "secret1", "王医生", null);
+            PostOpServer.Endpoints.UserManagementEndpoints.CreateTeam(Store, doctor, new Team { Name = "王医生团队" });
+            return doctor;
+        }
+
+        /// <summary>
+        /// From the message centre: my doctors, find a doctor, apply to the first one listed.
+        /// </summary>
+        static void Apply()
+        {
+            Tab(1);
+            Tap(Screen<MessageCenterViewModel>().MyDoctorCommand);
+            Tap(Screen<MyDoctorListViewModel>().AddDoctorCommand);
+            var list = Screen<NewDoctorListViewModel>();
+            Tap(list.ApplyCommand, Until(() => list.ViewModelList.FirstOrDefault()));
+            Tap(Screen<AddDoctorViewModel>().SendCommand);
+            Until(() => MyCase);
+        }
+
+        /// <summary>
+        /// The doctor of the team applied to takes the application, through the doctor's endpoint
+        /// of the server, with the case on the gastrointestinal template (as the doctor's case
+        /// editing sets it).
+        /// </summary>
+        static void Accept()
+        {
+            var applying = MyCase;
+            var doctor = Store.FindTeam(applying.TeamId).LeaderId;
+            var token = "doctor" + doctor;
+            lock (Store.Sync)
+                applying.TemplateCode = "GI";
+            lock (Store.Sync)
+                Store.Sessions.Add(new PostOpServer.Session { Token = token, Device = new Device { AppType = 0 }, AccountId = doctor });
+            using (var http = new HttpClient())
+            {
+                http.DefaultRequestHeaders.Add("token", token);
+                var answer = http.PostAsync(PostOpServer.Program.Address(Server) + "/services/dr/team/patient/confirm?accept=true&teamPatientId=" + applying.TeamPatientId, null).Result;
+                Assert.True(answer.IsSuccessStatusCode);
+            }
+        }
+
+        /// <summary>
+        /// A patient in the doctor's team, back on the list of their doctors.
+        /// </summary>
+        static MyDoctorListViewModel WithDoctor()
+        {
+            SignUp();
+            Doctor();
+            Apply();
+            Accept();
+            OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PopAsync());
+            var mine = Screen<MyDoctorListViewModel>();
+            Tap(mine.RefreshCommand);
+            Until(() => mine.MedicalGroupList?.FirstOrDefault());
+            return mine;
+        }
+
         [Fact]
         public void P1_SignedOutStartShowsBootThenLogin()
         {
@@ -64,7 +171,7 @@ namespace PostOp.Tests.Jobs
         {
             var mobile = Register();
             Assert.NotNull(Screen<CompletePersonalViewModel>());
-            Start("patient", false);
+            Start("patient");
             Tap(Screen<BootViewModel>().LoginCommand);
             var login = Screen<LoginViewModel>();
             OnMain(() => { login.Mobile = mobile; login.Password = "secret1"; });
@@ -76,7 +183,137 @@ namespace PostOp.Tests.Jobs
         public void P3_PersonalDetailsAreSaved()
         {
             SignUp();
-            Assert.Equal(SexType.Female, Store.Accounts.Single(a => a.Kind == UserType.Patient).Profile.Sex);
+            Assert.Equal(SexType.Female, Me.Profile.Sex);
+        }
+
+        [Fact]
+        public void P4_HealthTabShowsTheWeeksTasks()
+        {
+            var health = WithPlan();
+            Assert.NotEmpty(health.Current.Tasks);
+            Assert.Equal("胃癌", health.Current.Case.FirstDiagnosis);
+        }
+
+        [Fact]
+        public void P5_PlanMadeFromTheHealthTab()
+        {
+            WithPlan();
+            var made = MyCase;
+            Assert.Equal(("胃癌", DateTime.Today.AddDays(-14)), (made.FirstDiagnosis, made.OperationDate));
+        }
+
+        [Fact]
+        public void P6_FeedbackOnATaskReadBackOnItsDetail()
+        {
+            var health = WithPlan();
+            var task = health.Current.Tasks.First(t => t.Title == "病情反馈");
+            Tap(health.GoToTaskCommand, task);
+            Tap(Screen<FeedBackGuideViewModel>().FeedbackCommand);
+            var detail = Screen<FollowupItemDetailViewModel>();
+            OnMain(() => detail.Comment = "饮食正常，伤口不疼");
+            Tap(detail.SaveCommand);
+            Until(() => { lock (Store.Sync) return Store.Feedbacks.FirstOrDefault(f => f.FupItemId == task.TaskId && f.Notes.Any(n => n.Comment == "饮食正常，伤口不疼")); });
+            OnMain(() => ObjectContainer.Resolve<INavigationService>().RouteAsync(IMApplicationType.Direction, "FupTask/" + task.TaskId, null, true));
+            Until(() => Current.BindingContext is FollowupItemDetailViewModel read && read != detail && read.TaskDetail?.MessageCount == 1 ? read : null);
+        }
+
+        [Fact]
+        public void P7_SelfTestsOfTheCaseOpenTheirSurvey()
+        {
+            WithDoctor();
+            Tab(0);
+            var health = Screen<HealthViewModel>();
+            Until(() => health.Current?.Doctor);
+            Tap(health.MakeTestCommand);
+            var tests = Screen<MakeTestViewModel>();
+            Tap(tests.TestCommand, Until(() => tests.ViewModelList.FirstOrDefault()));
+            Assert.NotNull(Screen<FeedbackSurveyViewModel>());
+        }
+
+        [Fact]
+        public void P8_DailySignInEarnsPoints()
+        {
+            Tap(SignUp().SignCommand);
+            var sign = Screen<SignViewModelV2>();
+            Tap(sign.SignCommand);
+            Until(() => sign.Notice == "今天已报平安" ? sign : null);
+            Tap(sign.LogCommand);
+            Assert.NotNull(Screen<ReassuranceLogViewModel>());
+            Assert.Single(Store.CheckIns, c => c.PatientId == Me.Id);
+        }
+
+        [Fact]
+        public void P9_ApplyToADoctor()
+        {
+            SignUp();
+            var doctor = Doctor();
+            Apply();
+            var applying = MyCase;
+            Assert.Equal((TeamPatientStatus.Applying, "张三"), (applying.Status, applying.PatientName));
+        }
+
+        [Fact]
+        public void P10_MyDoctorsCard()
+        {
+            var mine = WithDoctor();
+            Tap(mine.DoctorTappedCommand, mine.MedicalGroupList.First().Doctors.First());
+            var card = Screen<DoctorDetailViewModel>();
+            Assert.Equal("王医生", Until(() => card.Doctor)?.Name);
+        }
+
+        [Fact]
+        public void P11_MessageCentreShowsTheDoctorsAnswer()
+        {
+            WithDoctor();
+            Tab(1);
+            var centre = Screen<MessageCenterViewModel>();
+            Tap(centre.RefreshCommand);
+            Assert.Contains("接收了", Until(() => centre.LatestNotice)?.Content);
+        }
+
+        [Fact]
+        public void P12_ChatMessageKeptInTheGroupSession()
+        {
+            var mine = WithDoctor();
+            Tap(mine.ChatCommand, mine.MedicalGroupList.First());
+            var chat = Screen<IMMessageListViewModel>();
+            Until(() => chat.SenderVoipId);
+            var message = new Message(MessageType.Text) { SenderId = chat.SenderVoipId, ReceiverId = chat.SessionId, SessionId = chat.SessionId, UserData = "张三|$|", Direction = MessageDirection.Send, SendTime = DateTime.Now };
+            message.Body.Message = "伤口有点疼";
+            OnMain(() => ObjectContainer.Resolve<IIMService>().SendMessage(message, false));
+            var user = (int)ObjectContainer.Resolve<IContextService>().CurrentUser.Id;
+            Until(() => ObjectContainer.Resolve<IIMService>().GetMessages(user, chat.SessionId, 0, 20).FirstOrDefault(m => m.Text == "伤口有点疼"));
+        }
+
+        [Fact]
+        public void P13_KnowledgeTabOpensAnArticle()
+        {
+            SignUp();
+            Tab(2);
+            Tap(Screen<KnowledgeViewModel>().NavigateToSearchFaq);
+            var faq = Screen<FaqViewModel>();
+            Tap(faq.GoToHtmlCommand, Until(() => faq.ViewModelList.FirstOrDefault()));
+            Assert.NotNull(Screen<HtmlViewModel>());
+        }
+
+        [Fact]
+        public void P14_PasswordChangedFromTheMoreTab()
+        {
+            SignUp();
+            Tab(3);
+            Tap(Screen<MoreViewModel>().ChangePasswordCommand);
+            var change = Screen<ChangePasswordViewModel>();
+            OnMain(() => { change.OldPassword = "secret1"; change.NewPassword = "secret2"; change.ConfirmPassword = "secret2"; });
+            Tap(change.SaveOrUpdateCommand);
+            Until(() => Me.Password == "secret2" ? change : null);
+        }
+
+        [Fact]
+        public void P15_RoutedWebPageOpens()
+        {
+            SignUp();
+            OnMain(() => ObjectContainer.Resolve<INavigationService>().RouteAsync(IMApplicationType.WebView, "m/patient/reassure.html", null, true));
+            Assert.NotNull(Screen<RoutableWebViewModel>());
         }
     }
 }
