@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -67,10 +68,26 @@ namespace PostOp.Tests.Jobs
         {
             if (folder == null)
                 return;
-            OnMain(() => Xamarin.Forms.Application.Current = null);
+            OnMain(() =>
+            {
+                Leave(0);
+                Xamarin.Forms.Application.Current = null;
+            });
             PointAt(listener);
             Directory.SetCurrentDirectory(folder);
             folder = null;
+        }
+
+        /// <summary>
+        /// The view models of the stacked pages from the index up are told they were popped (as
+        /// the navigation service does when the main page is swapped), so they drop their
+        /// subscriptions to the messages that all apps in the process share.
+        /// </summary>
+        static void Leave(int from)
+        {
+            var stack = Xamarin.Forms.Application.Current?.MainPage?.Navigation.NavigationStack;
+            foreach (var page in (stack ?? new List<Page>()).Skip(from).Reverse())
+                (page.BindingContext as Mirolor.XCore.Mvvm.BaseViewModel)?.OnPoped();
         }
 
         /// <summary>
@@ -169,7 +186,11 @@ namespace PostOp.Tests.Jobs
         /// </summary>
         public static void Tab(int index)
         {
-            OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PopToRootAsync());
+            OnMain(() =>
+            {
+                Leave(1);
+                Xamarin.Forms.Application.Current.MainPage.Navigation.PopToRootAsync();
+            });
             OnMain(() =>
             {
                 var page = Xamarin.Forms.Application.Current.MainPage;
