@@ -1,6 +1,6 @@
 // The Android host's part, as a text screen: launches the launcher activity of the app named on
 // the command line (patient or doctor), then shows the current page as text and takes typed
-// commands: show, tap N, type N TEXT, back, quit. The host itself is the stand-in in stubs/Android.
+// commands: show, tap N, type N TEXT, back, quit (a tap moves a picker to its next item). The host itself is the stand-in in stubs/Android.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -145,8 +145,6 @@ namespace AndroidHost
                 case Label label when !string.IsNullOrEmpty(label.Text) && tap == null:
                     Add(label.Text);
                     break;
-                case Button button when string.IsNullOrEmpty(button.Text) && button.ImageSource == null:
-                    return;
                 case Button button:
                     Add("[button] " + (string.IsNullOrEmpty(button.Text) ? (button.ImageSource as FileImageSource)?.File : button.Text), () => ((IButtonController)button).SendClicked());
                     return;
@@ -160,10 +158,19 @@ namespace AndroidHost
                 case SearchBar search:
                     Add("[entry] " + search.Text + " (" + search.Placeholder + ")", () => search.OnSearchButtonPressed(), text => search.Text = text);
                     return;
+                case Picker picker:
+                    Add("[picker] " + (picker.SelectedIndex < 0 ? "" : picker.Items[picker.SelectedIndex]) + " (" + picker.Title + ")",
+                        () => picker.SelectedIndex = picker.Items.Count == 0 ? -1 : (picker.SelectedIndex + 1) % picker.Items.Count);
+                    return;
+                case DatePicker date:
+                    Add("[date] " + date.Date.ToString("yyyy-MM-dd"), null, text => date.Date = DateTime.Parse(text));
+                    return;
                 case Switch toggle:
                     Add("[switch] " + (toggle.IsToggled ? "on" : "off"), () => toggle.IsToggled = !toggle.IsToggled);
                     return;
                 case ListView list:
+                    if (list.HeaderElement != null)
+                        Walk(list.HeaderElement);
                     ListItems(list);
                     return;
             }
