@@ -73,6 +73,9 @@ namespace PostOp.Tests.Jobs
                 Leave(0);
                 Xamarin.Forms.Application.Current = null;
             });
+            // Requests still on their way (the services hold a repeated one back up to 2.3 s)
+            // reach the job server, not the other tests' listener.
+            Thread.Sleep(3000);
             PointAt(listener);
             Directory.SetCurrentDirectory(folder);
             folder = null;
