@@ -71,6 +71,7 @@ namespace PostOp.Tests.Jobs
             OnMain(() =>
             {
                 Leave(0);
+                PostOp.Shared.ViewModels.RootViewModel.Current?.UnregisterMessages();
                 Xamarin.Forms.Application.Current = null;
             });
             // Requests still on their way (the services hold a repeated one back up to 2.3 s)
@@ -84,7 +85,8 @@ namespace PostOp.Tests.Jobs
         /// <summary>
         /// The view models of the stacked pages from the index up are told they were popped (as
         /// the navigation service does when the main page is swapped), so they drop their
-        /// subscriptions to the messages that all apps in the process share.
+        /// subscriptions to the messages that all apps in the process share (Stop also drops the
+        /// root's account messages).
         /// </summary>
         static void Leave(int from)
         {
