@@ -89,8 +89,7 @@ namespace PostOp.Tests.Jobs
                 setting.OperationDate = DateTime.Today.AddDays(-14);
             });
             Tap(setting.SaveCommand);
-            Screen<HealthEmptyViewModel>();
-            OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PopAsync());
+            // The empty page closes itself once the plan is added.
             var health = Screen<HealthViewModel>();
             Until(() => health.Current?.Tasks);
             return health;
