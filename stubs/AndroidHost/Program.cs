@@ -119,10 +119,10 @@ namespace AndroidHost
                 return CurrentPage(page.Navigation.ModalStack.Last());
             if (page is NavigationPage navigation)
                 return CurrentPage(navigation.CurrentPage);
-            if (page is TabbedPage tabbed)
+            if (page is MultiPage<Page> tabbed)
             {
                 foreach (var tab in tabbed.Children)
-                    Add("[tab] " + tab.Title + (tab == tabbed.CurrentPage ? " *" : ""), () => tabbed.CurrentPage = tab);
+                    Add("[tab] " + (string.IsNullOrEmpty(tab.Title) ? tab.GetType().Name : tab.Title) + (tab == tabbed.CurrentPage ? " *" : ""), () => tabbed.CurrentPage = tab);
                 return CurrentPage(tabbed.CurrentPage);
             }
             return page;
@@ -210,6 +210,10 @@ namespace AndroidHost
                     {
                         list.SelectedItem = item;
                         list.NotifyRowTapped(list.IsGroupingEnabled ? group : 0, row, cell);
+                        var view = (cell as ViewCell)?.View;
+                        var gesture = view?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+                        if (gesture != null)
+                            Tapped(gesture, view);
                     });
                 }
             }

@@ -50,7 +50,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (page is NavigationPage navigation)
                 return navigation.CurrentPage;
-            if (page is TabbedPage tabbed)
+            if (page is MultiPage<Page> tabbed)
                 return tabbed.CurrentPage;
             return null;
         }

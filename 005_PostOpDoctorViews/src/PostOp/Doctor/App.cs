@@ -29,7 +29,7 @@ using XLabs.Platform.Services;
 using XLabs.Platform.Services.Geolocation;
 using XLabs.Serialization;
 using JsonSerializer = XLabs.Serialization.JsonNET.JsonSerializer;
-using PostOp.Shared.ViewModels.Doctors.SelectGroup;
+using DiseaseSearchViewModel = PostOp.Shared.ViewModels.Doctors.DiseaseSearchViewModel;
 
 namespace PostOp.Doctor
 {
@@ -175,6 +175,7 @@ namespace PostOp.Doctor
             ObjectContainer.Register<ICommonService, DoctorCommonService>(LifeStyle.Singleton);
             ObjectContainer.Register<PostOp.Shared.IDoctorFollowupService, PostOp.Core.DoctorFollowupService>(LifeStyle.Singleton);
             ObjectContainer.Register<PostOp.Shared.Services.IDoctorFollowupService, PostOp.Core.Services.DoctorFollowupService>(LifeStyle.Singleton);
+            ObjectContainer.Register<IDoctorFollowupService3, DoctorFollowupService3>(LifeStyle.Singleton);
             // Transient, unlike the other services here, so every resolve returns a new
             // IDoctorChatService instead of a shared one.
             ObjectContainer.Register<IDoctorChatService, DoctorChatService>(LifeStyle.Transient);

@@ -11,7 +11,6 @@ using Android.Widget;
 using Mirolor.XCore;
 using Mirolor.XCore.Services;
 using Mirolor.XForms.Droid;
-using Mirolor.XForms.Droid.App;
 using Mirolor.XForms.Droid.Services.CropService;
 using Mirolor.XForms.Services;
 using Mirolor.XPlatforms;
@@ -44,7 +43,7 @@ namespace PostOp.Doctor.Droid
     /// Orientation and screen-size changes are handled in place, so rotating does not recreate the
     /// activity. The portrait lock below keeps the screen upright anyway.
     /// </summary>
-    [Activity(Label = "术康医生", Icon = "@drawable/icon", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
+    [Activity(Label = "术康医生", Icon = "@drawable/icon", MainLauncher = true, ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
     public class MainActivity : XFormsApplicationDroid
     {
         /// <summary>

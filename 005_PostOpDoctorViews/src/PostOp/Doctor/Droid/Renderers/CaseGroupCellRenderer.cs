@@ -133,13 +133,13 @@ namespace PostOp.Doctor.Droid.Renderers
             // Both handlers require the parent binding context to be a PatientManagementViewModel;
             // anything else makes vm null.
             var vm = cell.ParentBindingContenxt as PostOp.Shared.ViewModels.PatientManagementViewModel;
-            vm.ChangeAttendanceStatusCommand.Execute(cell.BindingContext);
+            vm.ChangeStatusCommand.Execute(cell.BindingContext);
         }
 
         private void CellClick(CaseGroupCell cell)
         {
             var vm = cell.ParentBindingContenxt as PostOp.Shared.ViewModels.PatientManagementViewModel;
-            vm.PatientTapped.Execute(cell.BindingContext);
+            vm.TappedCommand.Execute(cell.BindingContext);
         }
 
         /// <summary>
