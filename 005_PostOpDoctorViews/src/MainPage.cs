@@ -31,6 +31,10 @@ namespace PostOp.Doctor.Views
             Children.Add(PatientManagementPage);
             Children.Add(MainMessagePage);
             Children.Add(PersonalPage);
+            foreach (var page in Children)
+            {
+                page.SetBinding(Page.TitleProperty, "Title");
+            }
 
             NavigationPage.SetBackButtonTitle(this, "返回");
         }

@@ -122,7 +122,7 @@ namespace AndroidHost
             if (page is MultiPage<Page> tabbed)
             {
                 foreach (var tab in tabbed.Children)
-                    Add("[tab] " + (string.IsNullOrEmpty(tab.Title) ? tab.GetType().Name : tab.Title) + (tab == tabbed.CurrentPage ? " *" : ""), () => tabbed.CurrentPage = tab);
+                    Add("[tab] " + tab.Title + (tab == tabbed.CurrentPage ? " *" : ""), () => tabbed.CurrentPage = tab);
                 return CurrentPage(tabbed.CurrentPage);
             }
             return page;

@@ -430,5 +430,14 @@ namespace PostOp.Shared.ViewModels
         {
             get { return PushCommand<DoctorWorkingTimeViewModel>(ref workingTimeCommand); }
         }
+
+        ICommand photoCommand;
+        /// <summary>
+        /// Photos taken for a handling record, which then asks for its case.
+        /// </summary>
+        public ICommand PhotoCommand
+        {
+            get { return PushCommand<PhotoTakingViewModel>(ref photoCommand); }
+        }
     }
 }

@@ -40,13 +40,8 @@ namespace PostOpServer.Endpoints
                     return Http.Json(store.Teams.Where(t => t.Members.Any(m => m.AccountId == doctor.Id && m.Status != TeamDoctorStatus.Removed && m.Status != TeamDoctorStatus.Quit))
                         .Select(t => store.TeamFor(t, doctor.Id)).ToList());
             });
-            app.MapGet(D + "/list/join", (HttpContext ctx) =>
-            {
-                var doctor = doctorOf(ctx);
-                lock (store.Sync)
-                    return Http.Json(store.Teams.Where(t => t.Members.Any(m => m.AccountId == doctor.Id && (m.Status == TeamDoctorStatus.Invited || m.Status == TeamDoctorStatus.JoinApplication)))
-                        .Select(t => store.TeamFor(t, doctor.Id)).ToList());
-            });
+            // The teams the doctor joined (GetJoinTeamsAsync), which a new case may be put in.
+            app.MapGet(D + "/list/join", (HttpContext ctx) => Http.Json(MyTeams(store, doctorOf(ctx))));
             app.MapGet(D + "/list/notMine", (HttpContext ctx) =>
             {
                 var doctor = doctorOf(ctx);

@@ -156,6 +156,21 @@ namespace PostOp.Shared.ViewModels.Doctors
 			}
 		}
 
+		ICommand teamCommand;
+		/// <summary>
+		/// The doctor's care teams.
+		/// </summary>
+		public ICommand TeamCommand
+		{
+			get
+			{
+				return teamCommand ?? (teamCommand = new Command(async t =>
+				{
+					await NavigationService.PushAsync<TeamListViewModel>(true);
+				}, 1000));
+			}
+		}
+
 		ICommand settingCommand;
 		public ICommand SettingCommand
 		{
