@@ -171,6 +171,21 @@ namespace PostOp.Shared.ViewModels.Doctors
 			}
 		}
 
+		ICommand guideCommand;
+		/// <summary>
+		/// The patient education articles the doctor sends.
+		/// </summary>
+		public ICommand GuideCommand
+		{
+			get
+			{
+				return guideCommand ?? (guideCommand = new Command(async t =>
+				{
+					await NavigationService.PushAsync<GuideViewModel>(true);
+				}, 1000));
+			}
+		}
+
 		ICommand settingCommand;
 		public ICommand SettingCommand
 		{
