@@ -1,6 +1,6 @@
 // The Android host's part, as a text screen: launches the launcher activity of the app named on
 // the command line (patient or doctor), then shows the current page as text and takes typed
-// commands: show, tap N, type N TEXT, back, quit. The host itself is the stand-in in stubs/Android.
+// commands: show, tap N, type N TEXT, back, quit (a tap moves a picker to its next item). The host itself is the stand-in in stubs/Android.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -141,14 +141,14 @@ namespace AndroidHost
             var view = element as View;
             var tap = view?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
             if (tap != null)
-                Add("[tap] " + string.Join(" ", Texts(view)), () => Tapped(tap, view));
+                Add("[tap] " + string.Join(" ", Texts(view).DefaultIfEmpty(Picture(view))), () => Tapped(tap, view));
             switch (element)
             {
                 case Label label when !string.IsNullOrEmpty(label.Text) && tap == null:
                     Add(label.Text);
                     break;
                 case Button button:
-                    Add("[button] " + button.Text, () => ((IButtonController)button).SendClicked());
+                    Add("[button] " + (string.IsNullOrEmpty(button.Text) ? (button.ImageSource as FileImageSource)?.File : button.Text), () => ((IButtonController)button).SendClicked());
                     return;
                 case Entry entry:
                     Add("[entry] " + (entry.IsPassword ? new string('*', (entry.Text ?? "").Length) : entry.Text) + " (" + entry.Placeholder + ")",
@@ -160,10 +160,19 @@ namespace AndroidHost
                 case SearchBar search:
                     Add("[entry] " + search.Text + " (" + search.Placeholder + ")", () => search.OnSearchButtonPressed(), text => search.Text = text);
                     return;
+                case Picker picker:
+                    Add("[picker] " + (picker.SelectedIndex < 0 ? "" : picker.Items[picker.SelectedIndex]) + " (" + picker.Title + ")",
+                        () => picker.SelectedIndex = picker.Items.Count == 0 ? -1 : (picker.SelectedIndex + 1) % picker.Items.Count);
+                    return;
+                case DatePicker date:
+                    Add("[date] " + date.Date.ToString("yyyy-MM-dd"), null, text => date.Date = DateTime.Parse(text));
+                    return;
                 case Switch toggle:
                     Add("[switch] " + (toggle.IsToggled ? "on" : "off"), () => toggle.IsToggled = !toggle.IsToggled);
                     return;
                 case ListView list:
+                    if (list.HeaderElement != null)
+                        Walk(list.HeaderElement);
                     ListItems(list);
                     return;
             }
@@ -178,6 +187,12 @@ namespace AndroidHost
             foreach (var child in ((IElementController)element).LogicalChildren)
                 foreach (var text in Texts(child))
                     yield return text;
+        }
+
+        static string Picture(Element element)
+        {
+            return element is Image image ? (image.Source as FileImageSource)?.File
+                : ((IElementController)element).LogicalChildren.Select(Picture).FirstOrDefault(p => p != null);
         }
 
         static void Tapped(TapGestureRecognizer tap, View view)
