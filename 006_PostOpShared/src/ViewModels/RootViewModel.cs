@@ -145,7 +145,14 @@ namespace PostOp.Shared.ViewModels
                 else
                     NavigationService.PushToMain<Patients.MainViewModel>(true);
             }
-            else if (launching && !IsDoctorApp)
+            else if (launching && IsDoctorApp)
+            {
+                // A doctor who starts the app signed out sees the intro slides first; their start
+                // pushes a new root.
+                UnregisterMessages();
+                NavigationService.PushToMain<Doctors.IntroductionViewModel>(true);
+            }
+            else if (launching)
             {
                 // A patient who starts the app signed out sees the boot page first.
                 NavigationService.PushToMain<BootViewModel>(true);

@@ -1,0 +1,280 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Android.Locations;
+using PostOp.Shared;
+using PostOp.Shared.Models;
+using PostOp.Shared.ViewModels;
+using PostOp.Shared.ViewModels.Doctors;
+using Xunit;
+using static PostOp.Tests.Jobs.AppHost;
+
+namespace PostOp.Tests.Jobs
+{
+    /// <summary>
+    /// The doctor app's jobs (D1-D18), each from the app's start on the host stand-in against the
+    /// server replacement, driven through the view models of the pages on screen.
+    /// </summary>
+    public class DoctorJobTests : IDisposable
+    {
+        static int mobiles;
+
+        public void Dispose()
+        {
+            Stop();
+            for (var i = 0; kept != null && i < processServices.Length; i++)
+                processServices[i].SetValue(null, kept[i]);
+            kept = null;
+        }
+
+        /// <summary>
+        /// Starts the app, registers a new doctor from the login page with the code the server sent,
+        /// and gives the first e-card that follows.
+        /// </summary>
+        static ECardViewModel Register(string mobile)
+        {
+            Launch();
+            Tap(Screen<IntroductionViewModel>().StartCommand);
+            Tap(Screen<LoginViewModel>().GotoRegisterCommand);
+            var register = Screen<RegisterViewModel>();
+            OnMain(() => register.Mobile = mobile);
+            Tap(register.GetCodeCommand);
+            register.RandCode = Until(() => Store.SmsCodes.Where(c => c.Key.EndsWith(mobile)).Select(c => c.Value).FirstOrDefault());
+            OnMain(() => { register.UserName = "王医生"; register.Password = "secret1"; });
+            Tap(register.RegisterCommand);
+            return Screen<ECardViewModel>();
+        }
+
+        /// <summary>
+        /// A new doctor with the first e-card filled in (title, hospital, department picked on their
+        /// pages), on the workbench.
+        /// </summary>
+        static string SignUp()
+        {
+            var mobile = "138" + (10000000 + ++mobiles);
+            var card = Register(mobile);
+            var title = Until(() => card.TitleList?.FirstOrDefault());
+            OnMain(() => card.TitleData = title);
+            Until(() => card.RegionList);
+            Tap(card.HospitalPickerClickCommand);
+            var province = Screen<ProvinceSelectViewModel>();
+            Tap(province.ItemSelectedCommand, province.ViewModelList.First());
+            var city = Screen<CitySelectViewModel>();
+            Tap(city.ItemSelectedCommand, Until(() => city.ViewModelList?.FirstOrDefault()));
+            var hospital = Screen<HospitalSelectViewModel>();
+            Tap(hospital.ItemSelectedCommand, Until(() => hospital.ViewModelList?.FirstOrDefault()));
+            Screen<ECardViewModel>();
+            Tap(card.DepartmentPickerClickCommand);
+            var section = Screen<DepartmentSectionViewModel>();
+            Tap(section.ItemSelectedCommand, Until(() => section.Sections?.FirstOrDefault()));
+            var department = Screen<DepartmentSelectViewModel>();
+            Tap(department.ItemSelectedCommand, Until(() => department.DepartmentList?.FirstOrDefault()));
+            Screen<ECardViewModel>();
+            Tap(card.CompleteCommand);
+            Screen<WorkBenchViewModel>();
+            return mobile;
+        }
+
+        static readonly FieldInfo[] processServices = typeof(BaseDataHelper).Assembly.GetTypes()
+            .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+            .Where(f => !f.IsLiteral && !f.IsInitOnly && f.FieldType.IsInterface && f.FieldType.Name.EndsWith("Service")).ToArray();
+        static object[] kept;
+
+        /// <summary>
+        /// Starts the app, with the services that the shared code keeps for the process (in static
+        /// fields) taken from the new one, as a new process has them; Dispose puts back the others'.
+        /// </summary>
+        static void Launch()
+        {
+            Start("doctor");
+            OnMain(() =>
+            {
+                kept = kept ?? processServices.Select(f => f.GetValue(null)).ToArray();
+                foreach (var field in processServices)
+                    field.SetValue(null, Mirolor.XCore.ObjectContainer.Resolve(field.FieldType));
+            });
+        }
+
+        /// <summary>
+        /// A signed-up doctor who made a care team from the Me tab, on the team list.
+        /// </summary>
+        static TeamListViewModel WithTeam()
+        {
+            SignUp();
+            Tab(3);
+            Tap(Screen<PersonalViewModel>().TeamCommand);
+            Tap(Screen<TeamListViewModel>().CreateTeamCommand);
+            var create = Screen<CreateTeamV2ViewModel>();
+            OnMain(() => create.Name = "肝胆外科一组");
+            Tap(create.SaveCommand);
+            var teams = Screen<TeamListViewModel>();
+            Until(() => teams.Teams?.FirstOrDefault());
+            return teams;
+        }
+
+        /// <summary>
+        /// A doctor with a team who added a patient from the patients tab, on the case's detail.
+        /// </summary>
+        static PatientDetailViewModel WithCase()
+        {
+            WithTeam();
+            Tab(1);
+            Tap(Screen<PatientManagementViewModel>().CreatePatientCommand);
+            var add = Screen<AddPatientDataViewModel>();
+            Until(() => add.IsPrivate || add.Grouplist1?.Count > 0 ? add.Case : null);
+            OnMain(() => { add.Case.PatientName = "李四"; add.Case.PatientMobile = "13900000" + (100 + mobiles); });
+            Tap(add.SaveCommand);
+            var detail = Screen<PatientDetailViewModel>();
+            Until(() => detail.Case);
+            return detail;
+        }
+
+        /// <summary>
+        /// Starts the app again, signed out, on the same server, and signs in.
+        /// </summary>
+        static void SignIn(string mobile, string password)
+        {
+            Launch();
+            Tap(Screen<IntroductionViewModel>().StartCommand);
+            var login = Screen<LoginViewModel>();
+            OnMain(() => { login.Mobile = mobile; login.Password = password; });
+            Tap(login.LoginCommand);
+        }
+
+        /// <summary>
+        /// The main page (read on the main thread).
+        /// </summary>
+        static PostOp.Doctor.Views.MainPage Main
+        {
+            get { return (PostOp.Doctor.Views.MainPage)((Xamarin.Forms.NavigationPage)Xamarin.Forms.Application.Current.MainPage).RootPage; }
+        }
+
+        [Fact]
+        public void D01_ASignedOutStartShowsTheIntroThenSignsInToTheFourTabs()
+        {
+            var mobile = SignUp();
+            SignIn(mobile, "secret1");
+            Screen<WorkBenchViewModel>();
+            Assert.Equal(new[] { typeof(WorkBenchViewModel), typeof(PatientManagementViewModel), typeof(MainMessageViewModel), typeof(PersonalViewModel) },
+                OnMain(() => Main.Children.Select(c => c.BindingContext.GetType()).ToArray()));
+            Assert.Equal("工作台", OnMain(() => Main.Children[0].Title));
+        }
+
+        [Fact]
+        public void D02_RegisteringLeadsToTheFirstECardWhichTheServerKeeps()
+        {
+            var mobile = SignUp();
+            var doctor = Store.Accounts.Single(a => a.Mobile == mobile).Doctor;
+            Assert.Equal("王医生", doctor.Name);
+            Assert.NotEqual(0, doctor.HospitalId);
+            Assert.False(string.IsNullOrEmpty(doctor.DepartmentCode));
+        }
+
+        [Fact]
+        public void D03_TheMeTabShowsTheDoctorAndSavesAnotherTitle()
+        {
+            var mobile = SignUp();
+            Tab(3);
+            var me = Screen<PersonalViewModel>();
+            Until(() => me.Doctor?.HospitalName);
+            Tap(me.PersonalInfoCommand);
+            var info = Screen<PersonalInfoViewModel>();
+            var title = Until(() => info.TitleList.Skip(1).FirstOrDefault());
+            OnMain(() => info.TitleData = title);
+            Tap(info.SaveOrUpdateCommand);
+            Until(() => Store.Accounts.Single(a => a.Mobile == mobile).Doctor.Title == title.Code ? "saved" : null);
+        }
+
+        [Fact]
+        public void D17_ANewPasswordFromTheSettingsSignsIn()
+        {
+            var mobile = SignUp();
+            Tab(3);
+            Tap(Screen<PersonalViewModel>().SettingCommand);
+            Tap(Screen<SettingViewModel>().NavigateToChangePwdCommand);
+            var change = Screen<ChangePasswordViewModel>();
+            OnMain(() => { change.OldPassword = "secret1"; change.NewPassword = "secret2"; change.ConfirmPassword = "secret2"; });
+            Tap(change.SaveOrUpdateCommand);
+            Screen<SettingViewModel>();
+            SignIn(mobile, "secret2");
+            Screen<WorkBenchViewModel>();
+        }
+        [Fact]
+        public void D06_ThePatientsTabListsTheTeamsCaseAndOpensIt()
+        {
+            var name = WithCase().Case.PatientName;
+            Tab(1);
+            var patients = Screen<PatientManagementViewModel>();
+            Tap(patients.RefreshCommand);
+            var c = Until(() => patients.ViewModelList?.FirstOrDefault(x => x.PatientName == name));
+            Tap(patients.TappedCommand, c);
+            var detail = Screen<PatientDetailViewModel>();
+            Assert.Equal(c.Id, Until(() => detail.Case).Id);
+        }
+
+        [Fact]
+        public void D07_ANewPatientIsTheDoctorsCaseOnTheServer()
+        {
+            var detail = WithCase();
+            var saved = Store.Cases.Single(c => c.Case.Id == detail.Case.Id);
+            Assert.Equal("李四", saved.Case.PatientName);
+            Assert.Equal(Store.Accounts.Last().Id, saved.CreatorId);
+        }
+
+        [Fact]
+        public void D14_ANewTeamInvitesADoctor()
+        {
+            var invited = SignUp();
+            var teams = WithTeam();
+            Tap(teams.ItemSelectedCommand, teams.Teams.First());
+            Tap(Screen<TeamMemberListViewModel>().InviteCommand);
+            var invite = Screen<InviteDoctorViewModel>();
+            var doctor = Until(() => invite.ViewModelList?.FirstOrDefault(d => d.Mobile == invited));
+            Tap(invite.InviteCommand, doctor);
+            Answer("确定");
+            var account = Store.Accounts.Single(a => a.Mobile == invited).Id;
+            Until(() => Store.Teams.SelectMany(t => t.Members).FirstOrDefault(m => m.AccountId == account && m.Status == TeamDoctorStatus.Invited));
+        }
+        [Fact]
+        public void D04_TheWorkbenchOpensTheOperationStatistics()
+        {
+            SignUp();
+            Tap(Screen<WorkBenchViewModel>().StatisticsCommand);
+            Screen<OperationStatisticsViewModel>();
+        }
+
+        [Fact]
+        public void D05_AGpsCheckInIsKeptForTheDoctor()
+        {
+            var mobile = SignUp();
+            var locations = (LocationManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.LocationService);
+            locations.SetTestProviderLocation(LocationManager.GpsProvider, new Location(LocationManager.GpsProvider) { Latitude = 31.2, Longitude = 121.5 });
+            Tap(Screen<WorkBenchViewModel>().GpsCommand);
+            var gps = Screen<GpsLocationViewModel>();
+            Tap(Until(() => gps.HasData ? gps : null).CheckInCommand);
+            var id = Store.Accounts.Single(a => a.Mobile == mobile).Id;
+            Until(() => Store.DoctorCheckIns.FirstOrDefault(c => c.DoctorId == id));
+        }
+
+        [Fact]
+        public void D08_TheCaseDetailsMoreInfoIsSaved()
+        {
+            var detail = WithCase();
+            Tap(detail.AddMoreInfoCommand);
+            var edit = Screen<PatientEditMoreInfoViewModel>();
+            OnMain(() => edit.Case.PatientName = "李四海");
+            Tap(edit.SaveCommand);
+            Until(() => Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case.PatientName == "李四海" ? "saved" : null);
+        }
+
+        [Fact]
+        public void D09_AnInvitationGivesThePatientAnAccount()
+        {
+            var detail = WithCase();
+            Tap(detail.InviteCommand);
+            Tap(Screen<InvitationSendingViewModel>().InviteCommand);
+            Answer("确定");
+            Until(() => Store.Accounts.FirstOrDefault(a => a.Mobile == detail.Case.PatientMobile));
+        }
+    }
+}
