@@ -225,6 +225,10 @@ namespace AndroidHost
                     {
                         list.SelectedItem = item;
                         list.NotifyRowTapped(list.IsGroupingEnabled ? group : 0, row, cell);
+                        var view = (cell as ViewCell)?.View;
+                        var gesture = view?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+                        if (gesture != null)
+                            Tapped(gesture, view);
                     });
                 }
             }

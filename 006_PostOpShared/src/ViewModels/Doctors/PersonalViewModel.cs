@@ -156,6 +156,36 @@ namespace PostOp.Shared.ViewModels.Doctors
 			}
 		}
 
+		ICommand teamCommand;
+		/// <summary>
+		/// The doctor's care teams.
+		/// </summary>
+		public ICommand TeamCommand
+		{
+			get
+			{
+				return teamCommand ?? (teamCommand = new Command(async t =>
+				{
+					await NavigationService.PushAsync<TeamListViewModel>(true);
+				}, 1000));
+			}
+		}
+
+		ICommand guideCommand;
+		/// <summary>
+		/// The patient education articles the doctor sends.
+		/// </summary>
+		public ICommand GuideCommand
+		{
+			get
+			{
+				return guideCommand ?? (guideCommand = new Command(async t =>
+				{
+					await NavigationService.PushAsync<GuideViewModel>(true);
+				}, 1000));
+			}
+		}
+
 		ICommand settingCommand;
 		public ICommand SettingCommand
 		{
