@@ -196,6 +196,7 @@ namespace PostOp.Doctor
             ObjectContainer.Register<IGuideService, GuideService>(LifeStyle.Singleton);
             ObjectContainer.Register<IDoctorWorkLogService, DoctorWorkLogService>(LifeStyle.Singleton);
             ObjectContainer.Register<IDoctorPortalService, DoctorPortalService>(LifeStyle.Singleton);
+            ObjectContainer.Register<IFeedbackService, FeedbackService>(LifeStyle.Singleton);
             
         }
 
@@ -268,6 +269,7 @@ namespace PostOp.Doctor
             ViewFactory.Register<PersonalInfoPage, PersonalInfoViewModel>();
             ViewFactory.Register<CreateTemplatePage, CreateTemplateViewModel>();
             ViewFactory.Register<TeamListPage, TeamListViewModel>();
+            ViewFactory.Register<TeamGroupPage, TeamGroupViewModel>();
             ViewFactory.Register<MemberDetailPage, MemberDetailViewModel>();
             ViewFactory.Register<CreateTeamPage, CreateTeamViewModel>();
             ViewFactory.Register<TeamMemberListPage, TeamMemberListViewModel>();
