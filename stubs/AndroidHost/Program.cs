@@ -147,6 +147,8 @@ namespace AndroidHost
                 case Label label when !string.IsNullOrEmpty(label.Text) && tap == null:
                     Add(label.Text);
                     break;
+                case Button button when string.IsNullOrEmpty(button.Text) && button.ImageSource == null:
+                    return;
                 case Button button:
                     Add("[button] " + (string.IsNullOrEmpty(button.Text) ? (button.ImageSource as FileImageSource)?.File : button.Text), () => ((IButtonController)button).SendClicked());
                     return;

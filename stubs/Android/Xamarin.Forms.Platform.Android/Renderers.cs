@@ -2,6 +2,7 @@
 // from, and the renderer each Forms element type gets by default. Each view renderer makes its
 // native control when it gets its element and keeps the control's text in step with the element.
 using System.ComponentModel;
+using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms.Internals;
 using AButton = Android.Widget.Button;
@@ -59,6 +60,9 @@ namespace Xamarin.Forms.Platform.Android
             {
                 ((INavigationPageController)e.NewElement).PushRequested += OnPushed;
                 ((INavigationPageController)e.NewElement).PopRequested += OnPopped;
+                // The pages already on the stack (the root) are pushed as the platform shows them.
+                foreach (var page in e.NewElement.Navigation.NavigationStack.ToList())
+                    OnPushAsync(page, false);
             }
         }
 
