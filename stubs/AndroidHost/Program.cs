@@ -25,6 +25,7 @@ namespace AndroidHost
         }
 
         static readonly List<Item> items = new List<Item>();
+        static string lastPicture;
 
         public static int Main(string[] args)
         {
@@ -103,8 +104,9 @@ namespace AndroidHost
                     Console.WriteLine("(no page yet)");
                     return;
                 }
-                Console.WriteLine("== " + (page.Title ?? page.GetType().Name) + " ==");
-                Walk(page);
+                var overlay = Overlay((Xamarin.Forms.Application.Current.MainPage as NavigationPage)?.CurrentPage) ?? Overlay(page);
+                Console.WriteLine("== " + (page.Title ?? page.GetType().Name) + (overlay == null ? "" : " (overlay)") + " ==");
+                Walk((Element)overlay ?? page);
             });
             for (var i = 0; i < items.Count; i++)
                 Console.WriteLine((i + 1) + ". " + items[i].Text);
@@ -128,6 +130,20 @@ namespace AndroidHost
             return page;
         }
 
+        /// <summary>
+        /// A view shown over the page (a mask): a renderer added to the page's renderer for a view
+        /// of no parent.
+        /// </summary>
+        static View Overlay(Page page)
+        {
+            var get = typeof(Platform).GetMethod("GetRenderer", BindingFlags.NonPublic | BindingFlags.Static);
+            var group = page == null ? null : (get.Invoke(null, new object[] { page }) as IVisualElementRenderer)?.ViewGroup;
+            for (var i = (group?.ChildCount ?? 0) - 1; i >= 0; i--)
+                if (group.GetChildAt(i) is IVisualElementRenderer child && child.Element is View view && view.Parent == null)
+                    return view;
+            return null;
+        }
+
         static void Add(string text, Action tap = null, Action<string> type = null)
         {
             items.Add(new Item { Text = text, Tap = tap, Type = type });
@@ -147,10 +163,14 @@ namespace AndroidHost
                 case Label label when !string.IsNullOrEmpty(label.Text) && tap == null:
                     Add(label.Text);
                     break;
-                case Button button when string.IsNullOrEmpty(button.Text) && button.ImageSource == null:
+                case Image image:
+                    lastPicture = (image.Source as FileImageSource)?.File;
+                    break;
+                case Button button when string.IsNullOrEmpty(button.Text) && button.ImageSource == null && button.Command == null:
                     return;
                 case Button button:
-                    Add("[button] " + (string.IsNullOrEmpty(button.Text) ? (button.ImageSource as FileImageSource)?.File : button.Text), () => ((IButtonController)button).SendClicked());
+                    // A button of no text is named by its picture, else by the picture laid under it.
+                    Add("[button] " + (!string.IsNullOrEmpty(button.Text) ? button.Text : (button.ImageSource as FileImageSource)?.File ?? lastPicture), () => ((IButtonController)button).SendClicked());
                     return;
                 case Entry entry:
                     Add("[entry] " + (entry.IsPassword ? new string('*', (entry.Text ?? "").Length) : entry.Text) + " (" + entry.Placeholder + ")",
@@ -203,6 +223,22 @@ namespace AndroidHost
             send.Invoke(tap, new object[] { view });
         }
 
+        static IEnumerable<Android.Views.View> NativeViews(Android.Views.View view)
+        {
+            if (view.Visibility != Android.Views.ViewStates.Visible)
+                yield break;
+            yield return view;
+            if (view is Android.Views.ViewGroup group)
+                for (var i = 0; i < group.ChildCount; i++)
+                    foreach (var child in NativeViews(group.GetChildAt(i)))
+                        yield return child;
+        }
+
+        static IEnumerable<string> NativeTexts(Android.Views.View view)
+        {
+            return NativeViews(view).OfType<Android.Widget.TextView>().Select(t => t.Text).Where(t => !string.IsNullOrEmpty(t));
+        }
+
         static void ListItems(ListView list)
         {
             if (list.ItemsSource == null)
@@ -221,6 +257,17 @@ namespace AndroidHost
                         cell.BindingContext = item;
                         text = cell is TextCell textCell ? textCell.Text + " " + textCell.Detail
                             : cell is ViewCell viewCell ? string.Join(" ", Texts(viewCell.View)) : text;
+                        if (string.IsNullOrWhiteSpace(text) && cell is ViewCell)
+                        {
+                            // A cell drawn by its own native renderer: its row's texts, and each
+                            // clickable view in it.
+                            var native = CellFactory.GetCell(cell, null, null, Android.App.Application.Context, list);
+                            Add("[item] " + string.Join(" ", NativeTexts(native)), () => native.PerformClick());
+                            foreach (var clickable in NativeViews(native).Skip(1).Where(v => v.Clickable))
+                                Add("[tap] " + string.Join(" ", NativeTexts(clickable)), () => clickable.PerformClick());
+                            index++;
+                            continue;
+                        }
                     }
                     int group = g, row = index++;
                     Add("[item] " + text, () =>

@@ -73,6 +73,20 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
+    /// <summary>
+    /// A list row's native view, made by the renderer exported for the cell's type (else the
+    /// plain cell renderer).
+    /// </summary>
+    public static class CellFactory
+    {
+        public static global::Android.Views.View GetCell(Cell item, global::Android.Views.View convertView, global::Android.Views.ViewGroup parent, AContext context, View view)
+        {
+            var type = Platform.GetHandlerType(item.GetType());
+            var renderer = typeof(CellRenderer).IsAssignableFrom(type) ? (CellRenderer)Activator.CreateInstance(type, true) : new CellRenderer();
+            return renderer.GetCell(item, convertView, parent, context);
+        }
+    }
+
     public static class RendererFactory
     {
         [Obsolete("Use Platform.CreateRendererWithContext")]

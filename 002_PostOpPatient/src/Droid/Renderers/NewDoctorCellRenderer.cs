@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using Android.Text;
 using View = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(NewDoctorCell), typeof(PostOp.Patient.Droid.Renderers.NewDoctorCellRenderer))]
 namespace PostOp.Patient.Droid.Renderers
 {
     public class NewDoctorCellRenderer : LayoutCellRenderer<NewDoctorCell>

@@ -23,6 +23,15 @@ namespace Mirolor.XForms.Droid.Renderers
 
         protected abstract LayoutCellView<TCell> CreateView(Context context, TCell cell);
 
+        protected override View GetCellCore(Cell item, View convertView, ViewGroup parent, Context context)
+        {
+            var cell = (TCell)item;
+            View = convertView as LayoutCellView<TCell> ?? CreateView(context, cell);
+            View.SetCell(cell);
+            View.UpdateAll(cell);
+            return View;
+        }
+
         protected override void OnCellPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             base.OnCellPropertyChanged(sender, e);

@@ -16,6 +16,7 @@ using MonoDroidToolkit.ImageLoader;
 using System.Collections.Generic;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ApplicantCell), typeof(PostOp.Doctor.Droid.Renderers.ApplicantCellRenderer))]
 namespace PostOp.Doctor.Droid.Renderers
 {
     public class ApplicantCellRenderer : LayoutCellRenderer<ApplicantCell>

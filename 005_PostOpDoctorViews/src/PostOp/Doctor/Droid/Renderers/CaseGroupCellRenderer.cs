@@ -13,6 +13,7 @@ using PostOp.Shared.Models;
 using Mirolor.XForms.Droid.Renderers;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(CaseGroupCell), typeof(PostOp.Doctor.Droid.Renderers.CaseGroupCellRenderer))]
 namespace PostOp.Doctor.Droid.Renderers
 {
     public class CaseGroupCellRenderer : LayoutCellRenderer<CaseGroupCell>
