@@ -104,7 +104,8 @@ namespace AndroidHost
                     Console.WriteLine("(no page yet)");
                     return;
                 }
-                var overlay = Overlay((Xamarin.Forms.Application.Current.MainPage as NavigationPage)?.CurrentPage) ?? Overlay(page);
+                var main = Xamarin.Forms.Application.Current.MainPage;
+                var overlay = Overlay(main) ?? Overlay((main as NavigationPage)?.CurrentPage) ?? Overlay(page);
                 Console.WriteLine("== " + (page.Title ?? page.GetType().Name) + (overlay == null ? "" : " (overlay)") + " ==");
                 Walk((Element)overlay ?? page);
             });
@@ -147,6 +148,7 @@ namespace AndroidHost
         static void Add(string text, Action tap = null, Action<string> type = null)
         {
             items.Add(new Item { Text = text, Tap = tap, Type = type });
+            lastPicture = null;
         }
 
         static void Walk(Element element)
@@ -247,14 +249,15 @@ namespace AndroidHost
             for (var g = 0; g < groups.Count; g++)
             {
                 var index = 0;
+                // The list's own rows: cells made from its template, in the list and bound to their items.
+                var templated = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+                var rows = list.IsGroupingEnabled ? templated.GetGroup(g) : templated;
                 foreach (var item in (IEnumerable)groups[g])
                 {
-                    var template = list.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, list) : list.ItemTemplate;
-                    var cell = template?.CreateContent() as Cell;
+                    var cell = index < rows.Count ? rows[index] : null;
                     var text = item.ToString();
                     if (cell != null)
                     {
-                        cell.BindingContext = item;
                         text = cell is TextCell textCell ? textCell.Text + " " + textCell.Detail
                             : cell is ViewCell viewCell ? string.Join(" ", Texts(viewCell.View)) : text;
                         if (string.IsNullOrWhiteSpace(text) && cell is ViewCell)
