@@ -118,15 +118,20 @@ namespace AndroidHost
         {
             if (page == null)
                 return null;
-            if (page.Navigation.ModalStack.Count > 0)
-                return CurrentPage(page.Navigation.ModalStack.Last());
+            // The modal stack is the application's, seen from every page: the top modal page
+            // stands over the main page.
+            return Shown(page.Navigation.ModalStack.LastOrDefault() ?? page);
+        }
+
+        static Page Shown(Page page)
+        {
             if (page is NavigationPage navigation)
-                return CurrentPage(navigation.CurrentPage);
+                return Shown(navigation.CurrentPage);
             if (page is MultiPage<Page> tabbed)
             {
                 foreach (var tab in tabbed.Children)
                     Add("[tab] " + tab.Title + (tab == tabbed.CurrentPage ? " *" : ""), () => tabbed.CurrentPage = tab);
-                return CurrentPage(tabbed.CurrentPage);
+                return Shown(tabbed.CurrentPage);
             }
             return page;
         }

@@ -20,6 +20,14 @@ namespace Xamarin.Forms.Platform.Android
         public override void OnBackPressed()
         {
             var page = Xamarin.Forms.Application.Current == null ? null : Xamarin.Forms.Application.Current.MainPage;
+            // A modal page takes the back button first, and closes when it does not handle it.
+            var modal = page == null ? null : System.Linq.Enumerable.LastOrDefault(page.Navigation.ModalStack);
+            if (modal != null)
+            {
+                if (!modal.SendBackButtonPressed())
+                    page.Navigation.PopModalAsync();
+                return;
+            }
             if (page != null && page.SendBackButtonPressed())
                 return;
             base.OnBackPressed();
