@@ -2,11 +2,18 @@ using System;
 using System.Linq;
 using System.Reflection;
 using Android.Locations;
+using Mirolor.XCore;
+using Mirolor.XCore.IM;
+using Mirolor.XCore.IM.Models;
+using Mirolor.XCore.Mvvm;
+using Mirolor.XCore.Services;
 using PostOp.Shared;
 using PostOp.Shared.Models;
+using PostOp.Shared.Services;
 using PostOp.Shared.ViewModels;
 using PostOp.Shared.ViewModels.Doctors;
 using Xunit;
+using Message = Mirolor.XCore.IM.Models.Message;
 using static PostOp.Tests.Jobs.AppHost;
 
 namespace PostOp.Tests.Jobs
@@ -275,6 +282,64 @@ namespace PostOp.Tests.Jobs
             Tap(Screen<InvitationSendingViewModel>().InviteCommand);
             Answer("确定");
             Until(() => Store.Accounts.FirstOrDefault(a => a.Mobile == detail.Case.PatientMobile));
+        }
+
+        [Fact]
+        public void D15_TheTeamsWorkChatSendsAMessageAndIsRenamed()
+        {
+            WithTeam();
+            Tab(2);
+            Tap(Screen<MainMessageViewModel>().TeamListCommand);
+            var teams = Screen<MessageTeamListViewModel>();
+            Tap(teams.TeamTappedCommand, Until(() => teams.Teams.FirstOrDefault()));
+            var chat = Screen<IMMessageListViewModel>();
+            var message = new Message(MessageType.Text) { SenderId = Until(() => chat.SenderVoipId), ReceiverId = chat.SessionId, SessionId = chat.SessionId, Direction = MessageDirection.Send, SendTime = DateTime.Now };
+            message.Body.Message = "明天查房";
+            OnMain(() => ObjectContainer.Resolve<IIMService>().SendMessage(message, false));
+            var user = (int)ObjectContainer.Resolve<IContextService>().CurrentUser.Id;
+            Until(() => ObjectContainer.Resolve<IIMService>().GetMessages(user, chat.SessionId, 0, 20).FirstOrDefault(m => m.Text == "明天查房" && m.SendStatus == MessageStatus.Success));
+            Tap(chat.SettingCommand);
+            Tap(Screen<GroupChatSettingViewModel>().ModifyGroupNameCommand);
+            var rename = Screen<ModifyGroupNameViewModel>();
+            OnMain(() => rename.Name = "查房群");
+            Tap(rename.SaveCommand);
+            Until(() => Store.ChatGroups.FirstOrDefault(g => g.Group.GroupId == chat.SessionId && g.Name == "查房群"));
+        }
+
+        [Fact]
+        public void D16_AnArticleIsSentToTheTeamsPatient()
+        {
+            var id = WithCase().Case.Id;
+            Tab(3);
+            Tap(Screen<PersonalViewModel>().GuideCommand);
+            Tap(Screen<GuideViewModel>().PreopeducationCommand);
+            var articles = Screen<PreopeducationListViewModel>();
+            var article = Until(() => articles.ViewModelList.FirstOrDefault());
+            Tap(article.NavigateToPatientSelectCommand);
+            var select = Screen<PreopeduPatientSelectViewModel>();
+            var patient = Until(() => select.PreopeduPatientUnsendList.ViewModelList?.FirstOrDefault(c => c.Id == id));
+            OnMain(() => patient.IsSelected = true);
+            Tap(select.SendCommand);
+            Answer("确定");
+            Until(() => Store.GuideSends.FirstOrDefault(s => s.CaseId == id && s.GuideId == article.Id));
+        }
+
+        /// <summary>
+        /// No first-commit line opens TestPage; the routed web page opens from a notice that the
+        /// product's operators route to a web address (the server replacement issues none itself).
+        /// </summary>
+        [Fact]
+        public void D18_ASystemNoticeRoutedToTheWebOpensItsAddress()
+        {
+            var mobile = SignUp();
+            var notice = Store.AddNotice(Store.Accounts.Single(a => a.Mobile == mobile).Id, "公告", "新版随访说明");
+            notice.RouteType = IMApplicationType.WebView;
+            notice.RouteName = "/h5/notice/" + notice.Id;
+            Tab(2);
+            var messages = Screen<MainMessageViewModel>();
+            Tap(messages.NoticeRefreshCommand);
+            Tap(messages.NoticeTappedCommand, Until(() => messages.Notices.FirstOrDefault(n => n.Id == notice.Id)));
+            Assert.Equal(notice.RouteName, Until(() => Screen<RoutableWebViewModel>().Url));
         }
     }
 }
