@@ -97,6 +97,13 @@ namespace AndroidHost
                     }
                     return;
                 }
+                var native = Activity.Current;
+                if (native != null && !(native is FormsApplicationActivity) && !(native is FormsAppCompatActivity) && native.ContentView != null)
+                {
+                    Console.WriteLine("== " + native.GetType().Name + " ==");
+                    WalkNative(native.ContentView);
+                    return;
+                }
                 var page = CurrentPage(Xamarin.Forms.Application.Current?.MainPage);
                 if (page == null)
                 {
@@ -184,6 +191,8 @@ namespace AndroidHost
 
         static IEnumerable<string> Texts(Element element)
         {
+            if (element is VisualElement visual && !visual.IsVisible)
+                yield break;
             if (element is Label label && !string.IsNullOrEmpty(label.Text))
                 yield return label.Text;
             foreach (var child in ((IElementController)element).LogicalChildren)
@@ -203,6 +212,53 @@ namespace AndroidHost
             send.Invoke(tap, new object[] { view });
         }
 
+        /// <summary>
+        /// An activity of the app's own (not the Forms one) on top: its views, texts, buttons,
+        /// tappable views, check boxes and the items of its lists and grids.
+        /// </summary>
+        static void WalkNative(Android.Views.View view)
+        {
+            if (view.Visibility != Android.Views.ViewStates.Visible)
+                return;
+            switch (view)
+            {
+                case Android.Widget.CheckBox box:
+                    Add("[switch] " + (box.Checked ? "on" : "off"), () => box.Checked = !box.Checked);
+                    return;
+                case Android.Widget.Button button:
+                    Add("[button] " + button.Text, () => button.PerformClick());
+                    return;
+                case Android.Widget.TextView text when !string.IsNullOrEmpty(text.Text):
+                    Add(view.HasOnClickListeners ? "[tap] " + text.Text : text.Text, view.HasOnClickListeners ? () => view.PerformClick() : (Action)null);
+                    return;
+                case Android.Widget.AdapterView list:
+                    for (var i = 0; i < list.ChildCount; i++)
+                    {
+                        var child = list.GetChildAt(i);
+                        int position = i;
+                        Add("[item] " + string.Join(" ", NativeTexts(child)), () => list.PerformItemClick(child, position, position));
+                        WalkNative(child);
+                    }
+                    return;
+                case Android.Views.ViewGroup group:
+                    for (var i = 0; i < group.ChildCount; i++)
+                        WalkNative(group.GetChildAt(i));
+                    return;
+            }
+            if (view.HasOnClickListeners)
+                Add("[tap] " + (view.Tag == null ? view.GetType().Name : System.IO.Path.GetFileName(view.Tag.ToString())), () => view.PerformClick());
+        }
+
+        static IEnumerable<string> NativeTexts(Android.Views.View view)
+        {
+            if (view is Android.Widget.TextView text && !(view is Android.Widget.Button) && !string.IsNullOrEmpty(text.Text))
+                yield return text.Text;
+            if (view is Android.Views.ViewGroup group)
+                for (var i = 0; i < group.ChildCount; i++)
+                    foreach (var inner in NativeTexts(group.GetChildAt(i)))
+                        yield return inner;
+        }
+
         static void ListItems(ListView list)
         {
             if (list.ItemsSource == null)
@@ -218,6 +274,7 @@ namespace AndroidHost
                     var text = item.ToString();
                     if (cell != null)
                     {
+                        cell.Parent = list;
                         cell.BindingContext = item;
                         text = cell is TextCell textCell ? textCell.Text + " " + textCell.Detail
                             : cell is ViewCell viewCell ? string.Join(" ", Texts(viewCell.View)) : text;

@@ -158,6 +158,11 @@ namespace Android.Views
 
         public event EventHandler<FocusChangeEventArgs> FocusChange;
 
+        public bool HasOnClickListeners
+        {
+            get { return clickListener != null || Click != null; }
+        }
+
         public void SetOnClickListener(IOnClickListener l)
         {
             clickListener = l;
