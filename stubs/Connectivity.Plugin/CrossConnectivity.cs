@@ -1,6 +1,7 @@
 // Stand-in for Xam.Plugin.Connectivity 1.x (Connectivity.Plugin): CrossConnectivity.Current reports
 // whether the machine has a network and the kinds of its active interfaces, read from
-// System.Net.NetworkInformation.
+// System.Net.NetworkInformation. The phone it stands in for reaches a local network over Wi-Fi:
+// a wired interface of the machine counts as Wi-Fi.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -43,13 +44,12 @@ namespace Connectivity.Plugin
             switch (type)
             {
                 case NetworkInterfaceType.Wireless80211:
-                    return ConnectionType.WiFi;
                 case NetworkInterfaceType.Ethernet:
                 case NetworkInterfaceType.GigabitEthernet:
                 case NetworkInterfaceType.FastEthernetT:
                 case NetworkInterfaceType.FastEthernetFx:
                 case NetworkInterfaceType.Ethernet3Megabit:
-                    return ConnectionType.Desktop;
+                    return ConnectionType.WiFi;
                 default:
                     return ConnectionType.Other;
             }
