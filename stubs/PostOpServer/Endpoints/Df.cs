@@ -672,7 +672,9 @@ namespace PostOpServer.Endpoints
                     events.Add(new CaseDynamic
                     {
                         BusinessId = h.Id, BuildTime = h.Time, Category = CaseDynamicCategory.HandlingRecord, Title = "处理记录", Summary = h.Comment,
-                        Tags = store.Tags.Where(t => tagIds.Contains(t.Tag.Id)).Select(t => t.Tag.Name).ToList(), IsRead = true
+                        Tags = store.Tags.Where(t => tagIds.Contains(t.Tag.Id)).Select(t => t.Tag.Name).ToList(), IsRead = true,
+                        Pictures = Fup.Ids(h.AttachmentIds).SelectMany(id => store.Files.Values.Where(f => f.Name.StartsWith(id + ".")).Select(f => "files/" + f.Name)).ToList(),
+                        RouteType = Mirolor.XCore.IM.IMApplicationType.View, RouteName = "HandlingRecord"
                     });
                 }
                 PlanRecord plan;
