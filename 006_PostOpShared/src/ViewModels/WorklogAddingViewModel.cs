@@ -254,10 +254,13 @@ namespace PostOp.Shared.ViewModels
         {
             if (paths == null)
                 return;
+            // A new list, since the page's picture layout redraws when the list is replaced.
+            var items = new ObservableCollection<PhotoItem>(PhotoItems);
             foreach (var path in paths)
             {
-                PhotoItems.Add(new PhotoItem { Url = path, IsLocal = true, ItemIndex = PhotoItems.Count, Created = DateTime.Now });
+                items.Add(new PhotoItem { Url = path, IsLocal = true, ItemIndex = items.Count, Created = DateTime.Now });
             }
+            PhotoItems = items;
         }
 
         /// <summary>
