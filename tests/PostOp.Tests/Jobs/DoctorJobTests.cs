@@ -276,5 +276,108 @@ namespace PostOp.Tests.Jobs
             Answer("确定");
             Until(() => Store.Accounts.FirstOrDefault(a => a.Mobile == detail.Case.PatientMobile));
         }
+
+        /// <summary>
+        /// The case's plan form filled on its pages: the first main diagnosis, the first treatment,
+        /// an operation four days ago.
+        /// </summary>
+        static CustomPlanViewModel PlanFor(PatientDetailViewModel detail)
+        {
+            Tap(detail.FollowupCommand);
+            var plan = Screen<CustomPlanViewModel>();
+            Tap(plan.SelectMainDiseaseCommand);
+            var disease = Screen<DiseaseDataViewModel>();
+            Tap(disease.SelectCommand, Until(() => disease.ViewModelList?.FirstOrDefault()));
+            Screen<CustomPlanViewModel>();
+            Tap(plan.SelectTreatmentsCommand);
+            var operation = Screen<OperationDataViewModel>();
+            Tap(operation.SelectCommand, Until(() => operation.ViewModelList?.FirstOrDefault()));
+            Tap(operation.ConfirmCommand);
+            Screen<CustomPlanViewModel>();
+            OnMain(() => plan.Case.OperationDate = DateTime.Today.AddDays(-4));
+            return plan;
+        }
+
+        /// <summary>
+        /// A case whose plan is the recommended template, published from its preview; back on its
+        /// detail.
+        /// </summary>
+        static PatientDetailViewModel WithPlan()
+        {
+            var detail = WithCase();
+            Tap(PlanFor(detail).RecommentCommand);
+            Tap(Screen<TemplatePreviewViewModel>().PublishCommand);
+            Screen<CustomPlanViewModel>();
+            Until(() => Store.Plans.ContainsKey(detail.Case.Id) ? "published" : null);
+            OnMain(() => { Xamarin.Forms.Application.Current.MainPage.Navigation.PopAsync(); });
+            Screen<PatientDetailViewModel>();
+            return detail;
+        }
+
+        [Fact]
+        public void D10_APhotoFromTheWorkbenchBecomesAHandlingRecordOfTheCaseChosen()
+        {
+            var name = WithCase().Case.PatientName;
+            var photo = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "wound.png");
+            using (var stream = System.IO.File.Create(photo))
+                Android.Graphics.Bitmap.CreateBitmap(4, 4, Android.Graphics.Bitmap.Config.Argb8888).Compress(Android.Graphics.Bitmap.CompressFormat.Png, 100, stream);
+            Tab(0);
+            Tap(Screen<WorkBenchViewModel>().PhotoCommand);
+            var taking = Screen<PhotoTakingViewModel>();
+            OnMain(() => taking.ImagePathList.Add(photo));
+            Tap(taking.SaveCommand);
+            var adding = Screen<WorklogAddingViewModel>();
+            Assert.Equal(photo, OnMain(() => adding.PhotoItems.Single().Url));
+            Tap(adding.SelectCaseCommand);
+            var patients = Screen<PatientManagementViewModel>();
+            Tap(patients.TappedCommand, Until(() => patients.ViewModelList?.FirstOrDefault(x => x.PatientName == name)));
+            Screen<WorklogAddingViewModel>();
+            OnMain(() => adding.Comment = "术后第3天伤口照片");
+            Tap(adding.SaveCommand);
+            Until(() => Store.Handlings.FirstOrDefault(h => h.Comment == "术后第3天伤口照片" && !string.IsNullOrEmpty(h.AttachmentIds)));
+        }
+
+        [Fact]
+        public void D11_ThePublishedPlanGivesTheCaseItsTasks()
+        {
+            var detail = WithPlan();
+            Until(() => Store.Tasks.FirstOrDefault(t => t.CaseId == detail.Case.Id));
+        }
+
+        [Fact]
+        public void D12_ANewTemplateOfMyOwnIsListed()
+        {
+            Tap(PlanFor(WithCase()).MyTemplateCommand);
+            Tap(Screen<PlanListViewModel>().ManageCommand);
+            Tap(Screen<TemplateListViewModel>().AddCommand);
+            var create = Screen<CreateTemplateViewModel>();
+            OnMain(() => create.Name = "结肠癌术后随访");
+            Tap(create.SelectDiagnosisCommand, Until(() => create.Diagnoses?.FirstOrDefault()));
+            Tap(create.SelectTemplateCommand, Until(() => create.Templates?.FirstOrDefault()));
+            Tap(create.NextCommand);
+            Tap(Screen<TemplateSectionViewModel>().SaveCommand);
+            var list = Screen<TemplateListViewModel>();
+            Until(() => list.ViewModelList?.FirstOrDefault(t => t.Name == "结肠癌术后随访"));
+        }
+
+        [Fact]
+        public void D13_TheDoctorsReviewOfAPatientsFeedbackIsKeptWithTheTask()
+        {
+            var detail = WithPlan();
+            Tap(detail.InviteCommand);
+            Tap(Screen<InvitationSendingViewModel>().InviteCommand);
+            Answer("确定");
+            var patient = Until(() => Store.Accounts.FirstOrDefault(a => a.Mobile == detail.Case.PatientMobile));
+            var task = Until(() => Store.Tasks.FirstOrDefault(t => t.CaseId == detail.Case.Id));
+            PostOpServer.Fup.Answer(Store, patient, task, "伤口不疼了", null, null, null);
+            Screen<PatientDetailViewModel>();
+            Tap(detail.RefreshCommand);
+            Tap(detail.TappedCommand, Until(() => detail.ViewModelList?.FirstOrDefault(d => d.BusinessId == task.Id)));
+            Tap(Screen<FollowupItemDetailViewModel>().ReviewCommand);
+            var comment = Screen<CommentViewModel>();
+            OnMain(() => comment.Comment = "恢复良好，继续观察");
+            Tap(comment.SaveCommand);
+            Until(() => PostOpServer.Fup.Notes(Store, task.Id).FirstOrDefault(n => n.Comment == "恢复良好，继续观察"));
+        }
     }
 }
