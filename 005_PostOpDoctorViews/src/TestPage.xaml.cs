@@ -3,7 +3,7 @@ using Mirolor.XForms.Views;
 namespace PostOp.Doctor.Views
 {
     /// <summary>
-    /// The developer's test page: opens a routed web page at the address typed.
+    /// The developer's test page, which App.cs registers and nothing opens.
     /// </summary>
     public partial class TestPage : BaseView
     {

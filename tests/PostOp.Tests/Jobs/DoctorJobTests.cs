@@ -206,6 +206,7 @@ namespace PostOp.Tests.Jobs
             SignIn(mobile, "secret2");
             Screen<WorkBenchViewModel>();
         }
+
         [Fact]
         public void D06_ThePatientsTabListsTheTeamsCaseAndOpensIt()
         {
@@ -235,13 +236,18 @@ namespace PostOp.Tests.Jobs
             var teams = WithTeam();
             Tap(teams.ItemSelectedCommand, teams.Teams.First());
             Tap(Screen<TeamMemberListViewModel>().InviteCommand);
-            var invite = Screen<InviteDoctorViewModel>();
+            // Found by the page's search: the doctors the other tests registered fill the list.
+            Tap(Screen<InviteDoctorViewModel>().SearchDoctorCommand);
+            var invite = Screen<SearchDoctorViewModel>();
+            OnMain(() => invite.Key = invited);
+            Tap(invite.SearchCommand);
             var doctor = Until(() => invite.ViewModelList?.FirstOrDefault(d => d.Mobile == invited));
             Tap(invite.InviteCommand, doctor);
             Answer("确定");
             var account = Store.Accounts.Single(a => a.Mobile == invited).Id;
             Until(() => Store.Teams.SelectMany(t => t.Members).FirstOrDefault(m => m.AccountId == account && m.Status == TeamDoctorStatus.Invited));
         }
+
         [Fact]
         public void D04_TheWorkbenchOpensTheOperationStatistics()
         {

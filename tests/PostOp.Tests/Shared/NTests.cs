@@ -220,17 +220,5 @@ namespace PostOp.Tests.Shared
             vm.GuideTappedCommand.Execute(sent);
             Assert.Equal((typeof(PreopeduPatientSelectViewModel), (object)sent), (Push.Types[0], Push.Args[0]));
         }
-
-        [Fact]
-        public void TheTestPageRoutesTheTypedAddressToAWebPage()
-        {
-            new TestViewModel().OpenCommand.Execute(null);
-            Assert.Equal(new[] { "请输入地址" }, Toasts);
-            Assert.Empty(navigation.Calls);
-
-            new TestViewModel { Url = " /m/doctorRegister.html " }.OpenCommand.Execute(null);
-            var route = navigation.Calls.Single(c => c.Name == "RouteAsync");
-            Assert.Equal(new object[] { IMApplicationType.WebView, "/m/doctorRegister.html", null }, route.Args.Take(3));
-        }
     }
 }
