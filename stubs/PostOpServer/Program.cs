@@ -179,7 +179,8 @@ namespace PostOpServer
                     await ctx.Response.WriteAsync("Token 不存在");
                     return;
                 }
-                if (session.LoggedInElsewhere)
+                // signing in again on this device takes the account back
+                if (session.LoggedInElsewhere && !path.EndsWith("/login", StringComparison.OrdinalIgnoreCase))
                 {
                     ctx.Response.StatusCode = StatusCodes.Status401Unauthorized;
                     ctx.Response.Headers["tokenstatus"] = "5";
