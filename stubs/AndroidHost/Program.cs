@@ -154,10 +154,10 @@ namespace AndroidHost
                     return;
                 case Entry entry:
                     Add("[entry] " + (entry.IsPassword ? new string('*', (entry.Text ?? "").Length) : entry.Text) + " (" + entry.Placeholder + ")",
-                        () => entry.SendCompleted(), text => entry.Text = text);
+                        () => entry.SendCompleted(), text => Typed(entry, () => entry.Text = text));
                     return;
                 case Editor editor:
-                    Add("[entry] " + editor.Text + " (" + editor.Placeholder + ")", null, text => editor.Text = text);
+                    Add("[entry] " + editor.Text + " (" + editor.Placeholder + ")", null, text => Typed(editor, () => editor.Text = text));
                     return;
                 case SearchBar search:
                     Add("[entry] " + search.Text + " (" + search.Placeholder + ")", () => search.OnSearchButtonPressed(), text => search.Text = text);
@@ -195,6 +195,16 @@ namespace AndroidHost
         {
             return element is Image image ? (image.Source as FileImageSource)?.File
                 : ((IElementController)element).LogicalChildren.Select(Picture).FirstOrDefault(p => p != null);
+        }
+
+        /// <summary>
+        /// Typing into a field as a user does: it gets the focus, the text, then loses the focus.
+        /// </summary>
+        static void Typed(VisualElement field, Action type)
+        {
+            ((IVisualElementController)field).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
+            type();
+            ((IVisualElementController)field).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
         }
 
         static void Tapped(TapGestureRecognizer tap, View view)
