@@ -105,6 +105,11 @@ namespace AndroidHost
                 }
                 Console.WriteLine("== " + (page.Title ?? page.GetType().Name) + " ==");
                 Walk(page);
+                foreach (var mask in Masks(page))
+                {
+                    Add("[mask]");
+                    Walk(mask);
+                }
             });
             for (var i = 0; i < items.Count; i++)
                 Console.WriteLine((i + 1) + ". " + items[i].Text);
@@ -180,6 +185,23 @@ namespace AndroidHost
             }
             foreach (var child in ((IElementController)element).LogicalChildren.ToList())
                 Walk(child);
+        }
+
+        static readonly MethodInfo rendererOf = typeof(Platform).GetMethod("GetRenderer", BindingFlags.Static | BindingFlags.NonPublic);
+
+        /// <summary>
+        /// Views the app laid natively over the page or one of its parents (IMaskService's popups):
+        /// renderers in their view groups whose element belongs to no page.
+        /// </summary>
+        static IEnumerable<VisualElement> Masks(Element page)
+        {
+            for (var element = page; element != null; element = element.Parent)
+            {
+                var renderer = element is VisualElement visual ? rendererOf.Invoke(null, new object[] { visual }) as IVisualElementRenderer : null;
+                for (var i = 0; renderer != null && i < renderer.ViewGroup.ChildCount; i++)
+                    if (renderer.ViewGroup.GetChildAt(i) is IVisualElementRenderer child && child.Element.Parent == null && !(child.Element is Page))
+                        yield return child.Element;
+            }
         }
 
         static IEnumerable<string> Texts(Element element)
