@@ -116,19 +116,22 @@ namespace AndroidHost
             Console.WriteLine();
         }
 
-        static Page CurrentPage(Page page)
+        /// <summary>
+        /// The page on top; the modal stack is the application's, so it is looked at once, from the main page.
+        /// </summary>
+        static Page CurrentPage(Page page, bool modal = true)
         {
             if (page == null)
                 return null;
-            if (page.Navigation.ModalStack.Count > 0)
-                return CurrentPage(page.Navigation.ModalStack.Last());
+            if (modal && page.Navigation.ModalStack.Count > 0)
+                return CurrentPage(page.Navigation.ModalStack.Last(), false);
             if (page is NavigationPage navigation)
-                return CurrentPage(navigation.CurrentPage);
+                return CurrentPage(navigation.CurrentPage, false);
             if (page is MultiPage<Page> tabbed)
             {
                 foreach (var tab in tabbed.Children)
                     Add("[tab] " + tab.Title + (tab == tabbed.CurrentPage ? " *" : ""), () => tabbed.CurrentPage = tab);
-                return CurrentPage(tabbed.CurrentPage);
+                return CurrentPage(tabbed.CurrentPage, false);
             }
             return page;
         }
