@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using PostOp.Shared.Messages;
@@ -20,6 +21,13 @@ namespace PostOp.Shared.ViewModels.Doctors
         {
             base.Init<TArg1>(arg1);
             Title = "完善资料";
+        }
+
+        public override async void DiseaseListSelected(DiseaseMessage arg1, List<Diagnosis> arg2)
+        {
+            base.DiseaseListSelected(arg1, arg2);
+            // The main diagnosis picked, the picker pages close, as CustomPlanViewModel's do.
+            await NavigationService.PopToAsync<PatientEditMoreInfoViewModel>(true);
         }
 
         /// <summary>
