@@ -111,8 +111,8 @@ namespace AndroidHost
                     Console.WriteLine("(no page yet)");
                     return;
                 }
-                var main = Xamarin.Forms.Application.Current.MainPage;
-                var overlay = Overlay(main) ?? Overlay((main as NavigationPage)?.CurrentPage) ?? Overlay(page);
+                // A view laid over the page (a mask) is what the screen shows.
+                var overlay = Masks(page).LastOrDefault();
                 Console.WriteLine("== " + (page.Title ?? page.GetType().Name) + (overlay == null ? "" : " (overlay)") + " ==");
                 Walk((Element)overlay ?? page);
             });
@@ -141,20 +141,6 @@ namespace AndroidHost
                 return Shown(tabbed.CurrentPage);
             }
             return page;
-        }
-
-        /// <summary>
-        /// A view shown over the page (a mask): a renderer added to the page's renderer for a view
-        /// of no parent.
-        /// </summary>
-        static View Overlay(Page page)
-        {
-            var get = typeof(Platform).GetMethod("GetRenderer", BindingFlags.NonPublic | BindingFlags.Static);
-            var group = page == null ? null : (get.Invoke(null, new object[] { page }) as IVisualElementRenderer)?.ViewGroup;
-            for (var i = (group?.ChildCount ?? 0) - 1; i >= 0; i--)
-                if (group.GetChildAt(i) is IVisualElementRenderer child && child.Element is View view && view.Parent == null)
-                    return view;
-            return null;
         }
 
         static void Add(string text, Action tap = null, Action<string> type = null)
@@ -188,10 +174,10 @@ namespace AndroidHost
                     return;
                 case Entry entry:
                     Add("[entry] " + (entry.IsPassword ? new string('*', (entry.Text ?? "").Length) : entry.Text) + " (" + entry.Placeholder + ")",
-                        () => entry.SendCompleted(), text => entry.Text = text);
+                        () => entry.SendCompleted(), text => Typed(entry, () => entry.Text = text));
                     return;
                 case Editor editor:
-                    Add("[entry] " + editor.Text + " (" + editor.Placeholder + ")", null, text => editor.Text = text);
+                    Add("[entry] " + editor.Text + " (" + editor.Placeholder + ")", null, text => Typed(editor, () => editor.Text = text));
                     return;
                 case SearchBar search:
                     Add("[entry] " + search.Text + " (" + search.Placeholder + ")", () => search.OnSearchButtonPressed(), text => search.Text = text);
@@ -249,6 +235,23 @@ namespace AndroidHost
                     Native(group.GetChildAt(i));
         }
 
+        static readonly MethodInfo rendererOf = typeof(Platform).GetMethod("GetRenderer", BindingFlags.Static | BindingFlags.NonPublic);
+
+        /// <summary>
+        /// Views the app laid natively over the page or one of its parents (IMaskService's popups):
+        /// renderers in their view groups whose element belongs to no page.
+        /// </summary>
+        static IEnumerable<VisualElement> Masks(Element page)
+        {
+            for (var element = page; element != null; element = element.Parent)
+            {
+                var renderer = element is VisualElement visual ? rendererOf.Invoke(null, new object[] { visual }) as IVisualElementRenderer : null;
+                for (var i = 0; renderer != null && i < renderer.ViewGroup.ChildCount; i++)
+                    if (renderer.ViewGroup.GetChildAt(i) is IVisualElementRenderer child && child.Element.Parent == null && !(child.Element is Page))
+                        yield return child.Element;
+            }
+        }
+
         static IEnumerable<string> Texts(Element element)
         {
             if (element is VisualElement visual && !visual.IsVisible)
@@ -264,6 +267,16 @@ namespace AndroidHost
         {
             return element is Image image ? (image.Source as FileImageSource)?.File
                 : ((IElementController)element).LogicalChildren.Select(Picture).FirstOrDefault(p => p != null);
+        }
+
+        /// <summary>
+        /// Typing into a field as a user does: it gets the focus, the text, then loses the focus.
+        /// </summary>
+        static void Typed(VisualElement field, Action type)
+        {
+            ((IVisualElementController)field).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
+            type();
+            ((IVisualElementController)field).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
         }
 
         static void Tapped(TapGestureRecognizer tap, View view)
