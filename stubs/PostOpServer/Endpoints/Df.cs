@@ -677,6 +677,9 @@ namespace PostOpServer.Endpoints
                         RouteType = Mirolor.XCore.IM.IMApplicationType.View, RouteName = "HandlingRecord"
                     });
                 }
+                // A patient with no account yet: the row that invites them.
+                if ((record.Case.PatientId ?? 0) == 0)
+                    events.Add(new CaseDynamic { BusinessId = record.Case.Id, BuildTime = DateTime.Now, Category = CaseDynamicCategory.Invite, Title = "邀请患者", Summary = record.Case.PatientName + "还没有加入，邀请后可以随访", IsRead = true });
                 PlanRecord plan;
                 if (store.Plans.TryGetValue(record.Case.Id, out plan))
                     events.Add(new CaseDynamic { BusinessId = record.Case.Id, BuildTime = plan.Created, Category = CaseDynamicCategory.SmartFollowup, Title = "随访计划", Summary = Fup.NameOf(store, plan.DoctorId) + "制定了随访计划", IsRead = true });
