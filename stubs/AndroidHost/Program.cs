@@ -1,6 +1,6 @@
 // The Android host's part, as a text screen: launches the launcher activity of the app named on
 // the command line (patient or doctor), then shows the current page as text and takes typed
-// commands: show, tap N, type N TEXT, back, quit (a tap moves a picker to its next item). The host itself is the stand-in in stubs/Android.
+// commands: show, tap N, type N TEXT, back, quit (a tap moves a picker to its next item, or pulls a list down). The host itself is the stand-in in stubs/Android.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -200,6 +200,9 @@ namespace AndroidHost
                     Add("[switch] " + (toggle.IsToggled ? "on" : "off"), () => toggle.IsToggled = !toggle.IsToggled);
                     return;
                 case ListView list:
+                    // A list's refresh command runs when the list is pulled down.
+                    if (list.RefreshCommand != null)
+                        Add("[pull] 下拉刷新", () => list.RefreshCommand.Execute(null));
                     if (list.HeaderElement != null)
                         Walk(list.HeaderElement);
                     ListItems(list);
