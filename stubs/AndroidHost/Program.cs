@@ -199,6 +199,13 @@ namespace AndroidHost
                 case Switch toggle:
                     Add("[switch] " + (toggle.IsToggled ? "on" : "off"), () => toggle.IsToggled = !toggle.IsToggled);
                     return;
+                case XLabs.Forms.Controls.HybridWebView web:
+                    Add("[web] " + (web.Source ?? web.Uri?.ToString()));
+                    return;
+                case View native when ((IElementController)native).LogicalChildren.Count == 0 && native.GetValue(Renderer) is IVisualElementRenderer renderer
+                    && renderer.GetType().Assembly != typeof(IVisualElementRenderer).Assembly:
+                    Native(renderer.ViewGroup);
+                    return;
                 case ListView list:
                     // A list's refresh command runs when the list is pulled down.
                     if (list.RefreshCommand != null)
@@ -210,6 +217,32 @@ namespace AndroidHost
             }
             foreach (var child in ((IElementController)element).LogicalChildren.ToList())
                 Walk(child);
+        }
+
+        static readonly BindableProperty Renderer = (BindableProperty)typeof(Platform).GetField("RendererProperty", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+
+        /// <summary>
+        /// The native views an app's renderer made: texts, entries, buttons.
+        /// </summary>
+        static void Native(Android.Views.View view)
+        {
+            if (view.Visibility != Android.Views.ViewStates.Visible)
+                return;
+            switch (view)
+            {
+                case Android.Widget.EditText edit:
+                    Add("[entry] " + edit.Text + " (" + edit.Hint + ")", null, text => edit.Text = text);
+                    return;
+                case Android.Widget.Button button:
+                    Add("[button] " + button.Text, () => button.PerformClick());
+                    return;
+                case Android.Widget.TextView text when !string.IsNullOrEmpty(text.Text):
+                    Add(text.Text);
+                    return;
+            }
+            if (view is Android.Views.ViewGroup group)
+                for (var i = 0; i < group.ChildCount; i++)
+                    Native(group.GetChildAt(i));
         }
 
         static IEnumerable<string> Texts(Element element)
@@ -249,6 +282,21 @@ namespace AndroidHost
             return NativeViews(view).OfType<Android.Widget.TextView>().Select(t => t.Text).Where(t => !string.IsNullOrEmpty(t));
         }
 
+        static View Tappable(View view)
+        {
+            return Descendants(view).OfType<View>().FirstOrDefault(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
+        }
+
+        static IEnumerable<Element> Descendants(Element element)
+        {
+            if (element == null)
+                yield break;
+            yield return element;
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                foreach (var descendant in Descendants(child))
+                    yield return descendant;
+        }
+
         static void ListItems(ListView list)
         {
             if (list.ItemsSource == null)
@@ -281,15 +329,18 @@ namespace AndroidHost
                         }
                     }
                     int group = g, row = index++;
+                    // A tap on the row lands on the outermost view of the cell that takes taps.
+                    var view = Tappable((cell as ViewCell)?.View);
                     Add("[item] " + text, () =>
                     {
                         list.SelectedItem = item;
                         list.NotifyRowTapped(list.IsGroupingEnabled ? group : 0, row, cell);
-                        var view = (cell as ViewCell)?.View;
-                        var gesture = view?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
-                        if (gesture != null)
-                            Tapped(gesture, view);
+                        if (view != null)
+                            Tapped(view.GestureRecognizers.OfType<TapGestureRecognizer>().First(), view);
                     });
+                    // The row's own buttons.
+                    foreach (var button in Descendants((cell as ViewCell)?.View).OfType<Button>().Where(b => b.IsVisible && !string.IsNullOrEmpty(b.Text)))
+                        Add("  [button] " + button.Text, () => ((IButtonController)button).SendClicked());
                 }
             }
         }

@@ -3,7 +3,8 @@
 // page, or else the main page, and down from it a navigation page's current page and a tabbed (multi)
 // page's current tab) are compared with the last ones: the pages that left get SendDisappearing, the new ones
 // SendAppearing. A page on screen has its renderer (made once) and is platform-enabled, as the
-// platform's renderers make it, so its alerts are shown and its navigation goes through its renderer.
+// platform's renderers make it, so its alerts are shown and its navigation goes through its renderer;
+// so do its views whose renderer an assembly other than this one exports (the apps' native views).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,11 +40,37 @@ namespace Xamarin.Forms.Platform.Android
                     Console.Error.WriteLine("[host] no renderer for " + page.GetType().Name + ": " + ex.Message);
                 }
                 IsPlatformEnabled.SetValue(page, true);
+                foreach (var view in Views(page).Where(v => Platform.GetRenderer(v) == null && Platform.GetHandlerType(v.GetType()).Assembly != typeof(Platform).Assembly))
+                {
+                    try
+                    {
+                        Platform.CreateRenderer(view);
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.Error.WriteLine("[host] no renderer for " + view.GetType().Name + ": " + ex.Message);
+                    }
+                }
             }
             foreach (var page in Enumerable.Reverse(old).Where(p => !now.Contains(p)))
                 page.SendDisappearing();
             foreach (var page in now.Where(p => !old.Contains(p)))
                 page.SendAppearing();
+        }
+
+        /// <summary>
+        /// The page's views below its layouts (not the rows of its lists).
+        /// </summary>
+        static IEnumerable<View> Views(Element element)
+        {
+            foreach (var child in ((IElementController)element).LogicalChildren)
+            {
+                if (child is Layout || child is ContentView)
+                    foreach (var view in Views(child))
+                        yield return view;
+                else if (child is View view && !(child is ListView))
+                    yield return view;
+            }
         }
 
         static Page Next(Page page)
