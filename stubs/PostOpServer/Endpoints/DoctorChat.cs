@@ -64,7 +64,8 @@ namespace PostOpServer.Endpoints
             app.MapGet(C + "/userInfo", (HttpContext ctx) =>
             {
                 var doctor = DoctorBaseEndpoints.Doctor(ctx, store);
-                return Http.Json(new JObject { { "userId", doctor.Id }, { "userName", doctor.Name }, { "userPhoto", doctor.Profile.Photo }, { "voipAccount", "voip" + doctor.Id }, { "subAccountSid", "sub" + doctor.Id } });
+                return Http.Json(new JObject { { "userId", doctor.Id }, { "userName", doctor.Name }, { "userPhoto", doctor.Profile.Photo }, { "voipAccount", "voip" + doctor.Id }, { "subAccountSid", "sub" + doctor.Id },
+                    { "voipPwd", store.NextId().ToString("x") }, { "subToken", store.NextId().ToString("x") } });
             });
 
             // Reminders: the doctor's own mute flag on each group; the list is the muted groups.
