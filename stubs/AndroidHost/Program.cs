@@ -30,6 +30,9 @@ namespace AndroidHost
         public static int Main(string[] args)
         {
             var app = args.Length > 0 ? args[0] : "patient";
+            // The IM service's stand-in runs with the server replacement (stubs/Ecsdk ECRelay).
+            if (System.Environment.GetEnvironmentVariable("ECSDK_RELAY") == null)
+                System.Environment.SetEnvironmentVariable("ECSDK_RELAY", System.Environment.GetEnvironmentVariable("POSTOP_SERVER"));
             var assembly = Assembly.Load(app == "doctor" ? "PostOp.Doctor" : "PostOp.Patient");
             var launcher = assembly.GetTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t)
                 && t.GetCustomAttribute<ActivityAttribute>() is ActivityAttribute a && a.MainLauncher);
