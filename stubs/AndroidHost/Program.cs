@@ -231,6 +231,11 @@ namespace AndroidHost
         {
             if (view.Visibility != Android.Views.ViewStates.Visible)
                 return;
+            // The screen's layout pass measures each view shown, at the screen's width (a panel
+            // lays out its pages when measured).
+            var display = Android.App.Application.Context.Resources.DisplayMetrics;
+            view.Measure(Android.Views.View.MeasureSpec.MakeMeasureSpec(display.WidthPixels, Android.Views.MeasureSpecMode.Exactly),
+                Android.Views.View.MeasureSpec.MakeMeasureSpec(display.HeightPixels, Android.Views.MeasureSpecMode.AtMost));
             switch (view)
             {
                 case Android.Widget.EditText edit:
@@ -242,10 +247,31 @@ namespace AndroidHost
                 case Android.Widget.TextView text when !string.IsNullOrEmpty(text.Text):
                     Add(text.Text);
                     return;
+                case Android.Widget.AdapterView list when list.OnItemClickListener != null:
+                    // A row of a native list (a gift of the gift panel) is tapped as an item of its list.
+                    for (var i = 0; i < list.ChildCount; i++)
+                    {
+                        var row = list.GetChildAt(i);
+                        var position = ((list as Android.Widget.AbsListView)?.FirstVisiblePosition ?? 0) + i;
+                        Add("[item] " + string.Join(" ", NativeTexts(row)), () => list.PerformItemClick(row, position, position));
+                    }
+                    return;
+                case Android.Widget.ImageView image when image.Clickable:
+                    Add("[button] " + IdName(image.Id), () => image.PerformClick());
+                    return;
             }
             if (view is Android.Views.ViewGroup group)
                 for (var i = 0; i < group.ChildCount; i++)
                     Native(group.GetChildAt(i));
+        }
+
+        /// <summary>
+        /// A native view's name: its id's in the app's resources (a picture button has no text).
+        /// </summary>
+        static string IdName(int id)
+        {
+            var ids = Xamarin.Forms.Application.Current.GetType().Assembly.GetTypes().FirstOrDefault(t => t.FullName.EndsWith("Resource+Id"));
+            return ids?.GetFields().FirstOrDefault(f => f.IsLiteral && (int)f.GetRawConstantValue() == id)?.Name ?? "#" + id;
         }
 
         static IEnumerable<string> Texts(Element element)
