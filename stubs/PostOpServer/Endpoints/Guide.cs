@@ -54,7 +54,12 @@ namespace PostOpServer.Endpoints
                                 continue;
                             store.GuideSends.Add(new GuideSend { GuideId = guideId, CaseId = caseId, DoctorId = doctor.Id });
                             if (c.Case.PatientId.HasValue)
-                                store.AddNotice(c.Case.PatientId.Value, "健康宣教", doctor.Name + "医生给您发送了《" + guide.Title + "》", doctor.Name);
+                            {
+                                // The notice opens the article's page.
+                                var notice = store.AddNotice(c.Case.PatientId.Value, "健康宣教", doctor.Name + "医生给您发送了《" + guide.Title + "》", doctor.Name);
+                                notice.RouteType = Mirolor.XCore.IM.IMApplicationType.WebView;
+                                notice.RouteName = guide.Url;
+                            }
                         }
                     }
                 }

@@ -271,7 +271,23 @@ namespace PostOp.Tests.Jobs
         }
 
         [Fact]
-        public void P12_ChatMessageKeptInTheGroupSession()
+        public void P12_ChatMessageKeptInTheGroupSessionAndRelayedToTheDoctor()
+        {
+            // The IM service's stand-in of the server replacement relays, as for apps in their own processes.
+            if (Server == null)
+                Start("patient");
+            Environment.SetEnvironmentVariable("ECSDK_RELAY", PostOpServer.Program.Address(Server));
+            try
+            {
+                P12_ChatMessageKeptInTheGroupSession();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ECSDK_RELAY", null);
+            }
+        }
+
+        void P12_ChatMessageKeptInTheGroupSession()
         {
             var mine = WithDoctor();
             Tap(mine.ChatCommand, mine.MedicalGroupList.First());
@@ -282,6 +298,9 @@ namespace PostOp.Tests.Jobs
             OnMain(() => ObjectContainer.Resolve<IIMService>().SendMessage(message, false));
             var user = (int)ObjectContainer.Resolve<IContextService>().CurrentUser.Id;
             Until(() => ObjectContainer.Resolve<IIMService>().GetMessages(user, chat.SessionId, 0, 20).FirstOrDefault(m => m.Text == "伤口有点疼"));
+            var doctor = "voip" + Store.FindTeam(MyCase.TeamId).LeaderId;
+            lock (Store.Sync)
+                Assert.Contains(Store.IMInbox[doctor], m => (string)m["Text"] == "伤口有点疼" && (string)m["SessionId"] == chat.SessionId);
         }
 
         [Fact]
