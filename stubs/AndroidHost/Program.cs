@@ -1,6 +1,6 @@
 // The Android host's part, as a text screen: launches the launcher activity of the app named on
 // the command line (patient or doctor), then shows the current page as text and takes typed
-// commands: show, tap N, type N TEXT, back, quit (a tap moves a picker to its next item). The host itself is the stand-in in stubs/Android.
+// commands: show, tap N, type N TEXT, back, quit (a tap moves a picker to its next item, or pulls a list down). The host itself is the stand-in in stubs/Android.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -30,6 +30,9 @@ namespace AndroidHost
         public static int Main(string[] args)
         {
             var app = args.Length > 0 ? args[0] : "patient";
+            // The IM service's stand-in runs with the server replacement (stubs/Ecsdk ECRelay).
+            if (System.Environment.GetEnvironmentVariable("ECSDK_RELAY") == null)
+                System.Environment.SetEnvironmentVariable("ECSDK_RELAY", System.Environment.GetEnvironmentVariable("POSTOP_SERVER"));
             var assembly = Assembly.Load(app == "doctor" ? "PostOp.Doctor" : "PostOp.Patient");
             var launcher = assembly.GetTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t)
                 && t.GetCustomAttribute<ActivityAttribute>() is ActivityAttribute a && a.MainLauncher);
@@ -200,6 +203,9 @@ namespace AndroidHost
                     Native(renderer.ViewGroup);
                     return;
                 case ListView list:
+                    // A list's refresh command runs when the list is pulled down.
+                    if (list.RefreshCommand != null)
+                        Add("[pull] 下拉刷新", () => list.RefreshCommand.Execute(null));
                     if (list.HeaderElement != null)
                         Walk(list.HeaderElement);
                     ListItems(list);
@@ -218,6 +224,11 @@ namespace AndroidHost
         {
             if (view.Visibility != Android.Views.ViewStates.Visible)
                 return;
+            // The screen's layout pass measures each view shown, at the screen's width (a panel
+            // lays out its pages when measured).
+            var display = Android.App.Application.Context.Resources.DisplayMetrics;
+            view.Measure(Android.Views.View.MeasureSpec.MakeMeasureSpec(display.WidthPixels, Android.Views.MeasureSpecMode.Exactly),
+                Android.Views.View.MeasureSpec.MakeMeasureSpec(display.HeightPixels, Android.Views.MeasureSpecMode.AtMost));
             switch (view)
             {
                 case Android.Widget.EditText edit:
@@ -228,6 +239,18 @@ namespace AndroidHost
                     return;
                 case Android.Widget.TextView text when !string.IsNullOrEmpty(text.Text):
                     Add(text.Text);
+                    return;
+                case Android.Widget.AdapterView list when list.OnItemClickListener != null:
+                    // A row of a native list (a gift of the gift panel) is tapped as an item of its list.
+                    for (var i = 0; i < list.ChildCount; i++)
+                    {
+                        var row = list.GetChildAt(i);
+                        var position = ((list as Android.Widget.AbsListView)?.FirstVisiblePosition ?? 0) + i;
+                        Add("[item] " + string.Join(" ", NativeTexts(row)), () => list.PerformItemClick(row, position, position));
+                    }
+                    return;
+                case Android.Widget.ImageView image when image.Clickable:
+                    Add("[button] " + IdName(image.Id), () => image.PerformClick());
                     return;
             }
             if (view is Android.Views.ViewGroup group)
@@ -250,6 +273,15 @@ namespace AndroidHost
                     if (renderer.ViewGroup.GetChildAt(i) is IVisualElementRenderer child && child.Element.Parent == null && !(child.Element is Page))
                         yield return child.Element;
             }
+        }
+
+        /// <summary>
+        /// A native view's name: its id's in the app's resources (a picture button has no text).
+        /// </summary>
+        static string IdName(int id)
+        {
+            var ids = Xamarin.Forms.Application.Current.GetType().Assembly.GetTypes().FirstOrDefault(t => t.FullName.EndsWith("Resource+Id"));
+            return ids?.GetFields().FirstOrDefault(f => f.IsLiteral && (int)f.GetRawConstantValue() == id)?.Name ?? "#" + id;
         }
 
         static IEnumerable<string> Texts(Element element)
