@@ -234,6 +234,12 @@ namespace AndroidHost
                 case Android.Widget.EditText edit:
                     Add("[entry] " + edit.Text + " (" + edit.Hint + ")", null, text => edit.Text = text);
                     return;
+                case Mirolor.XForms.Controls.WheelView wheel:
+                    // A tap turns the wheel to its next item; typing chooses the item of that text.
+                    Add("[wheel] " + string.Join(" ", NativeTexts(wheel).Skip(wheel.CurrentItem).Take(1)),
+                        () => wheel.setCurrentItem((wheel.CurrentItem + 1) % Math.Max(1, wheel.ChildCount), true),
+                        text => wheel.setCurrentItem(NativeTexts(wheel).ToList().IndexOf(text), true));
+                    return;
                 case Android.Widget.Button button:
                     Add("[button] " + button.Text, () => button.PerformClick());
                     return;

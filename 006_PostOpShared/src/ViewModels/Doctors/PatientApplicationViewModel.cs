@@ -97,15 +97,14 @@ namespace PostOp.Shared.ViewModels.Doctors
         public override void OnPushed()
         {
             base.OnPushed();
-            // Accepting or rejecting on the receiving screen changes this application.
-            MessagingService.Subscribe<TeamPatientMessage>(this, TeamPatientMessage.Added, async m => await Load());
+            // Rejecting on the receiving screen changes this application (accepting makes it a
+            // case, and the receiving screen goes on to the case).
             MessagingService.Subscribe<TeamPatientMessage>(this, TeamPatientMessage.Deleted, async m => await Load());
         }
 
         public override void OnPoped()
         {
             base.OnPoped();
-            MessagingService.Unsubscribe<TeamPatientMessage>(this, TeamPatientMessage.Added);
             MessagingService.Unsubscribe<TeamPatientMessage>(this, TeamPatientMessage.Deleted);
         }
 

@@ -16,6 +16,7 @@ using XLabs.Platform.Device;
 using XLabs.Forms.Controls;
 using XLabs.Platform.Services.Media;
 
+[assembly: ExportRenderer(typeof(Mirolor.XForms.Controls.PickerView), typeof(Mirolor.XForms.Droid.Controls.PickerViewRender))]
 namespace Mirolor.XForms.Droid.Controls
 {
 	/// <summary>
