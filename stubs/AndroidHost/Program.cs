@@ -105,7 +105,7 @@ namespace AndroidHost
                 if (native != null && !(native is FormsApplicationActivity) && !(native is FormsAppCompatActivity) && native.ContentView != null)
                 {
                     Console.WriteLine("== " + native.GetType().Name + " ==");
-                    WalkNative(native.ContentView);
+                    Native(native.ContentView);
                     return;
                 }
                 var page = CurrentPage(Xamarin.Forms.Application.Current?.MainPage);
@@ -218,7 +218,8 @@ namespace AndroidHost
         static readonly BindableProperty Renderer = (BindableProperty)typeof(Platform).GetField("RendererProperty", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
 
         /// <summary>
-        /// The native views an app's renderer made: texts, entries, buttons.
+        /// Native views on screen (an app's own activity, the views its renderers made): texts,
+        /// entries, buttons, check boxes, wheels, tappable views and the rows of lists and grids.
         /// </summary>
         static void Native(Android.Views.View view)
         {
@@ -240,28 +241,33 @@ namespace AndroidHost
                         () => wheel.setCurrentItem((wheel.CurrentItem + 1) % Math.Max(1, wheel.ChildCount), true),
                         text => wheel.setCurrentItem(NativeTexts(wheel).ToList().IndexOf(text), true));
                     return;
+                case Android.Widget.CheckBox box:
+                    Add("[switch] " + (box.Checked ? "on" : "off"), () => box.Checked = !box.Checked);
+                    return;
                 case Android.Widget.Button button:
                     Add("[button] " + button.Text, () => button.PerformClick());
                     return;
                 case Android.Widget.TextView text when !string.IsNullOrEmpty(text.Text):
-                    Add(text.Text);
+                    Add(view.HasOnClickListeners ? "[tap] " + text.Text : text.Text, view.HasOnClickListeners ? () => view.PerformClick() : (Action)null);
                     return;
-                case Android.Widget.AdapterView list when list.OnItemClickListener != null:
-                    // A row of a native list (a gift of the gift panel) is tapped as an item of its list.
+                case Android.Widget.AdapterView list:
+                    // A row of a native list or grid (a gift, a picture) is tapped as an item of it.
                     for (var i = 0; i < list.ChildCount; i++)
                     {
                         var row = list.GetChildAt(i);
                         var position = ((list as Android.Widget.AbsListView)?.FirstVisiblePosition ?? 0) + i;
                         Add("[item] " + string.Join(" ", NativeTexts(row)), () => list.PerformItemClick(row, position, position));
+                        Native(row);
                     }
                     return;
-                case Android.Widget.ImageView image when image.Clickable:
-                    Add("[button] " + IdName(image.Id), () => image.PerformClick());
+                case Android.Views.ViewGroup group:
+                    for (var i = 0; i < group.ChildCount; i++)
+                        Native(group.GetChildAt(i));
                     return;
             }
-            if (view is Android.Views.ViewGroup group)
-                for (var i = 0; i < group.ChildCount; i++)
-                    Native(group.GetChildAt(i));
+            // A picture that takes taps is named by its picture, else by its id.
+            if (view.HasOnClickListeners)
+                Add("[tap] " + (view.Tag != null ? System.IO.Path.GetFileName(view.Tag.ToString()) : IdName(view.Id) ?? view.GetType().Name), () => view.PerformClick());
         }
 
         static readonly MethodInfo rendererOf = typeof(Platform).GetMethod("GetRenderer", BindingFlags.Static | BindingFlags.NonPublic);
@@ -282,12 +288,13 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// A native view's name: its id's in the app's resources (a picture button has no text).
+        /// A native view's name: its id's in the app's resources (a picture button has no text);
+        /// null for an id the app does not name.
         /// </summary>
         static string IdName(int id)
         {
             var ids = Xamarin.Forms.Application.Current.GetType().Assembly.GetTypes().FirstOrDefault(t => t.FullName.EndsWith("Resource+Id"));
-            return ids?.GetFields().FirstOrDefault(f => f.IsLiteral && (int)f.GetRawConstantValue() == id)?.Name ?? "#" + id;
+            return ids?.GetFields().FirstOrDefault(f => f.IsLiteral && (int)f.GetRawConstantValue() == id)?.Name;
         }
 
         static IEnumerable<string> Texts(Element element)
@@ -332,43 +339,6 @@ namespace AndroidHost
                 for (var i = 0; i < group.ChildCount; i++)
                     foreach (var child in NativeViews(group.GetChildAt(i)))
                         yield return child;
-        }
-
-        /// <summary>
-        /// An activity of the app's own (not the Forms one) on top: its views, texts, buttons,
-        /// tappable views, check boxes and the items of its lists and grids.
-        /// </summary>
-        static void WalkNative(Android.Views.View view)
-        {
-            if (view.Visibility != Android.Views.ViewStates.Visible)
-                return;
-            switch (view)
-            {
-                case Android.Widget.CheckBox box:
-                    Add("[switch] " + (box.Checked ? "on" : "off"), () => box.Checked = !box.Checked);
-                    return;
-                case Android.Widget.Button button:
-                    Add("[button] " + button.Text, () => button.PerformClick());
-                    return;
-                case Android.Widget.TextView text when !string.IsNullOrEmpty(text.Text):
-                    Add(view.HasOnClickListeners ? "[tap] " + text.Text : text.Text, view.HasOnClickListeners ? () => view.PerformClick() : (Action)null);
-                    return;
-                case Android.Widget.AdapterView list:
-                    for (var i = 0; i < list.ChildCount; i++)
-                    {
-                        var child = list.GetChildAt(i);
-                        int position = i;
-                        Add("[item] " + string.Join(" ", NativeTexts(child)), () => list.PerformItemClick(child, position, position));
-                        WalkNative(child);
-                    }
-                    return;
-                case Android.Views.ViewGroup group:
-                    for (var i = 0; i < group.ChildCount; i++)
-                        WalkNative(group.GetChildAt(i));
-                    return;
-            }
-            if (view.HasOnClickListeners)
-                Add("[tap] " + (view.Tag == null ? view.GetType().Name : System.IO.Path.GetFileName(view.Tag.ToString())), () => view.PerformClick());
         }
 
         static IEnumerable<string> NativeTexts(Android.Views.View view)
