@@ -106,7 +106,8 @@ namespace PostOp.Tests.Jobs
         }
 
         /// <summary>
-        /// From the message centre: my doctors, find a doctor, apply to the first one listed.
+        /// From the message centre: my doctors, find a doctor, apply to the first one listed (its
+        /// row's 关联).
         /// </summary>
         static void Apply()
         {
@@ -114,7 +115,15 @@ namespace PostOp.Tests.Jobs
             Tap(Screen<MessageCenterViewModel>().MyDoctorCommand);
             Tap(Screen<MyDoctorListViewModel>().AddDoctorCommand);
             var list = Screen<NewDoctorListViewModel>();
-            Tap(list.ApplyCommand, Until(() => list.ViewModelList.FirstOrDefault()));
+            Until(() => list.ViewModelList.FirstOrDefault());
+            // The first row's action, as the doctor cell's renderer draws the row.
+            OnMain(() =>
+            {
+                var rows = (Xamarin.Forms.ListView)Current.FindByName("listView");
+                var cell = ((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)rows).TemplatedItems[0];
+                Xamarin.Forms.Platform.Android.CellFactory.GetCell(cell, null, null, Android.App.Application.Context, rows)
+                    .FindViewById(PostOp.Patient.Droid.Resource.Id.ActionName).PerformClick();
+            });
             Tap(Screen<AddDoctorViewModel>().SendCommand);
             Until(() => MyCase);
         }
