@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Mirolor.XCore;
@@ -14,19 +11,13 @@ namespace PostOp.Shared.ViewModels.Doctors
     /// The doctor's patient education: the articles the doctor has sent, paged; one opens the
     /// patients it was (not) sent to, and the pre-operation education articles are there to send.
     /// </summary>
-    public class GuideViewModel : BaseViewModel
+    public class GuideViewModel : PagedListViewModel<Guide>
     {
-        const int PageSize = 10;
-
         protected virtual IGuideService GuideService
         {
             get { return ObjectContainer.Resolve<IGuideService>(); }
         }
 
-        ObservableCollection<Guide> viewModelList = new ObservableCollection<Guide>();
-        int pageIdx;
-        ICommand refreshCommand;
-        ICommand loadMoreCommand;
         ICommand guideTappedCommand;
         ICommand preopeducationCommand;
 
@@ -35,16 +26,9 @@ namespace PostOp.Shared.ViewModels.Doctors
             Title = "患者教育";
         }
 
-        public ObservableCollection<Guide> ViewModelList
+        protected override Task<PageableDto<Guide>> GetPageAsync(int page, int pageSize)
         {
-            get { return viewModelList; }
-            set
-            {
-                if (viewModelList == value)
-                    return;
-                viewModelList = value;
-                OnPropertyChanged("ViewModelList");
-            }
+            return GuideService.GetDoctorGuideAsync(page, pageSize);
         }
 
         /// <summary>
@@ -52,58 +36,9 @@ namespace PostOp.Shared.ViewModels.Doctors
         /// </summary>
         public override async void OnViewAppearing()
         {
+            IsFirstAppear = false;
             base.OnViewAppearing();
             await LoadAsync(true);
-            IsFirstAppear = false;
-        }
-
-        public async Task LoadAsync(bool fromStart)
-        {
-            try
-            {
-                var page = fromStart ? 0 : pageIdx + 1;
-                var dto = await GuideService.GetDoctorGuideAsync(page, PageSize);
-                var list = dto == null || dto.List == null ? new List<Guide>() : dto.List;
-                if (fromStart)
-                    ViewModelList = new ObservableCollection<Guide>(list);
-                else
-                    foreach (var guide in list)
-                        ViewModelList.Add(guide);
-                pageIdx = page;
-                CanLoadMoreData = dto != null && page + 1 < dto.TotalPages;
-            }
-            catch (Exception e)
-            {
-                DialogService.Toast(e.Message);
-            }
-        }
-
-        public ICommand RefreshCommand
-        {
-            get
-            {
-                return refreshCommand ?? (refreshCommand = new Command(async () =>
-                {
-                    IsRefreshing = true;
-                    await LoadAsync(true);
-                    IsRefreshing = false;
-                }, 1000));
-            }
-        }
-
-        public ICommand LoadMoreCommand
-        {
-            get
-            {
-                return loadMoreCommand ?? (loadMoreCommand = new Command(async () =>
-                {
-                    if (!CanLoadMoreData || IsLoadingMoreData)
-                        return;
-                    IsLoadingMoreData = true;
-                    await LoadAsync(false);
-                    IsLoadingMoreData = false;
-                }));
-            }
         }
 
         public ICommand GuideTappedCommand
