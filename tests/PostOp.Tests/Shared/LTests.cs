@@ -179,6 +179,36 @@ namespace PostOp.Tests.Shared
         }
 
         [Fact]
+        public async Task TheTemplatePageHidesItsNoticeOnceDrawnSubmitsWhatTheDoctorChangedAndGoesBack()
+        {
+            string submitted = null;
+            var messaging = ObjectContainer.Resolve<IMessagingService>();
+            messaging.Subscribe<TemplateChangedMessage, string>(this, "ChangedMessage", (s, t) => submitted = t);
+            // Each command as Html/template/template.html sends it to FinishedCommand, on a page of its own.
+            Action<string> page = sent =>
+            {
+                var html = new TemplateHtmlViewModel();
+                html.Init(new FupTemplateDto { Id = 3, Name = "胃肠肿瘤术后随访" }, "{\"id\":3,\"name\":\"胃肠肿瘤术后随访\"}", "{\"items\":[{\"title\":\"换药\",\"day\":3}]}");
+                html.OnViewAppearing();
+                html.FinishedCommand.Execute(sent);
+            };
+
+            page("{\"Command\":\"rendercomplete\"}");
+            for (var i = 0; i < 50 && !dialog.Calls.Any(c => c.Name == "HideLoading"); i++)
+                await Task.Delay(100);
+            Assert.Contains(dialog.Calls, c => c.Name == "HideLoading");
+            Assert.Empty(navigation.Calls);
+
+            page("{\"Command\":\"submit\",\"Data\":\"{\\\"items\\\":[{\\\"title\\\":\\\"换药\\\",\\\"day\\\":5}]}\"}");
+            Assert.Equal("{\"items\":[{\"title\":\"换药\",\"day\":5}]}", submitted);
+            Assert.Single(navigation.Calls, c => c.Name == "PopModalAsync");
+
+            page("{\"Command\":\"back\"}");
+            Assert.Equal(2, navigation.Calls.Count(c => c.Name == "PopModalAsync"));
+            messaging.Unsubscribe<TemplateChangedMessage, string>(this, "ChangedMessage");
+        }
+
+        [Fact]
         public async Task APlanFromAFirstDiagnosisTakesTheDoctorsFirstTemplateCategoryWhenTheCaseHasNone()
         {
             followup.Answers["GetTemplatesAsync"] = a => new TemplatesForSelect { Templates = new List<Template> { new Template { Code = "GI" } } };
