@@ -21,7 +21,17 @@ namespace PostOp.Doctor.Views
                     viewModel.FinishedCommand.Execute(data);
             });
             hybridWebView.LoadFinished += LoadFinished;
-            hybridWebView.LoadFromContent("Html/template/template.html");
+        }
+
+        bool loaded;
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            // The web view's renderer takes the request once it exists: on the first appearance.
+            if (!loaded)
+                hybridWebView.LoadFromContent("Html/template/template.html");
+            loaded = true;
         }
 
         void LoadFinished(object sender, EventArgs e)
