@@ -196,7 +196,8 @@ namespace AndroidHost
                     Add("[switch] " + (toggle.IsToggled ? "on" : "off"), () => toggle.IsToggled = !toggle.IsToggled);
                     return;
                 case XLabs.Forms.Controls.HybridWebView web:
-                    Add("[web] " + (web.Source ?? web.Uri?.ToString()));
+                    // Its address, or the one its renderer loaded (LoadFromContent's file:///android_asset/...).
+                    Add("[web] " + (web.Source ?? web.Uri?.ToString() ?? (web.GetValue(Renderer) as XLabs.Forms.Controls.HybridWebViewRenderer)?.Control?.Url));
                     return;
                 case View native when ((IElementController)native).LogicalChildren.Count == 0 && native.GetValue(Renderer) is IVisualElementRenderer renderer
                     && renderer.GetType().Assembly != typeof(IVisualElementRenderer).Assembly:
