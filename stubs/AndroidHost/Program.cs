@@ -195,6 +195,10 @@ namespace AndroidHost
                 case Switch toggle:
                     Add("[switch] " + (toggle.IsToggled ? "on" : "off"), () => toggle.IsToggled = !toggle.IsToggled);
                     return;
+                case XLabs.Forms.Controls.CalendarView calendar:
+                    // A day chosen on the calendar, as on a date picker.
+                    Add("[calendar] " + calendar.SelectedDate?.ToString("yyyy-MM-dd"), null, text => calendar.SelectedDate = DateTime.Parse(text));
+                    return;
                 case XLabs.Forms.Controls.HybridWebView web:
                     Add("[web] " + (web.Source ?? web.Uri?.ToString()));
                     return;
@@ -405,6 +409,9 @@ namespace AndroidHost
                     // The row's own buttons.
                     foreach (var button in Descendants((cell as ViewCell)?.View).OfType<Button>().Where(b => b.IsVisible && !string.IsNullOrEmpty(b.Text)))
                         Add("  [button] " + button.Text, () => ((IButtonController)button).SendClicked());
+                    // The row's long-press menu (its context actions): a tap runs the item.
+                    foreach (var action in cell?.ContextActions ?? Enumerable.Empty<MenuItem>())
+                        Add("  [menu] " + action.Text, () => ((IMenuItemController)action).Activate());
                 }
             }
         }

@@ -1,5 +1,6 @@
 // Stand-in for ZXing.Net.Mobile's Android scanner. The camera is a device: here it is a picture
-// the host puts in front of it (CameraImagePath, a JPEG or PNG file). Scan decodes the codes in
+// the host puts in front of it (CameraImagePath, a JPEG or PNG file; at start the file the setting
+// POSTOP_CAMERA names). Scan decodes the codes in
 // that picture with ZXing.Net; with no picture it waits until Cancel and then gives null.
 using System.Collections.Generic;
 using System.Threading;
@@ -19,7 +20,7 @@ namespace ZXing.Mobile
         /// <summary>
         /// The picture the camera sees (set by the host).
         /// </summary>
-        public static string CameraImagePath { get; set; }
+        public static string CameraImagePath { get; set; } = System.Environment.GetEnvironmentVariable("POSTOP_CAMERA");
 
         public static Android.App.Application Application { get; private set; }
 
