@@ -397,12 +397,15 @@ namespace AndroidHost
                         }
                     }
                     int group = g, row = index++;
-                    // A tap on the row lands on the outermost view of the cell that takes taps.
-                    var view = Tappable((cell as ViewCell)?.View);
                     Add("[item] " + text, () =>
                     {
-                        list.SelectedItem = item;
-                        list.NotifyRowTapped(list.IsGroupingEnabled ? group : 0, row, cell);
+                        // The row as the list holds it when tapped: a list refreshed since the screen
+                        // was read has new rows in it (with their parents), and the old ones left it.
+                        var tapped = row < rows.Count ? rows[row] : cell;
+                        // A tap on the row lands on the outermost view of the cell that takes taps.
+                        var view = Tappable((tapped as ViewCell)?.View);
+                        list.SelectedItem = tapped?.BindingContext ?? item;
+                        list.NotifyRowTapped(list.IsGroupingEnabled ? group : 0, row, tapped);
                         if (view != null)
                             Tapped(view.GestureRecognizers.OfType<TapGestureRecognizer>().First(), view);
                     });
