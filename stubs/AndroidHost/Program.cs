@@ -195,6 +195,10 @@ namespace AndroidHost
                 case Switch toggle:
                     Add("[switch] " + (toggle.IsToggled ? "on" : "off"), () => toggle.IsToggled = !toggle.IsToggled);
                     return;
+                case XLabs.Forms.Controls.CalendarView calendar:
+                    // A day chosen on the calendar, as on a date picker.
+                    Add("[calendar] " + calendar.SelectedDate?.ToString("yyyy-MM-dd"), null, text => calendar.SelectedDate = DateTime.Parse(text));
+                    return;
                 case XLabs.Forms.Controls.HybridWebView web:
                     // Its address, or the one its renderer loaded (LoadFromContent's file:///android_asset/...).
                     Add("[web] " + (web.Source ?? web.Uri?.ToString() ?? (web.GetValue(Renderer) as XLabs.Forms.Controls.HybridWebViewRenderer)?.Control?.Url));
@@ -394,18 +398,24 @@ namespace AndroidHost
                         }
                     }
                     int group = g, row = index++;
-                    // A tap on the row lands on the outermost view of the cell that takes taps.
-                    var view = Tappable((cell as ViewCell)?.View);
                     Add("[item] " + text, () =>
                     {
-                        list.SelectedItem = item;
-                        list.NotifyRowTapped(list.IsGroupingEnabled ? group : 0, row, cell);
+                        // The row as the list holds it when tapped: a list refreshed since the screen
+                        // was read has new rows in it (with their parents), and the old ones left it.
+                        var tapped = row < rows.Count ? rows[row] : cell;
+                        // A tap on the row lands on the outermost view of the cell that takes taps.
+                        var view = Tappable((tapped as ViewCell)?.View);
+                        list.SelectedItem = tapped?.BindingContext ?? item;
+                        list.NotifyRowTapped(list.IsGroupingEnabled ? group : 0, row, tapped);
                         if (view != null)
                             Tapped(view.GestureRecognizers.OfType<TapGestureRecognizer>().First(), view);
                     });
                     // The row's own buttons.
                     foreach (var button in Descendants((cell as ViewCell)?.View).OfType<Button>().Where(b => b.IsVisible && !string.IsNullOrEmpty(b.Text)))
                         Add("  [button] " + button.Text, () => ((IButtonController)button).SendClicked());
+                    // The row's long-press menu (its context actions): a tap runs the item.
+                    foreach (var action in cell?.ContextActions ?? Enumerable.Empty<MenuItem>())
+                        Add("  [menu] " + action.Text, () => ((IMenuItemController)action).Activate());
                 }
             }
         }
