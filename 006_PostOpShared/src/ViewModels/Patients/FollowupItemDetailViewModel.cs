@@ -397,6 +397,7 @@ namespace PostOp.Shared.ViewModels.Patients
                                 // empty path list.
                                 if (await TaskDetail.SaveText(FollowupServiceV2, Comment))
                                 {
+                                    Comment = null;
                                     // OnCommented is invoked without a null check, so the view
                                     // must assign it before saving or going back.
                                     OnCommented();
@@ -407,6 +408,7 @@ namespace PostOp.Shared.ViewModels.Patients
                             var filePaths = newAddPhotos.Select((c) => c.Url);
                             if (await TaskDetail.SaveImage(FollowupServiceV2, filePaths, Comment))
                             {
+                                Comment = null;
                                 OnCommented();
                             }
 
