@@ -19,6 +19,15 @@ namespace PostOp.Shared.Models
 		[JsonProperty(PropertyName = "routeName")]
 		public string RouteName { get; set; }
 
+		/// <summary>
+		/// The test's name: the last part of its route, the title its survey opens with.
+		/// </summary>
+		[JsonIgnore]
+		public string Name
+		{
+			get { return RouteName == null ? null : RouteName.Substring(RouteName.LastIndexOf('/') + 1); }
+		}
+
 		[JsonProperty(PropertyName = "image")]
 		public string Image { get; set; }
 	}
