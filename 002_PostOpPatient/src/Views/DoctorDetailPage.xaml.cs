@@ -367,6 +367,8 @@ namespace PostOp.Patient.Views
                 if (vm.SendBannner)
                 {
                     ShowSuccessView();
+                    // The doctor now has this patient's pennant: 送锦旗 does not open the form again.
+                    ((DoctorDetailViewModel)this.BindingContext).IsSendFlag = true;
                     // Resetting the flag makes the next successful send raise a change to true
                     // again.
                     vm.SendBannner = false;
