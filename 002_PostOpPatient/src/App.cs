@@ -32,7 +32,6 @@ using XLabs.Ioc;
 using Mirolor.XPlatforms.Services;
 using Mirolor.XPlatforms;
 using FollowupItemDetailViewModel = PostOp.Shared.ViewModels.Patients.FollowupItemDetailViewModel;
-using DiseaseViewModel = PostOp.Shared.ViewModels.Doctors.DiseaseViewModel;
 
 namespace PostOp.Patient
 {

@@ -14,7 +14,6 @@ using PostOp.Shared.ViewModels.Patients;
 using PostOp.Shared.Models;
 using System.ComponentModel;
 using System.Collections.Specialized;
-using DiseaseViewModel = PostOp.Shared.ViewModels.Doctors.DiseaseViewModel;
 using Device = Xamarin.Forms.Device;
 
 namespace PostOp.Patient.Views

@@ -9,7 +9,6 @@ using Mirolor.XCore.Mvvm;
 using PostOp.Shared.Messages;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
-using DiseaseViewModel = PostOp.Shared.ViewModels.Doctors.DiseaseViewModel;
 
 namespace PostOp.Shared.ViewModels.Patients
 {
