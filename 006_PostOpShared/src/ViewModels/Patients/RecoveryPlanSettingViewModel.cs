@@ -17,7 +17,7 @@ namespace PostOp.Shared.ViewModels.Patients
     public class RecoveryPlanSettingViewModel : BaseViewModel
     {
         IPatientFollowupService patientFollowupServiceV2;
-        DateTime? operationDate;
+        DateTime? operationDate = DateTime.Today;
         Diagnosis diagnosis;
         Operation operation;
         Action backCallback;
@@ -185,7 +185,8 @@ namespace PostOp.Shared.ViewModels.Patients
         }
 
         /// <summary>
-        /// Pops at once when nothing was picked; otherwise asks through BackCallback.
+        /// Pops at once when nothing was picked (the date still today, as the page opens with it);
+        /// otherwise asks through BackCallback.
         /// </summary>
         public ICommand BackCommand
         {
@@ -193,7 +194,7 @@ namespace PostOp.Shared.ViewModels.Patients
             {
                 return backCommand ?? (backCommand = new Command(async () =>
                 {
-                    if ((OperationDate == null && Diagnosis == null && Operation == null) || BackCallback == null)
+                    if ((OperationDate == DateTime.Today && Diagnosis == null && Operation == null) || BackCallback == null)
                     {
                         await NavigationService.PopAsync();
                         return;
