@@ -75,9 +75,10 @@ namespace PostOp.Tests.Jobs
 
         /// <summary>
         /// A signed-up patient who made a recovery plan (gastric cancer, laparoscopic radical
-        /// gastrectomy, two weeks ago) from the health tab.
+        /// gastrectomy, two weeks ago, or as many days as given; 0 leaves the date the page shows)
+        /// from the health tab.
         /// </summary>
-        static HealthViewModel WithPlan()
+        static HealthViewModel WithPlan(int daysAgo = 14)
         {
             Tap(SignUp().StartCommand);
             Tap(Screen<HealthEmptyViewModel>().CreatePlanCommand);
@@ -86,7 +87,8 @@ namespace PostOp.Tests.Jobs
             {
                 setting.Diagnosis = new Diagnosis { Id = 11, Name = "胃癌" };
                 setting.Operation = new Operation { Id = 21, Name = "腹腔镜胃癌根治术" };
-                setting.OperationDate = DateTime.Today.AddDays(-14);
+                if (daysAgo > 0)
+                    setting.OperationDate = DateTime.Today.AddDays(-daysAgo);
             });
             Tap(setting.SaveCommand);
             // The empty page closes itself once the plan is added.
@@ -205,9 +207,10 @@ namespace PostOp.Tests.Jobs
         [Fact]
         public void P5_PlanMadeFromTheHealthTab()
         {
-            WithPlan();
+            // Operated today: the date the page shows is the plan's.
+            WithPlan(0);
             var made = MyCase;
-            Assert.Equal(("胃癌", DateTime.Today.AddDays(-14)), (made.FirstDiagnosis, made.OperationDate));
+            Assert.Equal(("胃癌", DateTime.Today), (made.FirstDiagnosis, made.OperationDate));
         }
 
         [Fact]
@@ -220,6 +223,8 @@ namespace PostOp.Tests.Jobs
             var detail = Screen<FollowupItemDetailViewModel>();
             OnMain(() => detail.Comment = "饮食正常，伤口不疼");
             Tap(detail.SaveCommand);
+            // The message shows on the page and the box is emptied.
+            Until(() => detail.Comment == null && detail.TaskDetail.Messages.Any(m => m.Msg == "饮食正常，伤口不疼") ? detail : null);
             Until(() => { lock (Store.Sync) return Store.Feedbacks.FirstOrDefault(f => f.FupItemId == task.TaskId && f.Notes.Any(n => n.Comment == "饮食正常，伤口不疼")); });
             OnMain(() => ObjectContainer.Resolve<INavigationService>().RouteAsync(IMApplicationType.Direction, "FupTask/" + task.TaskId, null, true));
             Until(() => Current.BindingContext is FollowupItemDetailViewModel read && read != detail && read.TaskDetail?.MessageCount == 1 ? read : null);
@@ -234,7 +239,10 @@ namespace PostOp.Tests.Jobs
             Until(() => health.Current?.Doctor);
             Tap(health.MakeTestCommand);
             var tests = Screen<MakeTestViewModel>();
-            Tap(tests.TestCommand, Until(() => tests.ViewModelList.FirstOrDefault()));
+            var first = Until(() => tests.ViewModelList.FirstOrDefault());
+            // The list shows each test by its name.
+            Assert.Equal("病情反馈", OnMain(() => ((Xamarin.Forms.TextCell)((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)((Mirolor.XForms.Views.BaseView)Current).ContentView).TemplatedItems[0]).Text));
+            Tap(tests.TestCommand, first);
             Assert.NotNull(Screen<FeedbackSurveyViewModel>());
         }
 
@@ -267,6 +275,20 @@ namespace PostOp.Tests.Jobs
             Tap(mine.DoctorTappedCommand, mine.MedicalGroupList.First().Doctors.First());
             var card = Screen<DoctorDetailViewModel>();
             Assert.Equal("王医生", Until(() => card.Doctor)?.Name);
+            // Once the card is loaded (its spinner gone), 送锦旗: the form laid over the page sends
+            // the pennant, and the doctor is then known to have it (送锦旗 does not open the form again).
+            Until(() => card.DoctorCard);
+            Until(() => AndroidHUD.AndHUD.Shared.CurrentKind == null ? card : null);
+            var page = Current;
+            OnMain(() => ((Xamarin.Forms.Button)page.FindByName("SendBanner")).SendClicked());
+            var banner = Until(() =>
+            {
+                var group = ((Xamarin.Forms.Platform.Android.IVisualElementRenderer)Mirolor.XForms.Droid.App.Shared.GetRenderer.Invoke(null, new object[] { page })).ViewGroup;
+                return Enumerable.Range(0, group.ChildCount).Select(i => (group.GetChildAt(i) as Xamarin.Forms.Platform.Android.IVisualElementRenderer)?.Element.BindingContext).OfType<BannerSendingViewModel>().FirstOrDefault();
+            });
+            OnMain(() => banner.Message = "妙手仁心");
+            Tap(banner.SendBannerCommand);
+            Until(() => card.IsSendFlag ? card : null);
         }
 
         [Fact]
