@@ -106,6 +106,8 @@ namespace PostOpServer
             Bind(store, session, account);
             if (account.Patient != null)
                 account.Patient.IsDefaultPwd = account.InitialPassword != null && password == account.InitialPassword;
+            if (account.Patient != null)
+                InitialPasswords.JoinInvited(store, account);
             return account;
         }
 

@@ -28,8 +28,8 @@ namespace PostOpServer
         public readonly List<DoctorCheckIn> DoctorCheckIns = new List<DoctorCheckIn>();
         public readonly List<TreatingEntry> Treatings = new List<TreatingEntry>();
         public readonly Dictionary<long, DoctorTreatingTotalData> TreatingHistory = new Dictionary<long, DoctorTreatingTotalData>();
-        /// <summary>Case counts a doctor entered by hand (per department category), by doctor id.</summary>
-        public readonly Dictionary<long, Dictionary<long, long>> CaseCountHistory = new Dictionary<long, Dictionary<long, long>>();
+        /// <summary>Case counts a doctor entered by hand (by department category code), by doctor id.</summary>
+        public readonly Dictionary<long, Dictionary<string, long>> CaseCountHistory = new Dictionary<long, Dictionary<string, long>>();
 
         public CaseExtra ExtraOf(long caseId)
         {
@@ -306,13 +306,12 @@ namespace PostOpServer
             var teamId = Http.QLong(ctx, "teamId");
             if (teamId <= 0)
             {
+                // A private patient (team 0) of a doctor with no team is the doctor's own case.
                 var first = store.TeamsOf(doctor.Id).FirstOrDefault();
-                if (first == null)
-                    throw Http.Fail("请先创建或加入团队");
-                teamId = first.Team.Id;
+                teamId = first == null ? 0 : first.Team.Id;
             }
-            var team = MemberTeam(store, doctor, teamId);
-            var c = new Case { Id = store.NextId(), TeamId = team.Team.Id, PatientSex = SexType.Unkonwn, Status = status, InstanceStatus = FollowupStatus.Impossible };
+            var team = teamId == 0 ? null : MemberTeam(store, doctor, teamId);
+            var c = new Case { Id = store.NextId(), TeamId = teamId, PatientSex = SexType.Unkonwn, Status = status, InstanceStatus = FollowupStatus.Impossible };
             c.TeamPatientId = c.Id;
             FillCase(store, c, ctx);
             if (string.IsNullOrWhiteSpace(c.PatientName))
@@ -335,7 +334,7 @@ namespace PostOpServer
         public static List<TeamGroup> GroupsOf(TeamRecord team, string groupIds)
         {
             var ids = Ids(groupIds);
-            return (team.Team.Groups ?? new List<TeamGroup>()).Where(g => ids.Contains(g.Id)).ToList();
+            return (team == null || team.Team.Groups == null ? new List<TeamGroup>() : team.Team.Groups).Where(g => ids.Contains(g.Id)).ToList();
         }
 
         public static TeamRecord MemberTeam(Store store, Account doctor, long teamId)

@@ -1,6 +1,7 @@
 // Part of the PostOpServer stand-in (see Program.cs): a patient whom a doctor invites before they
 // registered gets an account with an initial password, sent by SMS (written to the console). A
-// sign-in with that password marks the patient (defaultPwd), and the app asks for a new one.
+// sign-in with that password marks the patient (defaultPwd), and the app asks for a new one;
+// signing in takes up the invitations.
 using System;
 using System.Linq;
 using PostOp.Shared.Models;
@@ -32,6 +33,22 @@ namespace PostOpServer
                 account.InitialPassword = password;
             Http.Log("SMS to " + mobile + ": your account is ready, initial password " + password);
             return account;
+        }
+
+        /// <summary>
+        /// Signing in takes up the patient's invitations (the step the SMS leads to): each
+        /// inviting team's case becomes the patient's, and its doctor is told.
+        /// </summary>
+        public static void JoinInvited(Store store, Account patient)
+        {
+            lock (store.Sync)
+                foreach (var record in store.Cases.Where(c => c.Case.Status == TeamPatientStatus.Invited && (c.Case.PatientId == patient.Id || c.Case.PatientMobile == patient.Mobile)))
+                {
+                    record.Case.PatientId = patient.Id;
+                    record.Case.Status = TeamPatientStatus.Joined;
+                    store.ExtraOf(record.Case.Id).StatusTime = DateTime.Now;
+                    store.AddNotice(record.CreatorId, "团队邀请", patient.Name + "接受了您的邀请", patient.Name);
+                }
         }
     }
 }

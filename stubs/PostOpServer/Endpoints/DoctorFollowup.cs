@@ -386,10 +386,10 @@ namespace PostOpServer.Endpoints
                     throw Http.Fail("数量不能为负数");
                 lock (store.Sync)
                 {
-                    Dictionary<long, long> counts;
+                    Dictionary<string, long> counts;
                     if (!store.CaseCountHistory.TryGetValue(doctor.Id, out counts))
-                        store.CaseCountHistory[doctor.Id] = counts = new Dictionary<long, long>();
-                    counts[Http.QId(ctx, "departCategoryId")] = count;
+                        store.CaseCountHistory[doctor.Id] = counts = new Dictionary<string, long>();
+                    counts[HistoryKey(store, Http.QId(ctx, "departCategoryId"))] = count;
                 }
                 return Done(Http.Json(History(store, doctor)));
             });
@@ -619,7 +619,8 @@ namespace PostOpServer.Endpoints
                 var body = await Http.BodyText(ctx);
                 if (string.IsNullOrWhiteSpace(body))
                     body = store.ExtraOf(record.Case.Id).Draft;
-                Fup.Assign(store, record, doctor, DateTime.Today, body, Http.QLong(ctx, "templateId"));
+                // The plan's days are days after the operation, as in the patient's own plans.
+                Fup.Assign(store, record, doctor, record.Case.OperationDate ?? DateTime.Today, body, Http.QLong(ctx, "templateId"));
                 return Http.Text("发布成功");
             });
             Func<HttpContext, Task<IResult>> deleteInstance = ctx =>
@@ -838,27 +839,36 @@ namespace PostOpServer.Endpoints
             }
         }
 
+        /// <summary>
+        /// A history count is kept by its category's code (the id of a category is its place in
+        /// the reference categories, from 1); a treatment's by its id.
+        /// </summary>
+        static string HistoryKey(Store store, long departCategoryId)
+        {
+            var all = store.Reference.TemplateCategories;
+            return departCategoryId >= 1 && departCategoryId <= all.Count ? all[(int)departCategoryId - 1].Code : departCategoryId.ToString();
+        }
+
         static JObject History(Store store, Account doctor)
         {
             lock (store.Sync)
             {
-                Dictionary<long, long> counts;
+                Dictionary<string, long> counts;
                 store.CaseCountHistory.TryGetValue(doctor.Id, out counts);
-                counts = counts ?? new Dictionary<long, long>();
+                counts = counts ?? new Dictionary<string, long>();
                 var cases = Fup.WorkCases(store, doctor);
-                var diseases = store.Reference.TemplateCategories.Where(t => t.DepartmentCode == doctor.Doctor.DepartmentCode || cases.Any(c => c.Case.TemplateCode == t.Code)).ToList();
-                long id = 0;
+                var all = store.Reference.TemplateCategories;
+                var diseases = all.Where(t => t.DepartmentCode == doctor.Doctor.DepartmentCode || cases.Any(c => c.Case.TemplateCode == t.Code)).ToList();
                 var diagnosis = diseases.Select(t =>
                 {
-                    id++;
                     long manual;
-                    var count = counts.TryGetValue(id, out manual) ? manual : cases.Count(c => c.Case.TemplateCode == t.Code);
-                    return new OperationItem { DepartCategoryId = (int)id, Name = t.Name, Count = (int)count };
+                    var count = counts.TryGetValue(t.Code, out manual) ? manual : cases.Count(c => c.Case.TemplateCode == t.Code);
+                    return new OperationItem { DepartCategoryId = all.IndexOf(t) + 1, Name = t.Name, Count = (int)count };
                 }).ToList();
                 var treat = Fup.CountBy(cases, c => Fup.Split(c.OperationNames), "", "", "").Select((s, i) =>
                 {
                     long manual;
-                    var count = counts.TryGetValue(1000 + i, out manual) ? manual : s.Count;
+                    var count = counts.TryGetValue((1000 + i).ToString(), out manual) ? manual : s.Count;
                     return new OperationItem { DepartCategoryId = 1000 + i, Name = s.Display, Count = (int)count };
                 }).ToList();
                 return JObject.FromObject(new CaseStatistics { Department = doctor.Doctor.DepartmentName, Diagnosis = diagnosis, Treat = treat });
@@ -992,7 +1002,32 @@ namespace PostOpServer.Endpoints
             List<BaseData> list;
             if (!string.IsNullOrEmpty(firstDiagnosis) && byDiagnosis.TryGetValue(firstDiagnosis, out list))
                 return list;
+            // A diagnosis below a disease (胃窦癌 under 胃癌) gets the operations of its disease.
+            BaseData tree;
+            var path = store.Reference.Diseases.TryGetValue(templateCode, out tree) ? DiseasePath(tree, firstDiagnosis) : null;
+            var disease = path == null ? null : path.LastOrDefault(d => byDiagnosis.ContainsKey(d.Code));
+            if (disease != null)
+                return byDiagnosis[disease.Code];
             return byDiagnosis.TryGetValue("*", out list) ? list : new List<BaseData>();
+        }
+
+        /// <summary>The diseases from the tree's root down to the one of the code; null when it is not in the tree.</summary>
+        static List<BaseData> DiseasePath(BaseData node, string code)
+        {
+            if (node == null || string.IsNullOrEmpty(code))
+                return null;
+            if (node.Code == code)
+                return new List<BaseData> { node };
+            foreach (var child in node.Items ?? new List<BaseData>())
+            {
+                var path = DiseasePath(child, code);
+                if (path != null)
+                {
+                    path.Insert(0, node);
+                    return path;
+                }
+            }
+            return null;
         }
 
         static List<Tag> Tags(Store store, Account doctor, long teamId, TagType type)

@@ -22,11 +22,12 @@ namespace PostOpServer.Endpoints
         {
             Func<HttpContext, Account> patientOf = ctx => PatientBaseEndpoints.Patient(ctx, store);
 
-            // The open tasks due within a week show on the patient's home list.
+            // The open tasks due within a week show on the patient's home list, with what the
+            // month list gives (a questionnaire's questions).
             store.PortalTasks = c =>
             {
                 lock (store.Sync)
-                    return store.Tasks.Where(t => t.CaseId == c.Case.Id && !Fup.Done(t) && t.Due <= DateTime.Today.AddDays(7)).OrderBy(t => t.Due).Select(Fup.Task).ToList();
+                    return WithQuestions(store, c, store.Tasks.Where(t => t.CaseId == c.Case.Id && !Fup.Done(t) && t.Due <= DateTime.Today.AddDays(7)).OrderBy(t => t.Due).Select(Fup.Task).ToList());
             };
 
             app.MapGet(P + "cases", (HttpContext ctx) =>
@@ -578,9 +579,7 @@ namespace PostOpServer.Endpoints
             lock (store.Sync)
             {
                 var all = store.Tasks.Where(t => t.CaseId == record.Case.Id && filter(t)).ToList();
-                var inMonth = all.Where(t => t.Due.Year == month.Year && t.Due.Month == month.Month).OrderBy(t => t.Due).Select(Fup.Task).ToList();
-                foreach (var task in inMonth.Where(t => (int)t.FollowupItemType == Surveys.QuestionnaireType))
-                    task.Content = Surveys.Questionnaire(store, record.Case.Id);
+                var inMonth = WithQuestions(store, record, all.Where(t => t.Due.Year == month.Year && t.Due.Month == month.Month).OrderBy(t => t.Due).Select(Fup.Task).ToList());
                 var prev = all.Where(t => t.Due < month).Select(t => (DateTime?)t.Due).Max();
                 var next = all.Where(t => t.Due >= month.AddMonths(1)).Select(t => (DateTime?)t.Due).Min();
                 Func<DateTime?, string> url = d => d.HasValue ? path + "?caseId=" + record.Case.Id + "&period=" + d.Value.ToString("yyyy-MM") : null;
@@ -594,6 +593,14 @@ namespace PostOpServer.Endpoints
                     Tasks = inMonth
                 };
             }
+        }
+
+        /// <summary>The tasks of a case, a questionnaire's with its questions.</summary>
+        static List<FollowupTask> WithQuestions(Store store, CaseRecord record, List<FollowupTask> tasks)
+        {
+            foreach (var task in tasks.Where(t => (int)t.FollowupItemType == Surveys.QuestionnaireType))
+                task.Content = Surveys.Questionnaire(store, record.Case.Id);
+            return tasks;
         }
 
         static void Comment(Store store, Account patient, TaskRecord t, string comment, List<Attachment> files)

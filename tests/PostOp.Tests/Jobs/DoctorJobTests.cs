@@ -220,13 +220,26 @@ namespace PostOp.Tests.Jobs
             Assert.Equal(c.Id, Until(() => detail.Case).Id);
         }
 
+        /// <summary>
+        /// A doctor with no team adds a private patient: the doctor's own case, on the patients tab.
+        /// </summary>
         [Fact]
         public void D07_ANewPatientIsTheDoctorsCaseOnTheServer()
         {
-            var detail = WithCase();
-            var saved = Store.Cases.Single(c => c.Case.Id == detail.Case.Id);
-            Assert.Equal("李四", saved.Case.PatientName);
-            Assert.Equal(Store.Accounts.Last().Id, saved.CreatorId);
+            var mobile = SignUp();
+            Tab(1);
+            Tap(Screen<PatientManagementViewModel>().CreatePatientCommand);
+            var add = Screen<AddPatientDataViewModel>();
+            Until(() => add.IsPrivate ? add.Case : null);
+            OnMain(() => { add.Case.PatientName = "李四"; add.Case.PatientMobile = "13900000" + (100 + mobiles); });
+            Tap(add.SaveCommand);
+            var detail = Screen<PatientDetailViewModel>();
+            var saved = Store.Cases.Single(c => c.Case.Id == Until(() => detail.Case).Id);
+            Assert.Equal(("李四", 0L, Store.Accounts.Single(a => a.Mobile == mobile).Id), (saved.Case.PatientName, saved.Case.TeamId, saved.CreatorId));
+            Tab(1);
+            var patients = Screen<PatientManagementViewModel>();
+            Tap(patients.RefreshCommand);
+            Until(() => patients.ViewModelList?.FirstOrDefault(x => x.Id == saved.Case.Id));
         }
 
         [Fact]
@@ -280,6 +293,10 @@ namespace PostOp.Tests.Jobs
             Until(() => Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case.PatientName == "李四海" ? "saved" : null);
         }
 
+        /// <summary>
+        /// The invited patient signs in to the patient app with the initial password of the SMS,
+        /// which takes up the invitation: the case is the patient's.
+        /// </summary>
         [Fact]
         public void D09_AnInvitationGivesThePatientAnAccount()
         {
@@ -287,7 +304,15 @@ namespace PostOp.Tests.Jobs
             Tap(detail.InviteCommand);
             Tap(Screen<InvitationSendingViewModel>().InviteCommand);
             Answer("确定");
-            Until(() => Store.Accounts.FirstOrDefault(a => a.Mobile == detail.Case.PatientMobile));
+            var patient = Until(() => Store.Accounts.FirstOrDefault(a => a.Mobile == detail.Case.PatientMobile));
+            Dispose();
+            Start("patient");
+            Tap(Screen<BootViewModel>().LoginCommand);
+            var login = Screen<LoginViewModel>();
+            OnMain(() => { login.Mobile = patient.Mobile; login.Password = patient.InitialPassword; });
+            Tap(login.LoginCommand);
+            var invited = Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case;
+            Until(() => invited.Status == TeamPatientStatus.Joined && invited.PatientId == patient.Id ? invited : null);
         }
 
         [Fact]
@@ -413,6 +438,8 @@ namespace PostOp.Tests.Jobs
         {
             var detail = WithPlan();
             Until(() => Store.Tasks.FirstOrDefault(t => t.CaseId == detail.Case.Id));
+            // The plan's days count from the operation (four days ago), not from publishing.
+            Assert.Equal(DateTime.Today.AddDays(-4), Store.Plans[detail.Case.Id].StartDate);
         }
 
         [Fact]

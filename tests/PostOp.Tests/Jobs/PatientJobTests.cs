@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using Mirolor.XCore;
@@ -200,6 +201,8 @@ namespace PostOp.Tests.Jobs
             var health = WithPlan();
             Assert.NotEmpty(health.Current.Tasks);
             Assert.Equal("胃癌", health.Current.Case.FirstDiagnosis);
+            // The survey (病情反馈) carries its questions, as the month list gives them.
+            Assert.NotEmpty(health.Current.Tasks.First(t => t.Title == "病情反馈").Content ?? new List<PatientFeedbackQuestion>());
         }
 
         [Fact]
@@ -214,7 +217,7 @@ namespace PostOp.Tests.Jobs
         public void P6_FeedbackOnATaskReadBackOnItsDetail()
         {
             var health = WithPlan();
-            var task = health.Current.Tasks.First(t => t.Title == "病情反馈");
+            var task = health.Current.Tasks.First(t => t.Title == "术后饮食");
             Tap(health.GoToTaskCommand, task);
             Tap(Screen<FeedBackGuideViewModel>().FeedbackCommand);
             var detail = Screen<FollowupItemDetailViewModel>();
