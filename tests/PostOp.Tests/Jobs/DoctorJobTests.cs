@@ -267,6 +267,35 @@ namespace PostOp.Tests.Jobs
             SignUp();
             Tap(Screen<WorkBenchViewModel>().StatisticsCommand);
             Screen<OperationStatisticsViewModel>();
+            // A history count set on the e-card stays with its disease when the department changes.
+            Tab(3);
+            var me = Screen<PersonalViewModel>();
+            Tap(Until(() => me.Doctor != null ? me : null).ECardCommand);
+            var card = Screen<ECardPreviewViewModel>();
+            Tap(Until(() => card.DoctorCard != null ? card : null).EditCommand);
+            var edit = Screen<MyEcardEditViewModel>();
+            Tap(edit.NavigateToHistoryDataCommand);
+            var history = Screen<OperationHistoryViewModel>().DiagnoseCatalogViewModel;
+            Tap(history.EditCountCommand, Until(() => history.Items.FirstOrDefault()));
+            var prompt = Until(() => Xamarin.Forms.Platform.Android.Dialogs.Open.LastOrDefault());
+            prompt.Text = "35";
+            prompt.Answer(prompt.Buttons.ToList().IndexOf("确定"));
+            Until(() => history.TotalCount == 35 ? history : null);
+            OnMain(() => { ObjectContainer.Resolve<INavigationService>().PopAsync(true); });
+            Screen<MyEcardEditViewModel>();
+            Tap(edit.NavigateToPersonalInfoCommand);
+            var info = Screen<PersonalInfoViewModel>();
+            Tap(info.DepartmentPickerClickCommand);
+            var section = Screen<DepartmentSectionViewModel>();
+            Tap(section.ItemSelectedCommand, Until(() => section.Sections?.FirstOrDefault()));
+            var department = Screen<DepartmentSelectViewModel>();
+            Tap(department.ItemSelectedCommand, Until(() => department.DepartmentList?.Skip(1).FirstOrDefault()));
+            Screen<PersonalInfoViewModel>();
+            Tap(info.SaveOrUpdateCommand);
+            Screen<MyEcardEditViewModel>();
+            Tap(edit.NavigateToHistoryDataCommand);
+            var other = Screen<OperationHistoryViewModel>().DiagnoseCatalogViewModel;
+            Assert.Equal(0, Until(() => other.Items.FirstOrDefault()).Count);
         }
 
         [Fact]
