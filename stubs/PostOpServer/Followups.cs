@@ -306,9 +306,11 @@ namespace PostOpServer
             var teamId = Http.QLong(ctx, "teamId");
             if (teamId <= 0)
             {
-                // A private patient (team 0) of a doctor with no team is the doctor's own case.
-                var first = store.TeamsOf(doctor.Id).FirstOrDefault();
-                teamId = first == null ? 0 : first.Team.Id;
+                // A private patient (team 0) goes to the doctor's own team, the first that is not
+                // public (the team the app takes as the doctor's); without one it is the doctor's
+                // own case.
+                var own = store.TeamsOf(doctor.Id).FirstOrDefault(t => !t.Team.IsPublic);
+                teamId = own == null ? 0 : own.Team.Id;
             }
             var team = teamId == 0 ? null : MemberTeam(store, doctor, teamId);
             var c = new Case { Id = store.NextId(), TeamId = teamId, PatientSex = SexType.Unkonwn, Status = status, InstanceStatus = FollowupStatus.Impossible };
