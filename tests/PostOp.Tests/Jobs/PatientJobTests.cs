@@ -224,12 +224,15 @@ namespace PostOp.Tests.Jobs
             Tap(health.GoToTaskCommand, task);
             Tap(Screen<FeedBackGuideViewModel>().FeedbackCommand);
             var detail = Screen<FollowupItemDetailViewModel>();
+            Until(() => detail.TaskDetail);
             OnMain(() => detail.Comment = "饮食正常，伤口不疼");
             Tap(detail.SaveCommand);
             // The message shows on the page and the box is emptied.
             Until(() => detail.Comment == null && detail.TaskDetail.Messages.Any(m => m.Msg == "饮食正常，伤口不疼") ? detail : null);
             Until(() => { lock (Store.Sync) return Store.Feedbacks.FirstOrDefault(f => f.FupItemId == task.TaskId && f.Notes.Any(n => n.Comment == "饮食正常，伤口不疼")); });
-            OnMain(() => ObjectContainer.Resolve<INavigationService>().RouteAsync(IMApplicationType.Direction, "FupTask/" + task.TaskId, null, true));
+            // Opened again from the health tab's to-do list, the task shows the message.
+            Tap(health.GoToTaskCommand, task);
+            Tap(Screen<FeedBackGuideViewModel>().FeedbackCommand);
             Until(() => Current.BindingContext is FollowupItemDetailViewModel read && read != detail && read.TaskDetail?.MessageCount == 1 ? read : null);
         }
 

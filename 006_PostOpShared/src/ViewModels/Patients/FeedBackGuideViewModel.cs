@@ -65,7 +65,7 @@ namespace PostOp.Shared.ViewModels.Patients
                     if (Task.Content != null && Task.Content.Count > 0)
                         await NavigationService.PushAsync<FeedbackSurveyViewModel, FollowupTask>(Task);
                     else
-                        await NavigationService.PushAsync<FollowupItemDetailViewModel, FollowupTask>(Task);
+                        await NavigationService.PushAsync<FollowupItemDetailViewModel, long>(Task.TaskId);
                 }, 1000));
             }
         }

@@ -161,7 +161,7 @@ namespace PostOp.Shared.ViewModels.Patients
 
         /// <summary>
         /// A task with a guide shows the guide first; one with questions is answered on the survey
-        /// page; any other opens the task's page.
+        /// page; any other opens the task's page, loaded by its id as the month list opens it.
         /// </summary>
         internal static async Task OpenTask(INavigationService navigation, FollowupTask task, long caseId)
         {
@@ -172,7 +172,7 @@ namespace PostOp.Shared.ViewModels.Patients
             else if (task.Content != null && task.Content.Count > 0)
                 await navigation.PushAsync<FeedbackSurveyViewModel, FollowupTask>(task);
             else
-                await navigation.PushAsync<FollowupItemDetailViewModel, FollowupTask, long>(task, caseId);
+                await navigation.PushAsync<FollowupItemDetailViewModel, long, long>(task.TaskId, caseId);
         }
     }
 }
