@@ -1,7 +1,13 @@
-// Stand-in for the JPush Android binding (CN.Jpush.Android): a push service. There is no push
-// server here: the calls are kept (debug mode, stopped, tags, alias) and an alias or tag set is
-// answered at once with success (0).
+// Stand-in for the JPush Android binding (CN.Jpush.Android): a push service. Its push server is the
+// server replacement's (POSTOP_SERVER, stubs/PostOpServer Endpoints/Push.cs): once an alias is set,
+// the pushes held there for it are pulled every second, and each is sent as the broadcast JPush
+// sends (NOTIFICATION_RECEIVED, its {c, mt, u} in the EXTRA extra). The other calls are kept
+// (debug mode, stopped, tags) and an alias or tag set is answered at once with success (0).
+using System;
 using System.Collections.Generic;
+using System.Net.Http;
+using System.Text.Json;
+using System.Threading;
 using Android.Content;
 using Android.Runtime;
 
@@ -32,6 +38,9 @@ namespace CN.Jpush.Android.Api
 
         public static ICollection<string> Tags { get; private set; }
 
+        static readonly HttpClient http = new HttpClient();
+        static Timer pull;
+
         public static void SetDebugMode(bool debug)
         {
             DebugMode = debug;
@@ -61,7 +70,25 @@ namespace CN.Jpush.Android.Api
         public static void SetAlias(Context context, string alias, ITagAliasCallback callback)
         {
             Alias = alias;
+            pull = pull ?? new Timer(_ => Pull(context), null, 1000, 1000);
             if (callback != null) callback.GotResult(0, alias, Tags);
+        }
+
+        static void Pull(Context context)
+        {
+            var server = Environment.GetEnvironmentVariable("POSTOP_SERVER");
+            if (string.IsNullOrEmpty(server) || string.IsNullOrEmpty(Alias) || IsPushStopped)
+                return;
+            try
+            {
+                var text = http.GetStringAsync(server + "/push/pull?alias=" + Uri.EscapeDataString(Alias)).Result;
+                foreach (var push in JsonSerializer.Deserialize<List<JsonElement>>(text))
+                    context.SendBroadcast(new Intent(ActionNotificationReceived).PutExtra(ExtraExtra, push.GetRawText()));
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("[jpush] pull: " + e.Message);
+            }
         }
 
         public static void OnResume(Context context)

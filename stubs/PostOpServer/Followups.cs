@@ -809,6 +809,8 @@ namespace PostOpServer
                 var c = store.FindCase(t.CaseId);
                 if (c != null && c.Case.PatientId.HasValue)
                     store.AddNotice(c.Case.PatientId.Value, "医生回复", doctor.Name + "医生回复了您的" + t.Title + ": " + message.Trim(), doctor.Name);
+                if (c != null && c.Case.PatientId.HasValue)
+                    store.Push(c.Case.PatientId.Value, NoticeType.DoctorReplyFollowupItem);
             }
         }
 

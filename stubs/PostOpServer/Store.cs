@@ -171,6 +171,7 @@ namespace PostOpServer
             dynamic.EventTimeDisplay = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             lock (Sync)
                 Dynamics.Add(new DynamicRecord { DoctorId = doctorId, Dynamic = dynamic });
+            Push(doctorId, dynamic.NoticeType);
             return dynamic;
         }
 

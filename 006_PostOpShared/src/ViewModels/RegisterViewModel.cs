@@ -245,6 +245,7 @@ namespace PostOp.Shared.ViewModels
                             return;
                         }
                         ContextService.CurrentUser = user;
+                        ObjectContainer.Resolve<Mirolor.XCore.Services.IPushService>()?.SetAlias(user.Id.ToString());
                         DialogService.ShowSuccess("注册成功");
                         // A new doctor fills in the e-card first, a new patient the personal details;
                         // completing them enters the app.

@@ -140,6 +140,7 @@ namespace PostOp.Shared.ViewModels
             if (user != null && user.Id > 0)
             {
                 ContextService.CurrentUser = user;
+                ObjectContainer.Resolve<Mirolor.XCore.Services.IPushService>()?.SetAlias(user.Id.ToString());
                 if (IsDoctorApp)
                     NavigationService.PushToMain<Doctors.MainViewModel>(true);
                 else

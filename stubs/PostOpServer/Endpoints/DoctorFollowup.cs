@@ -720,6 +720,8 @@ namespace PostOpServer.Endpoints
                 lock (store.Sync)
                     if (Fup.Done(t))
                         t.Viewed = true;
+                if (Fup.Done(t) && store.FindCase(t.CaseId)?.Case.PatientId is long patientId)
+                    store.Push(patientId, NoticeType.DoctorViewFollowupItem);
                 return Done(Http.Json(Fup.Detail(store, t)));
             });
             post("/feedback/comment", ctx =>

@@ -126,6 +126,8 @@ namespace PostOpServer.Endpoints
                     task.Viewed = task.Replied = true;
                 if (f.FeedBackUserId.HasValue)
                     store.AddNotice(f.FeedBackUserId.Value, "医生回复", doctor.Name + "医生：" + comment, doctor.Name);
+                if (f.FeedBackUserId.HasValue)
+                    store.Push(f.FeedBackUserId.Value, NoticeType.DoctorReplyFollowupItem);
             }
         }
 

@@ -518,6 +518,7 @@ namespace PostOpServer.Endpoints
                     store.Cases.Add(new CaseRecord { Case = c, CreatorId = team.LeaderId });
                     store.ExtraOf(c.Id).PatientComment = Http.Q(ctx, "comment");
                     store.AddNotice(team.LeaderId, "患者申请", patient.Name + "申请加入" + team.Team.Name, patient.Name);
+                    store.Push(team.LeaderId, NoticeType.PatientApply);
                 }
                 return Http.Text("申请已提交");
             });

@@ -570,6 +570,7 @@ namespace PostOpServer.Endpoints
                     record.Case.Status = TeamPatientStatus.Applying;
                     store.ExtraOf(record.Case.Id).StatusTime = DateTime.Now;
                     store.AddNotice(record.CreatorId, "患者申请", patient.Name + "重新提交了申请", patient.Name);
+                    store.Push(record.CreatorId, NoticeType.PatientApply);
                 }
                 return Http.Text("申请已提交");
             });

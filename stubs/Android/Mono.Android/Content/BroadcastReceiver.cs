@@ -1,8 +1,11 @@
 // Stand-in for the Android host: a broadcast receiver (the manifest entry and the receiver). A
-// broadcast sent through Context.SendBroadcast reaches every registered receiver whose filter
-// names its action.
+// broadcast sent through Context.SendBroadcast reaches, on the main thread, every registered
+// receiver whose filter names its action, and a new instance of each of the app's manifest
+// receivers (a [BroadcastReceiver] class) whose [IntentFilter] names it.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 
 namespace Android.Content
 {
@@ -26,6 +29,9 @@ namespace Android.Content
                 if (Array.IndexOf(pair.Value, intent.Action) >= 0)
                     pair.Key.OnReceive(context, intent);
             }
+            foreach (var type in AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android")).SelectMany(a => a.GetTypes())
+                .Where(t => t.IsDefined(typeof(BroadcastReceiverAttribute)) && t.GetCustomAttributes<Android.App.IntentFilterAttribute>().Any(f => Array.IndexOf(f.Actions, intent.Action) >= 0)))
+                ((BroadcastReceiver)Activator.CreateInstance(type, true)).OnReceive(context, intent);
         }
     }
 

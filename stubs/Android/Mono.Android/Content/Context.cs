@@ -109,7 +109,7 @@ namespace Android.Content
 
         public virtual void SendBroadcast(Intent intent)
         {
-            BroadcastReceiver.Deliver(this, intent);
+            new Handler(Looper.MainLooper).Post(() => BroadcastReceiver.Deliver(this, intent));
         }
     }
 }
