@@ -450,5 +450,17 @@ namespace PostOp.Tests.Jobs
             Tap(comment.SaveCommand);
             Until(() => PostOpServer.Fup.Notes(Store, task.Id).FirstOrDefault(n => n.Comment == "恢复良好，继续观察"));
         }
+
+        [Fact]
+        public void D13_APatientsFeedbackIsPushedToTheOpenCaseDetail()
+        {
+            var detail = WithPlan();
+            var patient = PostOpServer.Accounts.Register(Store, new PostOpServer.Session(), UserType.Patient, detail.Case.PatientMobile, "secret1", "李四", null);
+            var task = Until(() => Store.Tasks.FirstOrDefault(t => t.CaseId == detail.Case.Id));
+            // The detail loads once more when it appears again within 1.5 s of its first load.
+            System.Threading.Thread.Sleep(2000);
+            PostOpServer.Fup.Answer(Store, patient, task, "伤口不疼了", null, null, null);
+            Until(() => detail.ViewModelList.FirstOrDefault(d => d.BusinessId == task.Id));
+        }
     }
 }
