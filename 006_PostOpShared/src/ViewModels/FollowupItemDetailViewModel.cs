@@ -649,7 +649,7 @@ namespace PostOp.Shared.ViewModels
                     try
                     {
                         var tagIds = string.Join(",", Tags.Where(t => t.Selected).Select(t => t.Id));
-                        var res = await FollowupService.AddFeedbackAsync(taskId, tagIds, HandleNotes, null);
+                        var res = await FollowupService.AddFeedbackAsync(taskId, tagIds, HandleNotes, new string[0]);
                         RealHandleNotes = HandleNotes;
                         IsHandleNotesEditorFocused = false;
                         MessagingService.Send(FollowupItemMessage.Instance, "DoctorSaveFeedback");
