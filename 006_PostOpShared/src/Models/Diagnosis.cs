@@ -47,6 +47,14 @@ namespace PostOp.Shared.Models
             }
         }
 
+        /// <summary>
+        /// Lists and joined texts (其他诊断) show the name, as Operation does.
+        /// </summary>
+        public override string ToString()
+        {
+            return Name;
+        }
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         public virtual void OnPropertyChanged(string propertyName)
