@@ -14,7 +14,7 @@ using Mirolor.XCore.Services;
 namespace PostOp.Shared.ViewModels.Doctors
 {
     /// <summary>
-    /// 患者标签：the team's case tags (TagType.MedicalCase) with the case's own tags selected; new
+    /// 患者标签：the team's case tags (TagType.MedicalCase) and the case's own, these selected; new
     /// tags can be added for the team, and saving sets the selected tags on the case.
     /// </summary>
     public class CaseTagsViewModel : BaseViewModel
@@ -106,6 +106,10 @@ namespace PostOp.Shared.ViewModels.Doctors
             try
             {
                 var list = await FollowupService.GetTagListAsync(Case.TeamId, TagType.MedicalCase);
+                // The case's own tags that the team's list lacks (made with team 0 when the
+                // patient was entered) are listed too, so saving keeps them.
+                if (Case.Tags != null)
+                    list.AddRange(Case.Tags.Where(t => list.All(l => l.Id != t.Id)));
                 // The case's own tags come selected.
                 var selectedIds = Case.Tags == null ? new List<long>() : Case.Tags.Select(t => t.Id).ToList();
                 foreach (var tag in list)
