@@ -338,6 +338,8 @@ namespace PostOp.Shared.ViewModels
             MessagingService.Subscribe<CaseMessage>(this, "AttendanceChanged", async s => await Refresh());
             MessagingService.Subscribe<CaseMessage>(this, "Transfer", async s => await Refresh());
             MessagingService.Subscribe<CaseMessage>(this, "Delete", async s => await Refresh());
+            // An application accepted or linked (患者申请) is told as a team patient added.
+            MessagingService.Subscribe<TeamPatientMessage>(this, TeamPatientMessage.Added, async s => await Refresh());
         }
 
         public override void OnPoped()
@@ -350,6 +352,7 @@ namespace PostOp.Shared.ViewModels
             MessagingService.Unsubscribe<CaseMessage>(this, "AttendanceChanged");
             MessagingService.Unsubscribe<CaseMessage>(this, "Transfer");
             MessagingService.Unsubscribe<CaseMessage>(this, "Delete");
+            MessagingService.Unsubscribe<TeamPatientMessage>(this, TeamPatientMessage.Added);
         }
 
         public override async void OnViewAppearing()
