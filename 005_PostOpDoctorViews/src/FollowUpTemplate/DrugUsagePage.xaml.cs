@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Input;
+using Mirolor.XCore;
 using Mirolor.XForms.Views;
 using PostOp.Shared.ViewModels.Doctors.FollowUpTemplate;
 using Xamarin.Forms;
@@ -17,10 +19,10 @@ namespace PostOp.Doctor.Views.FollowUpTemplate
         {
             InitializeComponent();
             EnableFirstLoadingAnimation = false;
-            Picked(usage1, vm => vm.Usage1SelectedCommand);
-            Picked(usage2, vm => vm.Usage2SelectedCommand);
-            Picked(time, vm => vm.SelectTimeNumberCommand);
-            Picked(timeUnit, vm => vm.SelectTimeUnitCommand);
+            Picked(usage1, vm => vm.Usage1SelectedCommand, vm => vm.SelectedUsage1);
+            Picked(usage2, vm => vm.Usage2SelectedCommand, vm => vm.SelectedUsage2);
+            Picked(time, vm => vm.SelectTimeNumberCommand, vm => vm.SelectedTime);
+            Picked(timeUnit, vm => vm.SelectTimeUnitCommand, vm => vm.SelectedTimeUnit);
             NavigationBar.BackButtonClicked = () =>
             {
                 var viewModel = BindingContext as DrugUsageViewModel;
@@ -29,14 +31,36 @@ namespace PostOp.Doctor.Views.FollowUpTemplate
             };
         }
 
-        void Picked(Picker picker, Func<DrugUsageViewModel, ICommand> command)
+        void Picked(Picker picker, Func<DrugUsageViewModel, ICommand> command, Func<DrugUsageViewModel, PickerData> selected)
         {
             picker.SelectedIndexChanged += (sender, e) =>
             {
                 var viewModel = BindingContext as DrugUsageViewModel;
-                if (viewModel != null && picker.SelectedItem != null)
+                if (viewModel != null && picker.SelectedItem != null && picker.SelectedItem != selected(viewModel))
                     command(viewModel).Execute(picker.SelectedItem);
             };
+        }
+
+        /// <summary>
+        /// The view model fills its lists and choices in Init, after the page is bound: the
+        /// pickers get them when the page first shows, each with the stored choice selected.
+        /// </summary>
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            var viewModel = BindingContext as DrugUsageViewModel;
+            if (viewModel == null || usage1.ItemsSource != null)
+                return;
+            Fill(usage1, viewModel.UsageList1, viewModel.SelectedUsage1);
+            Fill(usage2, viewModel.UsageList2, viewModel.SelectedUsage2);
+            Fill(time, viewModel.TimesList, viewModel.SelectedTime);
+            Fill(timeUnit, viewModel.TimeUnitList, viewModel.SelectedTimeUnit);
+        }
+
+        static void Fill(Picker picker, List<PickerData> items, PickerData selected)
+        {
+            picker.ItemsSource = items;
+            picker.SelectedItem = selected;
         }
     }
 }
