@@ -190,7 +190,9 @@ namespace AndroidHost
                         () => picker.SelectedIndex = picker.Items.Count == 0 ? -1 : (picker.SelectedIndex + 1) % picker.Items.Count);
                     return;
                 case DatePicker date:
-                    Add("[date] " + date.Date.ToString("yyyy-MM-dd"), null, text => date.Date = DateTime.Parse(text));
+                    // The framework's picker shows no date while its form holds none; a date is chosen in its dialog.
+                    Add("[date] " + (date is Mirolor.XForms.Controls.DatePicker own && own.NullableDate == null ? "" : date.Date.ToString("yyyy-MM-dd")),
+                        null, text => Typed(date, () => date.Date = DateTime.Parse(text)));
                     return;
                 case Switch toggle:
                     Add("[switch] " + (toggle.IsToggled ? "on" : "off"), () => toggle.IsToggled = !toggle.IsToggled);
