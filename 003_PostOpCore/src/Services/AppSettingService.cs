@@ -1,10 +1,13 @@
+using System;
+using System.IO;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
 
 namespace PostOp.Core.Services
 {
     /// <summary>
-    /// The app's settings for this run; each starts with its defaults until the app sets it.
+    /// The app's settings; each starts with its defaults until the app sets it, and all but
+    /// IntroShown are for this run.
     /// </summary>
     public class AppSettingService : IAppSettingService
     {
@@ -17,5 +20,25 @@ namespace PostOp.Core.Services
         public WorkBenchSetting WorkBenchSetting { get; set; }
 
         public AdSetting AdSetting { get; set; }
+
+        /// <summary>
+        /// Kept between runs, as a file in the app's folder (where device.uuid is).
+        /// </summary>
+        public bool IntroShown
+        {
+            get { return File.Exists(IntroFile); }
+            set
+            {
+                if (value)
+                    File.WriteAllText(IntroFile, string.Empty);
+                else
+                    File.Delete(IntroFile);
+            }
+        }
+
+        static string IntroFile
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "intro.shown"); }
+        }
     }
 }

@@ -17,5 +17,10 @@ namespace PostOp.Shared.Services
         /// ad设置
         /// </summary>
         AdSetting AdSetting { get; set; }
+
+        /// <summary>
+        /// 引导页已看过 (the doctor's intro shows on the first start only)
+        /// </summary>
+        bool IntroShown { get; set; }
     }
 }

@@ -12,9 +12,10 @@ namespace PostOp.Shared.ViewModels
 {
     /// <summary>
     /// The root page of both apps: it shows the start-up ad (once per run) and then decides by
-    /// the login state where to go: the app's main page for a signed-in user, the login page
-    /// otherwise. While it is the current root it listens for account messages (logout, an
-    /// invalid or lost session) and sends the user back to the login page.
+    /// the login state where to go: the app's main page for a signed-in user, else the doctor's
+    /// intro on its first start, the boot page on a start, the login page otherwise. While it is
+    /// the current root it listens for account messages (logout, an invalid or lost session) and
+    /// sends the user back to the login page.
     /// </summary>
     public class RootViewModel : BaseViewModel
     {
@@ -53,6 +54,11 @@ namespace PostOp.Shared.ViewModels
         protected virtual IContextService ContextService
         {
             get { return ObjectContainer.Resolve<IContextService>(); }
+        }
+
+        protected virtual IAppSettingService AppSettingService
+        {
+            get { return ObjectContainer.Resolve<IAppSettingService>(); }
         }
 
         bool IsDoctorApp
@@ -145,16 +151,17 @@ namespace PostOp.Shared.ViewModels
                 else
                     NavigationService.PushToMain<Patients.MainViewModel>(true);
             }
-            else if (launching && IsDoctorApp)
+            else if (launching && IsDoctorApp && !AppSettingService.IntroShown)
             {
-                // A doctor who starts the app signed out sees the intro slides first; their start
-                // pushes a new root.
+                // A doctor who starts the app signed out for the first time sees the intro slides
+                // first; their start pushes a new root.
+                AppSettingService.IntroShown = true;
                 UnregisterMessages();
                 NavigationService.PushToMain<Doctors.IntroductionViewModel>(true);
             }
             else if (launching)
             {
-                // A patient who starts the app signed out sees the boot page first.
+                // A signed-out start (a doctor's after the first) shows the boot page first.
                 NavigationService.PushToMain<BootViewModel>(true);
             }
             else
