@@ -30,12 +30,14 @@ namespace PostOp.Tests.Jobs
         public static PostOpServer.Store Store;
         static string listener;
         static string folder;
+        static string appFolder;
 
         /// <summary>
-        /// Starts the app. The server starts with the first app and runs on: an app left behind
-        /// by an earlier test may still call it with its own session.
+        /// Starts the app (again: in the last app's folder, as a new run of the same install). The
+        /// server starts with the first app and runs on: an app left behind by an earlier test may
+        /// still call it with its own session.
         /// </summary>
-        public static void Start(string app)
+        public static void Start(string app, bool again = false)
         {
             Stop();
             if (Server == null)
@@ -46,7 +48,7 @@ namespace PostOp.Tests.Jobs
             listener = Environment.GetEnvironmentVariable("POSTOP_SERVER");
             folder = Directory.GetCurrentDirectory();
             PointAt(PostOpServer.Program.Address(Server));
-            Directory.SetCurrentDirectory(Directory.CreateTempSubdirectory("postop-app").FullName);
+            Directory.SetCurrentDirectory(again ? appFolder : appFolder = Directory.CreateTempSubdirectory("postop-app").FullName);
             var assembly = Assembly.Load(app == "doctor" ? "PostOp.Doctor" : "PostOp.Patient");
             foreach (var field in assembly.GetTypes().Where(t => typeof(Activity).IsAssignableFrom(t))
                 .Select(t => t.GetField("isRegisterService", BindingFlags.Static | BindingFlags.NonPublic)).Where(f => f != null))

@@ -91,9 +91,9 @@ namespace PostOp.Tests.Jobs
         /// Starts the app, with the services that the shared code keeps for the process (in static
         /// fields) taken from the new one, as a new process has them; Dispose puts back the others'.
         /// </summary>
-        static void Launch()
+        static void Launch(bool again = false)
         {
-            Start("doctor");
+            Start("doctor", again);
             OnMain(() =>
             {
                 kept = kept ?? processServices.Select(f => f.GetValue(null)).ToArray();
@@ -157,10 +157,20 @@ namespace PostOp.Tests.Jobs
         }
 
         [Fact]
-        public void D01_ASignedOutStartShowsTheIntroThenSignsInToTheFourTabs()
+        public void D01_TheFirstStartShowsTheIntroASignedOutStartAfterItTheBootPageThenSignsInToTheFourTabs()
         {
             var mobile = SignUp();
-            SignIn(mobile, "secret1");
+            Tab(3);
+            var me = Screen<PersonalViewModel>();
+            Until(() => me.Doctor?.HospitalName);
+            Tap(me.PersonalInfoCommand);
+            Tap(Screen<PersonalInfoViewModel>().LoginOutCommand);
+            Screen<LoginViewModel>();
+            Launch(true);
+            Tap(Screen<BootViewModel>().LoginCommand);
+            var login = Screen<LoginViewModel>();
+            OnMain(() => { login.Mobile = mobile; login.Password = "secret1"; });
+            Tap(login.LoginCommand);
             Screen<WorkBenchViewModel>();
             Assert.Equal(new[] { typeof(WorkBenchViewModel), typeof(PatientManagementViewModel), typeof(MainMessageViewModel), typeof(PersonalViewModel) },
                 OnMain(() => Main.Children.Select(c => c.BindingContext.GetType()).ToArray()));
@@ -276,8 +286,19 @@ namespace PostOp.Tests.Jobs
             Tap(detail.AddMoreInfoCommand);
             var edit = Screen<PatientEditMoreInfoViewModel>();
             OnMain(() => edit.Case.PatientName = "李四海");
+            Tap(edit.SelectMainDiseaseCommand);
+            var main = Screen<DiseaseDataViewModel>();
+            Tap(main.SelectCommand, Until(() => main.ViewModelList?.FirstOrDefault()));
+            Screen<PatientEditMoreInfoViewModel>();
+            Tap(edit.SelectOtherDiseasesCommand);
+            var other = Screen<DiseaseDataViewModel>();
+            var diagnosis = Until(() => other.ViewModelList?.Skip(1).FirstOrDefault());
+            Tap(other.SelectCommand, diagnosis);
+            Tap(other.ConfirmCommand);
+            Screen<PatientEditMoreInfoViewModel>();
             Tap(edit.SaveCommand);
             Until(() => Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case.PatientName == "李四海" ? "saved" : null);
+            Assert.Equal(diagnosis.Name, Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case.OtherDiagnosis);
         }
 
         [Fact]
@@ -444,11 +465,16 @@ namespace PostOp.Tests.Jobs
             Screen<PatientDetailViewModel>();
             Tap(detail.RefreshCommand);
             Tap(detail.TappedCommand, Until(() => detail.ViewModelList?.FirstOrDefault(d => d.BusinessId == task.Id)));
-            Tap(Screen<FollowupItemDetailViewModel>().ReviewCommand);
+            var review = Screen<FollowupItemDetailViewModel>();
+            Tap(review.ReviewCommand);
             var comment = Screen<CommentViewModel>();
             OnMain(() => comment.Comment = "恢复良好，继续观察");
             Tap(comment.SaveCommand);
             Until(() => PostOpServer.Fup.Notes(Store, task.Id).FirstOrDefault(n => n.Comment == "恢复良好，继续观察"));
+            Screen<FollowupItemDetailViewModel>();
+            OnMain(() => review.HandleNotes = "换药后复查");
+            Tap(review.SaveHandleNotesCommand);
+            Until(() => PostOpServer.Fup.Notes(Store, task.Id).FirstOrDefault(n => n.Comment == "换药后复查"));
         }
     }
 }
