@@ -190,8 +190,10 @@ namespace AndroidHost
                         () => picker.SelectedIndex = picker.Items.Count == 0 ? -1 : (picker.SelectedIndex + 1) % picker.Items.Count);
                     return;
                 case DatePicker date:
-                    // The framework's picker shows no date while its form holds none; a date is chosen in its dialog.
-                    Add("[date] " + (date is Mirolor.XForms.Controls.DatePicker own && own.NullableDate == null ? "" : date.Date.ToString("yyyy-MM-dd")),
+                    // The framework's picker bound by its NullableDate shows no date while its form holds none; a
+                    // date is chosen in its dialog.
+                    Add("[date] " + (date is Mirolor.XForms.Controls.DatePicker own && own.IsSet(Mirolor.XForms.Controls.DatePicker.NullableDateProperty)
+                        && own.NullableDate == null ? "" : date.Date.ToString("yyyy-MM-dd")),
                         null, text => Typed(date, () => date.Date = DateTime.Parse(text)));
                     return;
                 case Switch toggle:
