@@ -26,7 +26,7 @@ namespace PostOp.Shared.ViewModels.Patients
         IPatientFollowupService patientFollowupServiceV2;
         ObservableCollection<Template> templates;
         Template template;
-        DateTime? operationDate;
+        DateTime? operationDate = DateTime.Today;
         string diagnosisName;
         string diagnosisCode;
         string operationNames;
