@@ -1,6 +1,6 @@
-// Part of the PostOpServer stand-in: /services/dr/chat (DoctorChatService): the doctor's team
-// chat groups, kept with the patients' ones in TeamEndpoints (one group per team), with the
-// doctor's message reminders, group names and messages.
+// Part of the PostOpServer stand-in: /services/dr/chat (DoctorChatService): the doctor's chat
+// groups, kept with the patients' ones in TeamEndpoints (per team the doctors' work group and each
+// patient's group with the doctors), with the doctor's message reminders, group names and messages.
 using System;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;
@@ -14,6 +14,8 @@ namespace PostOpServer
     {
         /// <summary>The name a doctor gave the group; unset, the group is named after its team.</summary>
         public string Name;
+        /// <summary>The patient whose group with the team's doctors this is; 0: the doctors' work group.</summary>
+        public long PatientId;
     }
 }
 
@@ -43,7 +45,7 @@ namespace PostOpServer.Endpoints
             Func<HttpContext, IResult> byTeam = ctx =>
             {
                 var doctor = DoctorBaseEndpoints.Doctor(ctx, store);
-                return Http.Json(TeamEndpoints.Detail(store, TeamEndpoints.ChatOf(store, doctor, Http.QId(ctx, "teamId")), doctor));
+                return Http.Json(TeamEndpoints.Detail(store, TeamEndpoints.ChatOf(store, doctor, Http.QId(ctx, "teamId"), Http.QLong(ctx, "userId")), doctor));
             };
             app.MapGet(C + "/groupByTeamId", byTeam);
             app.MapGet(C + "/groupMemberByTeamId", byTeam);

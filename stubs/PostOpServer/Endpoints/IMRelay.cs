@@ -2,8 +2,9 @@
 // run with the server replacement so that apps in other processes reach each other: the SDK
 // stand-in (stubs/Ecsdk, ECRelay, when ECSDK_RELAY names this server) sends each message here and
 // pulls what is held for its account. The product's server tells the IM service each chat group's
-// members; here the group's members are read from the store (the team's joined doctors and
-// patients, by their IM accounts), so a message to a group id goes to each member but the sender.
+// members; here the group's members are read from the store (the team's joined doctors, and the
+// patient whose group it is, by their IM accounts), so a message to a group id goes to each member
+// but the sender.
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;
@@ -36,7 +37,7 @@ namespace PostOpServer.Endpoints
                 lock (store.Sync)
                 {
                     var group = store.ChatGroups.FirstOrDefault(g => g.Group.GroupId == to);
-                    var receivers = group == null ? new List<string> { to } : Members(store, group.Group.TeamId).Where(m => m != from).ToList();
+                    var receivers = group == null ? new List<string> { to } : Members(store, group).Where(m => m != from).ToList();
                     foreach (var receiver in receivers)
                     {
                         var copy = (JObject)message.DeepClone();
@@ -63,16 +64,16 @@ namespace PostOpServer.Endpoints
         }
 
         /// <summary>
-        /// The IM accounts of a team's chat group: its joined doctors and joined patients.
+        /// The IM accounts of a chat group: its team's joined doctors, and the patient whose group
+        /// it is while they are in the team (none in the doctors' work group).
         /// </summary>
-        static IEnumerable<string> Members(Store store, long teamId)
+        static IEnumerable<string> Members(Store store, ChatGroupRecord group)
         {
-            var team = store.FindTeam(teamId);
+            var team = store.FindTeam(group.Group.TeamId);
             if (team == null)
                 return Enumerable.Empty<string>();
             var doctors = team.Members.Where(m => m.Status == TeamDoctorStatus.Joined).Select(m => m.AccountId);
-            var patients = store.Cases.Where(c => c.Case.TeamId == teamId && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined) && c.Case.PatientId.HasValue)
-                .Select(c => c.Case.PatientId.Value);
+            var patients = TeamEndpoints.PatientsOf(store, team).Where(id => id == group.PatientId);
             return doctors.Concat(patients).Distinct().Select(id => "voip" + id);
         }
     }

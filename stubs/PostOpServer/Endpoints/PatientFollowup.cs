@@ -345,7 +345,7 @@ namespace PostOpServer.Endpoints
                             Level = percent >= 80 ? RecoveryLevel.Excellent : percent >= 50 ? RecoveryLevel.Good : RecoveryLevel.KeepTrying,
                             Status = store.Plans.ContainsKey(c.Case.Id) ? PortalItemDataStatus.Followup : PortalItemDataStatus.NoFollowup,
                             TeamPatientId = (int)c.Case.TeamPatientId,
-                            ChatGroup = store.ChatGroups.Where(g => g.Group.TeamId == c.Case.TeamId).Select(g => g.Group).FirstOrDefault()
+                            ChatGroup = store.ChatGroups.Where(g => g.Group.TeamId == c.Case.TeamId && g.PatientId == patient.Id).Select(g => g.Group).FirstOrDefault()
                         };
                     }).ToList());
             });

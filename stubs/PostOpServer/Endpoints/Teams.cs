@@ -1,7 +1,7 @@
 // Part of the PostOpServer stand-in: /services/dr/team (DoctorTeamService: teams, their doctors
 // and groups, patient invitations and applications, pennants), /services/pt/team
 // (PatientTeamService: finding doctors, applying, invitations, pennants) and /services/pt/chat
-// (PatientChatService: the team chat groups).
+// (PatientChatService: the patient's chat group with the team's doctors).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -857,7 +857,8 @@ namespace PostOpServer.Endpoints
             return new ApplyTeam { TeamId = t.Team.Id, TeamCode = t.Team.Code, TeamName = t.Team.Name, HospitalName = t.Team.HospitalNameDisplay, DepartmentName = t.Team.SectionNameDisplay, LeaderName = leader == null ? null : leader.Name, LeaderPhoto = leader == null ? null : leader.Profile.Photo };
         }
 
-        // ---- chat groups: one per team, its members the team's doctors and joined patients ----
+        // ---- chat groups: per team, the doctors' work group (its joined doctors) and, per joined
+        // patient, that patient's group with the team's doctors ----
 
         internal static bool InTeam(Store store, Account user, TeamRecord t)
         {
@@ -866,7 +867,20 @@ namespace PostOpServer.Endpoints
                 : store.Cases.Any(c => c.Case.TeamId == t.Team.Id && c.Case.PatientId == user.Id && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined));
         }
 
-        internal static ChatGroupRecord ChatOf(Store store, Account user, long teamId)
+        /// <summary>
+        /// The joined patients of the team.
+        /// </summary>
+        internal static IEnumerable<long> PatientsOf(Store store, TeamRecord team)
+        {
+            return store.Cases.Where(c => c.Case.TeamId == team.Team.Id && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined) && c.Case.PatientId.HasValue)
+                .Select(c => c.Case.PatientId.Value).Distinct();
+        }
+
+        /// <summary>
+        /// The user's group of the team: a patient's own group with the team's doctors; for a
+        /// doctor, that of the patient of the team named, or the doctors' work group (patient 0).
+        /// </summary>
+        internal static ChatGroupRecord ChatOf(Store store, Account user, long teamId, long patientId = 0)
         {
             var team = store.FindTeam(teamId);
             if (team == null)
@@ -875,26 +889,31 @@ namespace PostOpServer.Endpoints
             {
                 if (!InTeam(store, user, team))
                     throw Http.Fail("您不在该团队中");
-                return Chat(store, team);
+                if (user.Kind != UserType.Doctor)
+                    patientId = user.Id;
+                else if (patientId != 0 && !PatientsOf(store, team).Contains(patientId))
+                    throw Http.Fail("该患者不在团队中");
+                return Chat(store, team, patientId);
             }
         }
 
-        static ChatGroupRecord Chat(Store store, TeamRecord team)
+        static ChatGroupRecord Chat(Store store, TeamRecord team, long patientId)
         {
-            var g = store.ChatGroups.FirstOrDefault(x => x.Group.TeamId == team.Team.Id);
+            var g = store.ChatGroups.FirstOrDefault(x => x.Group.TeamId == team.Team.Id && x.PatientId == patientId);
             if (g == null)
             {
                 var id = store.NextId();
-                store.ChatGroups.Add(g = new ChatGroupRecord { Group = new ChatGroup { Id = id, TeamId = team.Team.Id, GroupId = "g" + id, GroupType = (int)IMGroupType.MoreToMore } });
+                store.ChatGroups.Add(g = new ChatGroupRecord { PatientId = patientId, Group = new ChatGroup { Id = id, TeamId = team.Team.Id, GroupId = "g" + id, GroupType = (int)(patientId == 0 ? IMGroupType.MoreToMore : IMGroupType.OneToMore) } });
             }
             var leader = store.FindAccount(team.LeaderId);
             var doctors = team.Members.Where(m => m.Status == TeamDoctorStatus.Joined).Select(m => store.FindAccount(m.AccountId)).ToList();
-            g.Group.GroupName = g.Name ?? team.Team.Name;
+            var patient = patientId == 0 ? null : store.FindAccount(patientId);
+            g.Group.GroupName = g.Name ?? (patient == null ? team.Team.Name : team.Team.Name + "-" + patient.Name);
             g.Group.LeaderName = leader == null ? null : leader.Name;
             g.Group.LeaderPhoto = leader == null ? null : leader.Profile.Photo;
             g.Group.DoctorCount = doctors.Count;
             g.Group.DoctorPhotos = doctors.Select(d => d.Profile.Photo).ToList();
-            g.Group.PatientCount = store.Cases.Where(c => c.Case.TeamId == team.Team.Id && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined) && c.Case.PatientId.HasValue).Select(c => c.Case.PatientId).Distinct().Count();
+            g.Group.PatientCount = PatientsOf(store, team).Count(id => id == patientId);
             return g;
         }
 
@@ -912,7 +931,8 @@ namespace PostOpServer.Endpoints
         internal static List<ChatGroupRecord> MyChats(Store store, Account user)
         {
             lock (store.Sync)
-                return store.Teams.Where(t => InTeam(store, user, t)).Select(t => Chat(store, t)).ToList();
+                return store.Teams.Where(t => InTeam(store, user, t)).SelectMany(t => user.Kind == UserType.Doctor
+                    ? new[] { Chat(store, t, 0) }.Concat(PatientsOf(store, t).ToList().Select(id => Chat(store, t, id))) : new[] { Chat(store, t, user.Id) }).ToList();
         }
 
         static ChatGroupMember Member(Store store, ChatGroupRecord g, Account a, TeamRecord team)
@@ -951,8 +971,7 @@ namespace PostOpServer.Endpoints
             {
                 var team = store.FindTeam(g.Group.TeamId);
                 var doctors = team.Members.Where(m => m.Status == TeamDoctorStatus.Joined).Select(m => Member(store, g, store.FindAccount(m.AccountId), team)).ToList();
-                var patients = store.Cases.Where(c => c.Case.TeamId == team.Team.Id && (c.Case.Status == null || c.Case.Status == TeamPatientStatus.Joined) && c.Case.PatientId.HasValue)
-                    .Select(c => c.Case.PatientId.Value).Distinct().Select(id => store.FindAccount(id)).Where(a => a != null).Select(a => Member(store, g, a, team)).ToList();
+                var patients = PatientsOf(store, team).Where(id => id == g.PatientId).Select(id => store.FindAccount(id)).Where(a => a != null).Select(a => Member(store, g, a, team)).ToList();
                 return new ChatGroupDetail { ChatGroup = g.Group, Doctors = doctors, Patients = patients, CurrentMember = doctors.Concat(patients).FirstOrDefault(m => m.UserId == user.Id) };
             }
         }

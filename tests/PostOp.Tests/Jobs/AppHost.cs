@@ -213,6 +213,26 @@ namespace PostOp.Tests.Jobs
         }
 
         /// <summary>
+        /// Another patient in the team (an account with a joined case), as the server keeps them.
+        /// </summary>
+        public static PostOpServer.Account PatientIn(long teamId, string mobile)
+        {
+            var patient = PostOpServer.Accounts.Register(Store, new PostOpServer.Session(), PostOp.Shared.Models.UserType.Patient, mobile, "secret1", "赵小满", null);
+            lock (Store.Sync)
+                Store.Cases.Add(new PostOpServer.CaseRecord { Case = new PostOp.Shared.Models.Case { Id = Store.NextId(), TeamId = teamId, PatientId = patient.Id, Status = PostOp.Shared.Models.TeamPatientStatus.Joined } });
+            return patient;
+        }
+
+        /// <summary>
+        /// The IM service stand-in of the server replacement held this text for the account.
+        /// </summary>
+        public static bool Held(long accountId, string text)
+        {
+            lock (Store.Sync)
+                return Store.IMInbox.TryGetValue("voip" + accountId, out var held) && held.Any(m => (string)m["Text"] == text);
+        }
+
+        /// <summary>
         /// Answers the dialog that opens with the button of that text.
         /// </summary>
         public static void Answer(string button)

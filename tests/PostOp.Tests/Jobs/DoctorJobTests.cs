@@ -293,17 +293,36 @@ namespace PostOp.Tests.Jobs
         [Fact]
         public void D15_TheTeamsWorkChatSendsAMessageAndIsRenamed()
         {
-            WithTeam();
+            // Through the IM service's stand-in of the server replacement, as for apps in their own processes.
+            if (Server == null)
+                Launch();
+            Environment.SetEnvironmentVariable("ECSDK_RELAY", PostOpServer.Program.Address(Server));
+            try
+            {
+                D15_TheTeamsWorkChat();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ECSDK_RELAY", null);
+            }
+        }
+
+        void D15_TheTeamsWorkChat()
+        {
+            var patient = PatientIn(WithTeam().Teams.First().Id, "135" + (10000000 + mobiles));
             Tab(2);
             Tap(Screen<MainMessageViewModel>().TeamListCommand);
             var teams = Screen<MessageTeamListViewModel>();
             Tap(teams.TeamTappedCommand, Until(() => teams.Teams.FirstOrDefault()));
             var chat = Screen<IMMessageListViewModel>();
+            // The doctors' work group: the team's doctors only.
+            Assert.DoesNotContain(Until(() => chat.UserList), m => m.UserType == (int)UserType.Patient);
             var message = new Message(MessageType.Text) { SenderId = Until(() => chat.SenderVoipId), ReceiverId = chat.SessionId, SessionId = chat.SessionId, Direction = MessageDirection.Send, SendTime = DateTime.Now };
             message.Body.Message = "明天查房";
             OnMain(() => ObjectContainer.Resolve<IIMService>().SendMessage(message, false));
             var user = (int)ObjectContainer.Resolve<IContextService>().CurrentUser.Id;
             Until(() => ObjectContainer.Resolve<IIMService>().GetMessages(user, chat.SessionId, 0, 20).FirstOrDefault(m => m.Text == "明天查房" && m.SendStatus == MessageStatus.Success));
+            Assert.False(Held(patient.Id, "明天查房"));
             Tap(chat.SettingCommand);
             Tap(Screen<GroupChatSettingViewModel>().ModifyGroupNameCommand);
             var rename = Screen<ModifyGroupNameViewModel>();

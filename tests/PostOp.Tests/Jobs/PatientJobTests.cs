@@ -299,9 +299,12 @@ namespace PostOp.Tests.Jobs
         void P12_ChatMessageKeptInTheGroupSession()
         {
             var mine = WithDoctor();
+            var other = PatientIn(MyCase.TeamId, "136" + (10000000 + mobiles));
             Tap(mine.ChatCommand, mine.MedicalGroupList.First());
             var chat = Screen<IMMessageListViewModel>();
             Until(() => chat.SenderVoipId);
+            // The patient's own chat with the team's doctors: no other patient of the team in it.
+            Assert.Equal(new[] { Me.Id }, Until(() => chat.UserList).Where(m => m.UserType == (int)UserType.Patient).Select(m => m.UserId));
             var message = new Message(MessageType.Text) { SenderId = chat.SenderVoipId, ReceiverId = chat.SessionId, SessionId = chat.SessionId, UserData = "张三|$|", Direction = MessageDirection.Send, SendTime = DateTime.Now };
             message.Body.Message = "伤口有点疼";
             OnMain(() => ObjectContainer.Resolve<IIMService>().SendMessage(message, false));
@@ -310,6 +313,7 @@ namespace PostOp.Tests.Jobs
             var doctor = "voip" + Store.FindTeam(MyCase.TeamId).LeaderId;
             lock (Store.Sync)
                 Assert.Contains(Store.IMInbox[doctor], m => (string)m["Text"] == "伤口有点疼" && (string)m["SessionId"] == chat.SessionId);
+            Assert.False(Held(other.Id, "伤口有点疼"));
         }
 
         [Fact]
