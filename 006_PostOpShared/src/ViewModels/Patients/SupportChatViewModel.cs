@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using Mirolor.XCore;
+using Mirolor.XCore.IM.Models;
 using Mirolor.XCore.Mvvm;
 using PostOp.Shared.Models;
 using PostOp.Shared.Services;
@@ -7,8 +9,8 @@ namespace PostOp.Shared.ViewModels.Patients
 {
     /// <summary>
     /// The patient's chat with the support (客服), opened from the chat settings with the support
-    /// conversation: the chat's session is the conversation's id, and the patient sends as the
-    /// current IM account.
+    /// conversation: the chat view's "support" session, whose messages go to the conversation's id
+    /// (CustomerId), and the patient sends as the current IM account.
     /// </summary>
     public class SupportChatViewModel : BaseViewModel
     {
@@ -32,9 +34,26 @@ namespace PostOp.Shared.ViewModels.Patients
             SupportInfo = arg as SupportInfo;
             if (SupportInfo != null)
             {
-                SessionId = SupportInfo.SupportId.ToString();
+                SessionId = "support";
+                CustomerId = SupportInfo.SupportId.ToString();
             }
             SenderVoipId = ContextService.SenderVoipId;
+            // The patient, as the chat view names the messages sent.
+            var user = ContextService.CurrentUser;
+            Members = new List<ChatMember> { new ChatMember { VoipAccount = SenderVoipId, Name = user.Name, Photo = user.Photo, UserType = (int)UserType.Patient } };
+        }
+
+        List<ChatMember> members;
+        public List<ChatMember> Members
+        {
+            get { return members; }
+            set
+            {
+                if (members == value)
+                    return;
+                members = value;
+                OnPropertyChanged("Members");
+            }
         }
 
         SupportInfo supportInfo;
@@ -52,7 +71,7 @@ namespace PostOp.Shared.ViewModels.Patients
 
         string sessionId;
         /// <summary>
-        /// The support conversation's id, the chat's session.
+        /// The chat view's support session, where the support's messages are kept.
         /// </summary>
         public string SessionId
         {
@@ -63,6 +82,22 @@ namespace PostOp.Shared.ViewModels.Patients
                     return;
                 sessionId = value;
                 OnPropertyChanged("SessionId");
+            }
+        }
+
+        string customerId;
+        /// <summary>
+        /// The support conversation's id, the IM account the chat's messages go to.
+        /// </summary>
+        public string CustomerId
+        {
+            get { return customerId; }
+            set
+            {
+                if (customerId == value)
+                    return;
+                customerId = value;
+                OnPropertyChanged("CustomerId");
             }
         }
 
