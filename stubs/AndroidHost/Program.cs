@@ -30,6 +30,9 @@ namespace AndroidHost
         public static int Main(string[] args)
         {
             var app = args.Length > 0 ? args[0] : "patient";
+            // The phone is in the product's time zone (UTC+8), for which the IM code converts its times.
+            System.Environment.SetEnvironmentVariable("TZ", "Asia/Shanghai");
+            TimeZoneInfo.ClearCachedData();
             // The IM service's stand-in runs with the server replacement (stubs/Ecsdk ECRelay).
             if (System.Environment.GetEnvironmentVariable("ECSDK_RELAY") == null)
                 System.Environment.SetEnvironmentVariable("ECSDK_RELAY", System.Environment.GetEnvironmentVariable("POSTOP_SERVER"));

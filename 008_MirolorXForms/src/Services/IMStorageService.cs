@@ -120,7 +120,8 @@ namespace Mirolor.XForms.Services
 
         /// <summary>
         /// Up to pageSize messages of the conversation before the message with this id (id 0: the
-        /// latest), oldest first. A negative userId reads the messages of every user.
+        /// latest), oldest first. A negative userId reads the messages of every user. Their times
+        /// come back in UTC, as the chat view, which shows them eight hours on, takes them.
         /// </summary>
         public List<MessageStorage> GetHistoryMessages(int userId, string sessionId, int id, int pageSize)
         {
@@ -131,6 +132,7 @@ namespace Mirolor.XForms.Services
                 query = query.Where(m => m.Id < id);
             var page = query.OrderByDescending(m => m.Id).Take(pageSize).ToList();
             page.Reverse();
+            page.ForEach(m => m.ReceiveDate = m.ReceiveDate.ToUniversalTime());
             return page;
         }
 
