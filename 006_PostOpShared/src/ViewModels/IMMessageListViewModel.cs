@@ -345,6 +345,12 @@ namespace PostOp.Shared.ViewModels
             {
                 IMService.CurrentConversationSessionId = null;
             }
+            if (!string.IsNullOrEmpty(SessionId))
+            {
+                // The messages that came while the chat was open were read there.
+                IMStorageService.ResetUnreadMessage(SessionId);
+                MessagingService.Send<IMMessage>(IMMessage.Instance, IMMessage.RefreshSession);
+            }
         }
 
         public override async void OnViewAppearing()
