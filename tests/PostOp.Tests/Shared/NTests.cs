@@ -129,7 +129,7 @@ namespace PostOp.Tests.Shared
             Assert.Contains("网络异常", Toasts);
 
             vm.MembersCommand.Execute(null);
-            Assert.Equal((typeof(WorkGroupMemberViewModel), 3L), (Push.Types[0], Push.Args[0]));
+            Assert.Equal((typeof(WorkGroupMemberViewModel), 9L), (Push.Types[0], Push.Args[0]));
         }
 
         [Fact]

@@ -114,7 +114,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                 return membersCommand ?? (membersCommand = new Command(async () =>
                 {
                     if (HasGroup)
-                        await NavigationService.PushAsync<WorkGroupMemberViewModel, long>(ChatGroupDetail.ChatGroup.TeamId);
+                        await NavigationService.PushAsync<WorkGroupMemberViewModel, long>(ChatGroupDetail.ChatGroup.Id);
                 }, 1000));
             }
         }

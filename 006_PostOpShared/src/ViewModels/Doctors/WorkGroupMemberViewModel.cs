@@ -10,8 +10,8 @@ using PostOp.Shared.Services;
 namespace PostOp.Shared.ViewModels.Doctors
 {
     /// <summary>
-    /// The members of a team's chat group, opened with the team's id: its doctors and its
-    /// patients, as the server has them now.
+    /// The members of a chat group, opened with the group's id: its doctors and its patients, as
+    /// the server has them now.
     /// </summary>
     public class WorkGroupMemberViewModel : BaseViewModel
     {
@@ -20,7 +20,7 @@ namespace PostOp.Shared.ViewModels.Doctors
             get { return ObjectContainer.Resolve<IDoctorChatService>(); }
         }
 
-        long teamId;
+        long chatGroupId;
         List<ChatGroupMember> doctors = new List<ChatGroupMember>();
         List<ChatGroupMember> patients = new List<ChatGroupMember>();
         ICommand refreshCommand;
@@ -57,7 +57,7 @@ namespace PostOp.Shared.ViewModels.Doctors
         public override void Init<TArg>(TArg arg)
         {
             base.Init(arg);
-            teamId = Convert.ToInt64(arg);
+            chatGroupId = Convert.ToInt64(arg);
         }
 
         public override async void OnViewAppearing()
@@ -74,7 +74,7 @@ namespace PostOp.Shared.ViewModels.Doctors
         {
             try
             {
-                var detail = await ChatService.GroupMemberByTeamId(teamId);
+                var detail = await ChatService.GetGroupInfoById(chatGroupId);
                 Doctors = detail == null || detail.Doctors == null ? new List<ChatGroupMember>() : detail.Doctors;
                 Patients = detail == null || detail.Patients == null ? new List<ChatGroupMember>() : detail.Patients;
                 if (detail != null && detail.ChatGroup != null)
