@@ -1,5 +1,6 @@
 // Part of the PostOpServer stand-in: /services/v2/dr/cms/ and /services/pt/cms/ (ads, the
-// patients' reading articles).
+// patients' reading articles), the ads' pages and the agreement and privacy pages (/m/...), each a
+// plain page with its title.
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;
@@ -12,8 +13,15 @@ namespace PostOpServer.Endpoints
     {
         public static void Map(WebApplication app, Store store)
         {
-            app.MapGet("/services/v2/dr/cms/adv", () => Http.Json(Ads(store, "doctor")));
-            app.MapGet("/services/pt/cms/adv", () => Http.Json(Ads(store, "patient")));
+            app.MapGet("/services/v2/dr/cms/adv", (HttpContext ctx) => Http.Json(Ads(ctx, store, "doctor")));
+            app.MapGet("/services/pt/cms/adv", (HttpContext ctx) => Http.Json(Ads(ctx, store, "patient")));
+            app.MapGet("/ads/{page}", (string page) =>
+            {
+                var ad = store.Reference.Ads.Values.SelectMany(a => a).FirstOrDefault(a => a.LinkUrl == "ads/" + page);
+                return ad == null ? Results.NotFound() : GuideEndpoints.Page(ad.Name, ad.Content, null);
+            });
+            foreach (var page in Pages)
+                app.MapGet(page.Key, () => GuideEndpoints.Page(page.Value, null, null));
 
             // Articles of a category (all when empty), optionally only recommended ones or those
             // whose title or text holds the key.
@@ -31,10 +39,25 @@ namespace PostOpServer.Endpoints
             });
         }
 
-        static List<Advertisement> Ads(Store store, string app)
+        static readonly Dictionary<string, string> Pages = new Dictionary<string, string>
+        {
+            { "/m/doctorRegister.html", "医生注册协议" },
+            { "/m/patientRegister.html", "患者注册协议" },
+            { "/m/doctor/privacy.html", "医生隐私政策" },
+            { "/m/patient/privacy.html", "患者隐私政策" }
+        };
+
+        /// <summary>The app's ads, their links at this server's address.</summary>
+        static List<Advertisement> Ads(HttpContext ctx, Store store, string app)
         {
             List<Advertisement> ads;
-            return store.Reference.Ads.TryGetValue(app, out ads) ? ads : new List<Advertisement>();
+            if (!store.Reference.Ads.TryGetValue(app, out ads))
+                return new List<Advertisement>();
+            return ads.Select(a => new Advertisement
+            {
+                Name = a.Name, Content = a.Content, PicUrl = a.PicUrl, Duration = a.Duration, CreatedTime = a.CreatedTime,
+                LinkUrl = string.IsNullOrEmpty(a.LinkUrl) ? a.LinkUrl : Http.BaseAddress(ctx) + "/" + a.LinkUrl
+            }).ToList();
         }
     }
 }

@@ -168,7 +168,7 @@ namespace PostOpServer.Endpoints
             };
         }
 
-        static IResult Page(string title, string subTitle, string text)
+        internal static IResult Page(string title, string subTitle, string text)
         {
             var html = "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>" + WebUtility.HtmlEncode(title) + "</title></head><body><h2>"
                 + WebUtility.HtmlEncode(title) + "</h2><p>" + WebUtility.HtmlEncode(subTitle) + "</p><p>" + WebUtility.HtmlEncode(text) + "</p></body></html>";
