@@ -1,6 +1,6 @@
 // Part of the PostOpServer stand-in (see Program.cs): the gifts a patient sends in a team's chat,
 // the IM applications listed in referencedata.json ("imApplications"), paid with the patient's
-// reassurance points (one per check-in).
+// reassurance points (one for the first login, one per check-in).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,11 +19,18 @@ namespace PostOpServer
     {
         public readonly List<GiftRecord> Gifts = new List<GiftRecord>();
 
+        /// <summary>The points the patient earned: the first login's and one per check-in.</summary>
+        public int Points(long patientId)
+        {
+            lock (Sync)
+                return 1 + CheckIns.Count(c => c.PatientId == patientId);
+        }
+
         /// <summary>The patient's points not yet spent on gifts.</summary>
         public int PointsLeft(long patientId)
         {
             lock (Sync)
-                return CheckIns.Count(c => c.PatientId == patientId) - Gifts.Where(g => g.PatientId == patientId).Sum(g => g.Points);
+                return Points(patientId) - Gifts.Where(g => g.PatientId == patientId).Sum(g => g.Points);
         }
     }
 

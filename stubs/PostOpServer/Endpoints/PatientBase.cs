@@ -80,7 +80,7 @@ namespace PostOpServer.Endpoints
                     var doctors = store.Teams.Where(t => teamIds.Contains(t.Team.Id))
                         .SelectMany(t => t.Members.Where(m => m.Status == TeamDoctorStatus.Joined).Select(m => m.AccountId))
                         .Distinct().Count();
-                    account.Patient.ReassureCount = store.CheckIns.Count(c => c.PatientId == account.Id);
+                    account.Patient.ReassureCount = store.Points(account.Id);
                     return Http.Json(new PatientInfo
                     {
                         Patient = account.Patient,
@@ -102,13 +102,13 @@ namespace PostOpServer.Endpoints
                     if (first)
                         store.CheckIns.Add(new CheckInRecord { PatientId = account.Id, Date = today });
                     var todays = store.CheckIns.Where(c => c.Date == today).ToList();
-                    var mine = store.CheckIns.Count(c => c.PatientId == account.Id);
-                    account.Patient.ReassureCount = mine;
+                    account.Patient.ReassureCount = store.Points(account.Id);
+                    // The points today's check-in earned and tomorrow's will earn: one each.
                     return Http.Json(new CheckIn
                     {
                         IsFirstCheckIn = first,
-                        ReassureCount = mine,
-                        TomorrowReassureCount = mine + 1,
+                        ReassureCount = 1,
+                        TomorrowReassureCount = 1,
                         ReassureTotalCount = todays.Count,
                         ReassureRanking = todays.FindIndex(c => c.PatientId == account.Id) + 1
                     });

@@ -33,7 +33,7 @@ namespace PostOpServer.Endpoints
                     patient.LastContextDay = DateTime.Today;
                     return Http.Json(new PatientContext
                     {
-                        DXWTotal = days.Count,
+                        DXWTotal = store.Points(patient.Id),
                         RunningDays = running,
                         NoticeText = days.Contains(DateTime.Today) ? "今天已报平安" : "今天还没有报平安",
                         IsTodayFirstLogin = first
@@ -61,7 +61,8 @@ namespace PostOpServer.Endpoints
                 lock (store.Sync)
                 {
                     var list = store.CheckIns.Where(c => c.PatientId == patient.Id).OrderByDescending(c => c.Date)
-                        .Select(c => new ReassureTask { Type = ReassureEventType.DailyCheckIn, Description = "每日报平安", ReassureNumber = 1, IsDone = true, CreatedDate = c.Date });
+                        .Select(c => new ReassureTask { Type = ReassureEventType.DailyCheckIn, Description = "每日报平安", ReassureNumber = 1, IsDone = true, CreatedDate = c.Date })
+                        .Append(new ReassureTask { Type = ReassureEventType.FirstLogin, Description = "首次登录", ReassureNumber = 1, IsDone = true, CreatedDate = patient.Created });
                     return Http.Json(Http.Page(list, Http.QInt(ctx, "pageNumber"), Http.QInt(ctx, "pageSize", 20)));
                 }
             });

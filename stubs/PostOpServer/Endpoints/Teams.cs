@@ -730,7 +730,7 @@ namespace PostOpServer.Endpoints
             app.MapGet(C + "/reassureCount", (HttpContext ctx) =>
             {
                 var user = Http.User(ctx, store);
-                return Http.Json(user.Patient == null ? 0 : user.Patient.ReassureCount);
+                return Http.Json(user.Patient == null ? 0 : store.Points(user.Id));
             });
         }
 

@@ -33,9 +33,11 @@ namespace PostOp.Tests.Jobs
 
         /// <summary>
         /// Starts the app. The server starts with the first app and runs on: an app left behind
-        /// by an earlier test may still call it with its own session.
+        /// by an earlier test may still call it with its own session. The start's ad holds the app
+        /// five seconds: only a test of the start (ad) waits for its end, the others close it once
+        /// it shows.
         /// </summary>
-        public static void Start(string app)
+        public static void Start(string app, bool ad = false)
         {
             Stop();
             if (Server == null)
@@ -59,6 +61,10 @@ namespace PostOp.Tests.Jobs
             var launcher = assembly.GetTypes().First(t => typeof(Activity).IsAssignableFrom(t)
                 && t.GetCustomAttribute<ActivityAttribute>() is ActivityAttribute a && a.MainLauncher);
             Android.App.Application.Context.StartActivity(new Intent(Android.App.Application.Context, launcher));
+            if (ad)
+                return;
+            Ad(app + "1.html");
+            Tap(((PostOp.Shared.ViewModels.RootViewModel)Current.BindingContext).CloseAdPageCommand);
         }
 
         /// <summary>
@@ -202,6 +208,14 @@ namespace PostOp.Tests.Jobs
                 var tabs = (MultiPage<Page>)(page is NavigationPage navigation ? navigation.RootPage : page);
                 tabs.CurrentPage = tabs.Children[index];
             });
+        }
+
+        /// <summary>
+        /// Waits for the root page to show the start's ad, its page at the server's address.
+        /// </summary>
+        public static void Ad(string page)
+        {
+            Until(() => Current.FindByName<XLabs.Forms.Controls.HybridWebView>("hybridWebView")?.Uri?.ToString() == PostOpServer.Program.Address(Server) + "/ads/" + page ? page : null);
         }
 
         /// <summary>

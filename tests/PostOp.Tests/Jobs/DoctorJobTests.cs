@@ -91,9 +91,9 @@ namespace PostOp.Tests.Jobs
         /// Starts the app, with the services that the shared code keeps for the process (in static
         /// fields) taken from the new one, as a new process has them; Dispose puts back the others'.
         /// </summary>
-        static void Launch()
+        static void Launch(bool ad = false)
         {
-            Start("doctor");
+            Start("doctor", ad);
             OnMain(() =>
             {
                 kept = kept ?? processServices.Select(f => f.GetValue(null)).ToArray();
@@ -159,6 +159,9 @@ namespace PostOp.Tests.Jobs
         [Fact]
         public void D01_ASignedOutStartShowsTheIntroThenSignsInToTheFourTabs()
         {
+            Launch(true);
+            Ad("doctor1.html");
+            Screen<IntroductionViewModel>();
             var mobile = SignUp();
             SignIn(mobile, "secret1");
             Screen<WorkBenchViewModel>();

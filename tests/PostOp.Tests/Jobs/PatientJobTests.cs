@@ -169,7 +169,8 @@ namespace PostOp.Tests.Jobs
         [Fact]
         public void P1_SignedOutStartShowsBootThenLogin()
         {
-            Start("patient");
+            Start("patient", true);
+            Ad("patient1.html");
             Tap(Screen<BootViewModel>().LoginCommand);
             Assert.NotNull(Screen<LoginViewModel>());
         }
@@ -243,10 +244,19 @@ namespace PostOp.Tests.Jobs
         {
             Tap(SignUp().SignCommand);
             var sign = Screen<SignViewModelV2>();
+            // The first login's point, before the first check-in.
+            Until(() => sign.NumOfDxw == 1 ? sign : null);
+            SignSuccessEventArgs shown = null;
+            sign.SignSuccessHandler += (s, e) => shown = e;
             Tap(sign.SignCommand);
             Until(() => sign.Notice == "今天已报平安" ? sign : null);
+            // The overlay shows what today's check-in earned and what tomorrow's will.
+            Assert.Equal((1, 1, 2), (shown.DXWToday, shown.DXWTomorrow, sign.NumOfDxw));
             Tap(sign.LogCommand);
-            Assert.NotNull(Screen<ReassuranceLogViewModel>());
+            var log = Screen<ReassuranceLogViewModel>();
+            Tap(log.ReassurancelListViewModel.RefreshCommand);
+            var earned = Until(() => log.ReassurancelListViewModel.ViewModelList.Count == 2 ? log.ReassurancelListViewModel.ViewModelList : null);
+            Assert.Equal(sign.NumOfDxw, earned.Sum(t => t.ReassureNumber));
             Assert.Single(Store.CheckIns, c => c.PatientId == Me.Id);
         }
 

@@ -68,7 +68,8 @@ namespace PostOp.Shared.ViewModels.Patients
                         DialogService.HideLoading();
                         ReassuredTotal = checkIn.ReassureTotalCount;
                         Row = checkIn.ReassureRanking;
-                        NumOfDxw = checkIn.ReassureCount;
+                        if (checkIn.IsFirstCheckIn)
+                            NumOfDxw += checkIn.ReassureCount;
                         Notice = "今天已报平安";
                         if (!checkIn.IsFirstCheckIn)
                         {
