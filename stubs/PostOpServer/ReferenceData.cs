@@ -43,6 +43,10 @@ namespace PostOpServer
         [JsonProperty("diseases")]
         public Dictionary<string, BaseData> Diseases { get; set; } = new Dictionary<string, BaseData>();
 
+        /// <summary>The TNM staging item (widget "tnm"), its T, N and M stages per cancer by name.</summary>
+        [JsonProperty("tnm")]
+        public BaseData Tnm { get; set; }
+
         /// <summary>
         /// Operation (and pathology) items per template category code, then per first diagnosis
         /// code; the key "*" holds those for every diagnosis of the category.

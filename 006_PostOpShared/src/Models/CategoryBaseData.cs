@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Linq;
 using Newtonsoft.Json;
 
 namespace PostOp.Shared.Models
@@ -69,6 +70,11 @@ namespace PostOp.Shared.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _selectedCodes;
 
+        /// <summary>
+        /// The codes chosen; SelectedDisplay follows them: the titles of the chosen items of the
+        /// data list, or the codes themselves where there is no list (a TNM stage's composite
+        /// code, which the case keeps as its display).
+        /// </summary>
         [JsonProperty("selectedCodes")]
         public string SelectedCodes
         {
@@ -81,6 +87,9 @@ namespace PostOp.Shared.Models
                 }
                 _selectedCodes = value;
                 OnPropertyChanged("SelectedCodes");
+                var codes = (value ?? string.Empty).Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                SelectedDisplay = BaseDataList == null || BaseDataList.Count == 0 ? value
+                    : string.Join(",", codes.Select(c => BaseDataList.FirstOrDefault(d => d.Id == c)).Where(d => d != null).Select(d => d.Title));
             }
         }
 

@@ -213,8 +213,9 @@ namespace PostOpServer.Endpoints
                 return Http.Json(new Operation { Id = item.Id, Name = item.Name });
             });
 
-            // The disease tree items that go with a diagnosis, and the operation items of
-            // operations.
+            // The items that go with a diagnosis: its disease above its details (the case's row
+            // lists the details under the disease, the lowest id), the TNM staging of a cancer the
+            // staging lists; and the operation items of operations.
             app.MapGet(P + "diagnosis/association", (HttpContext ctx) =>
             {
                 var diagnosis = Diagnoses(store).FirstOrDefault(d => d.Id == Http.QId(ctx, "diagnosisId"));
@@ -223,6 +224,17 @@ namespace PostOpServer.Endpoints
                 BaseData tree;
                 var items = diagnosis.TemplateCode != null && store.Reference.Diseases.TryGetValue(diagnosis.TemplateCode, out tree)
                     ? tree.Items.Where(i => i.Code == diagnosis.DiseaseCode).ToList() : new List<BaseData>();
+                items = items.Select(i => i.Items == null || i.Items.Count == 0 ? i
+                    : new BaseData { Id = diagnosis.Id.ToString(), Code = i.Code, Title = i.Title, Level = i.Level - 1, HasItems = true, Items = new List<BaseData> { i } }).ToList();
+                var tnm = store.Reference.Tnm;
+                Stages stages;
+                var disease = items.FirstOrDefault();
+                if (tnm != null && disease != null && tnm.Stages.TryGetValue(disease.Title, out stages))
+                    items.Add(new BaseData
+                    {
+                        Id = tnm.Id, Code = tnm.Code, Title = tnm.Title, Level = tnm.Level, Widget = tnm.Widget, WidgetDisplay = tnm.WidgetDisplay,
+                        ItemsCategory = tnm.ItemsCategory, Stages = new Dictionary<string, Stages> { { disease.Title, stages } }
+                    });
                 return Http.Json(items);
             });
 

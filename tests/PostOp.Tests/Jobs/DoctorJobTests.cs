@@ -278,9 +278,27 @@ namespace PostOp.Tests.Jobs
             var detail = WithCase();
             Tap(detail.AddMoreInfoCommand);
             var edit = Screen<PatientEditMoreInfoViewModel>();
+            Tap(edit.SelectMainDiseaseCommand);
+            var diagnoses = Screen<DiseaseDataViewModel>();
+            Tap(diagnoses.SelectCommand, Until(() => diagnoses.ViewModelList?.FirstOrDefault(d => d.Name == "结肠癌")));
+            Screen<PatientEditMoreInfoViewModel>();
+            // The diagnosis's rows: its details, its TNM stages.
+            var rows = Until(() => edit.DiseaseOtherData?.Count == 2 ? edit.DiseaseOtherData : null);
+            Tap(edit.CategoryClickCommand, rows[0]);
+            var details = Screen<DiseaseViewModel>();
+            Tap(details.AccessoryCommand, Until(() => details.Datas.FirstOrDefault(d => d.Name == "升结肠癌")));
+            Screen<PatientEditMoreInfoViewModel>();
+            // The rows' command takes one tap a second.
+            System.Threading.Thread.Sleep(1000);
+            Tap(edit.CategoryClickCommand, rows[1]);
+            var tnm = Screen<TnmSelectorViewModel>();
+            OnMain(() => tnm.TStaging = "T3");
+            Tap(tnm.OkCommand);
+            Screen<PatientEditMoreInfoViewModel>();
             OnMain(() => edit.Case.PatientName = "李四海");
             Tap(edit.SaveCommand);
-            Until(() => Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case.PatientName == "李四海" ? "saved" : null);
+            var saved = Until(() => Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case is var c && c.PatientName == "李四海" ? c : null);
+            Assert.Equal("结肠癌:GI0201:升结肠癌,TNM分期:TNMValues:结肠癌_T3_N0_M0", saved.OtherParas);
         }
 
         [Fact]
