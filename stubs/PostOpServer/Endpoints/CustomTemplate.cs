@@ -393,11 +393,18 @@ namespace PostOpServer.Endpoints
             };
         }
 
-        /// <summary>The categories of a saved detail: the list itself, or its "categories".</summary>
+        /// <summary>
+        /// The categories of a saved detail: the list itself, or its "categories"; a category
+        /// saved with no reminders of its own gives none, so its standard ones (sysReminders) apply.
+        /// </summary>
         static JToken Categories(string detail)
         {
             var token = JToken.Parse(detail);
-            return token.Type == JTokenType.Object ? token["categories"] : token;
+            var categories = token.Type == JTokenType.Object ? token["categories"] : token;
+            foreach (var category in (categories as JArray ?? new JArray()).OfType<JObject>())
+                if (category["reminders"] is JArray reminders && reminders.Count == 0)
+                    category.Remove("reminders");
+            return categories;
         }
 
         /// <summary>

@@ -450,6 +450,13 @@ namespace PostOp.Tests.Jobs
             Tap(Screen<TemplateSectionViewModel>().SaveCommand);
             var list = Screen<TemplateListViewModel>();
             Until(() => list.ViewModelList?.FirstOrDefault(t => t.Name == "结肠癌术后随访"));
+            // Its preview: a section not opened keeps its standard reminder days.
+            OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PopAsync());
+            var plans = Screen<PlanListViewModel>();
+            Tap(plans.SelectTemplateCommand, Until(() => plans.ViewModelList?.FirstOrDefault(t => t.Name == "结肠癌术后随访")));
+            var preview = Screen<TemplatePreviewViewModel>();
+            var text = (string)new PostOp.Core.Converters.TemplateContentConverter().Convert(Until(() => preview.ContentString), null, null, null);
+            Assert.Contains("【病情问卷】术后", text);
         }
 
         [Fact]
