@@ -1,5 +1,5 @@
 // Stand-in for the reference data the product's server holds (regions, hospitals, departments,
-// titles, diseases, operations, template categories, FAQ and guide articles, ads, app version),
+// titles, diseases, TNM stages, operations, template categories, FAQ and guide articles, ads, app version),
 // read at start from referencedata.json beside the server. The entries use the client's model
 // shapes (PostOp.Shared.Models), so endpoints can answer with them as they are.
 using System;
