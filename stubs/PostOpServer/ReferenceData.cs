@@ -1,5 +1,5 @@
 // Stand-in for the reference data the product's server holds (regions, hospitals, departments,
-// titles, diseases, operations, template categories, FAQ and guide articles, ads, app version),
+// titles, diseases, TNM stages, operations, template categories, FAQ and guide articles, ads, app version),
 // read at start from referencedata.json beside the server. The entries use the client's model
 // shapes (PostOp.Shared.Models), so endpoints can answer with them as they are.
 using System;
@@ -42,6 +42,10 @@ namespace PostOpServer
         /// <summary>Disease tree per template category code.</summary>
         [JsonProperty("diseases")]
         public Dictionary<string, BaseData> Diseases { get; set; } = new Dictionary<string, BaseData>();
+
+        /// <summary>The TNM staging item (widget "tnm"), its T, N and M stages per cancer by name.</summary>
+        [JsonProperty("tnm")]
+        public BaseData Tnm { get; set; }
 
         /// <summary>
         /// Operation (and pathology) items per template category code, then per first diagnosis

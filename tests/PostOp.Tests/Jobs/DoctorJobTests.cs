@@ -91,9 +91,9 @@ namespace PostOp.Tests.Jobs
         /// Starts the app, with the services that the shared code keeps for the process (in static
         /// fields) taken from the new one, as a new process has them; Dispose puts back the others'.
         /// </summary>
-        static void Launch(bool again = false)
+        static void Launch(bool again = false, bool ad = false)
         {
-            Start("doctor", again);
+            Start("doctor", again, ad);
             OnMain(() =>
             {
                 kept = kept ?? processServices.Select(f => f.GetValue(null)).ToArray();
@@ -159,6 +159,9 @@ namespace PostOp.Tests.Jobs
         [Fact]
         public void D01_TheFirstStartShowsTheIntroASignedOutStartAfterItTheBootPageThenSignsInToTheFourTabs()
         {
+            Launch(ad: true);
+            Ad("doctor1.html");
+            Screen<IntroductionViewModel>();
             var mobile = SignUp();
             Tab(3);
             var me = Screen<PersonalViewModel>();
@@ -327,20 +330,34 @@ namespace PostOp.Tests.Jobs
             var detail = WithCase();
             Tap(detail.AddMoreInfoCommand);
             var edit = Screen<PatientEditMoreInfoViewModel>();
-            OnMain(() => edit.Case.PatientName = "李四海");
             Tap(edit.SelectMainDiseaseCommand);
-            var main = Screen<DiseaseDataViewModel>();
-            Tap(main.SelectCommand, Until(() => main.ViewModelList?.FirstOrDefault()));
+            var diagnoses = Screen<DiseaseDataViewModel>();
+            Tap(diagnoses.SelectCommand, Until(() => diagnoses.ViewModelList?.FirstOrDefault(d => d.Name == "结肠癌")));
             Screen<PatientEditMoreInfoViewModel>();
+            // The diagnosis's rows: its details, its TNM stages.
+            var rows = Until(() => edit.DiseaseOtherData?.Count == 2 ? edit.DiseaseOtherData : null);
+            Tap(edit.CategoryClickCommand, rows[0]);
+            var details = Screen<DiseaseViewModel>();
+            Tap(details.AccessoryCommand, Until(() => details.Datas.FirstOrDefault(d => d.Name == "升结肠癌")));
+            Screen<PatientEditMoreInfoViewModel>();
+            // The rows' command takes one tap a second.
+            System.Threading.Thread.Sleep(1000);
+            Tap(edit.CategoryClickCommand, rows[1]);
+            var tnm = Screen<TnmSelectorViewModel>();
+            OnMain(() => tnm.TStaging = "T3");
+            Tap(tnm.OkCommand);
+            Screen<PatientEditMoreInfoViewModel>();
+            OnMain(() => edit.Case.PatientName = "李四海");
             Tap(edit.SelectOtherDiseasesCommand);
             var other = Screen<DiseaseDataViewModel>();
-            var diagnosis = Until(() => other.ViewModelList?.Skip(1).FirstOrDefault());
+            var diagnosis = Until(() => other.ViewModelList?.FirstOrDefault(d => d.Name != "结肠癌"));
             Tap(other.SelectCommand, diagnosis);
             Tap(other.ConfirmCommand);
             Screen<PatientEditMoreInfoViewModel>();
             Tap(edit.SaveCommand);
-            Until(() => Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case.PatientName == "李四海" ? "saved" : null);
-            Assert.Equal(diagnosis.Name, Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case.OtherDiagnosis);
+            var saved = Until(() => Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case is var c && c.PatientName == "李四海" ? c : null);
+            Assert.Equal(diagnosis.Name, saved.OtherDiagnosis);
+            Assert.Equal("结肠癌:GI0201:升结肠癌,TNM分期:TNMValues:结肠癌_T3_N0_M0", saved.OtherParas);
         }
 
         /// <summary>
@@ -525,6 +542,13 @@ namespace PostOp.Tests.Jobs
             Tap(Screen<TemplateSectionViewModel>().SaveCommand);
             var list = Screen<TemplateListViewModel>();
             Until(() => list.ViewModelList?.FirstOrDefault(t => t.Name == "结肠癌术后随访"));
+            // Its preview: a section not opened keeps its standard reminder days.
+            OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PopAsync());
+            var plans = Screen<PlanListViewModel>();
+            Tap(plans.SelectTemplateCommand, Until(() => plans.ViewModelList?.FirstOrDefault(t => t.Name == "结肠癌术后随访")));
+            var preview = Screen<TemplatePreviewViewModel>();
+            var text = (string)new PostOp.Core.Converters.TemplateContentConverter().Convert(Until(() => preview.ContentString), null, null, null);
+            Assert.Contains("【病情问卷】术后", text);
         }
 
         [Fact]

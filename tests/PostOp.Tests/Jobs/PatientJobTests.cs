@@ -109,21 +109,21 @@ namespace PostOp.Tests.Jobs
         }
 
         /// <summary>
-        /// From the message centre: my doctors, find a doctor, apply to the first one listed (its
-        /// row's 关联).
+        /// From the message centre: my doctors, find a doctor, apply to the doctor (their row's
+        /// 关联; the other tests' doctors are listed too).
         /// </summary>
-        static void Apply()
+        static void Apply(PostOpServer.Account doctor)
         {
             Tab(1);
             Tap(Screen<MessageCenterViewModel>().MyDoctorCommand);
             Tap(Screen<MyDoctorListViewModel>().AddDoctorCommand);
             var list = Screen<NewDoctorListViewModel>();
-            Until(() => list.ViewModelList.FirstOrDefault());
-            // The first row's action, as the doctor cell's renderer draws the row.
+            var row = Until(() => list.ViewModelList.FirstOrDefault(d => d.Doctor.Id == doctor.Doctor.Id));
+            // The row's action, as the doctor cell's renderer draws the row.
             OnMain(() =>
             {
                 var rows = (Xamarin.Forms.ListView)Current.FindByName("listView");
-                var cell = ((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)rows).TemplatedItems[0];
+                var cell = ((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)rows).TemplatedItems[list.ViewModelList.IndexOf(row)];
                 Xamarin.Forms.Platform.Android.CellFactory.GetCell(cell, null, null, Android.App.Application.Context, rows)
                     .FindViewById(PostOp.Patient.Droid.Resource.Id.ActionName).PerformClick();
             });
@@ -159,8 +159,7 @@ namespace PostOp.Tests.Jobs
         static MyDoctorListViewModel WithDoctor()
         {
             SignUp();
-            Doctor();
-            Apply();
+            Apply(Doctor());
             Accept();
             OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.PopAsync());
             var mine = Screen<MyDoctorListViewModel>();
@@ -172,7 +171,8 @@ namespace PostOp.Tests.Jobs
         [Fact]
         public void P1_SignedOutStartShowsBootThenLogin()
         {
-            Start("patient");
+            Start("patient", ad: true);
+            Ad("patient1.html");
             Tap(Screen<BootViewModel>().LoginCommand);
             Assert.NotNull(Screen<LoginViewModel>());
         }
@@ -257,10 +257,19 @@ namespace PostOp.Tests.Jobs
         {
             Tap(SignUp().SignCommand);
             var sign = Screen<SignViewModelV2>();
+            // The first login's point, before the first check-in.
+            Until(() => sign.NumOfDxw == 1 ? sign : null);
+            SignSuccessEventArgs shown = null;
+            sign.SignSuccessHandler += (s, e) => shown = e;
             Tap(sign.SignCommand);
             Until(() => sign.Notice == "今天已报平安" ? sign : null);
+            // The overlay shows what today's check-in earned and what tomorrow's will.
+            Assert.Equal((1, 1, 2), (shown.DXWToday, shown.DXWTomorrow, sign.NumOfDxw));
             Tap(sign.LogCommand);
-            Assert.NotNull(Screen<ReassuranceLogViewModel>());
+            var log = Screen<ReassuranceLogViewModel>();
+            Tap(log.ReassurancelListViewModel.RefreshCommand);
+            var earned = Until(() => log.ReassurancelListViewModel.ViewModelList.Count == 2 ? log.ReassurancelListViewModel.ViewModelList : null);
+            Assert.Equal(sign.NumOfDxw, earned.Sum(t => t.ReassureNumber));
             Assert.Single(Store.CheckIns, c => c.PatientId == Me.Id);
         }
 
@@ -269,7 +278,7 @@ namespace PostOp.Tests.Jobs
         {
             SignUp();
             var doctor = Doctor();
-            Apply();
+            Apply(doctor);
             var applying = MyCase;
             Assert.Equal((TeamPatientStatus.Applying, "张三"), (applying.Status, applying.PatientName));
         }
