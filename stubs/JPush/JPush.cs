@@ -1,5 +1,5 @@
 // Stand-in for the JPush Android binding (CN.Jpush.Android): a push service. Its push server is the
-// server replacement's (POSTOP_SERVER, stubs/PostOpServer Endpoints/Push.cs): once an alias is set,
+// server replacement's (POSTOP_SERVER when the alias is set, stubs/PostOpServer Endpoints/Push.cs): once an alias is set,
 // the pushes held there for it are pulled every second, and each is sent as the broadcast JPush
 // sends (NOTIFICATION_RECEIVED, its {c, mt, u} in the EXTRA extra). The other calls are kept
 // (debug mode, stopped, tags) and an alias or tag set is answered at once with success (0).
@@ -40,6 +40,8 @@ namespace CN.Jpush.Android.Api
 
         static readonly HttpClient http = new HttpClient();
         static Timer pull;
+        // The push server of the alias: the one the app used when it set the alias.
+        static string server;
 
         public static void SetDebugMode(bool debug)
         {
@@ -70,13 +72,13 @@ namespace CN.Jpush.Android.Api
         public static void SetAlias(Context context, string alias, ITagAliasCallback callback)
         {
             Alias = alias;
+            server = Environment.GetEnvironmentVariable("POSTOP_SERVER");
             pull = pull ?? new Timer(_ => Pull(context), null, 1000, 1000);
             if (callback != null) callback.GotResult(0, alias, Tags);
         }
 
         static void Pull(Context context)
         {
-            var server = Environment.GetEnvironmentVariable("POSTOP_SERVER");
             if (string.IsNullOrEmpty(server) || string.IsNullOrEmpty(Alias) || IsPushStopped)
                 return;
             try

@@ -118,7 +118,14 @@ namespace PostOp.Tests.Jobs
             Tap(Screen<MessageCenterViewModel>().MyDoctorCommand);
             Tap(Screen<MyDoctorListViewModel>().AddDoctorCommand);
             var list = Screen<NewDoctorListViewModel>();
-            var row = Until(() => list.ViewModelList.FirstOrDefault(d => d.Doctor.Id == doctor.Doctor.Id));
+            // Scrolled down to the doctor's row (a page of 20 more each time the list's end shows).
+            var row = Until(() =>
+            {
+                var found = list.ViewModelList?.FirstOrDefault(d => d.Doctor.Id == doctor.Doctor.Id);
+                if (found == null && list.ViewModelList?.Count > 0)
+                    list.LoadMoreCommand.Execute(null);
+                return found;
+            });
             // The row's action, as the doctor cell's renderer draws the row.
             OnMain(() =>
             {

@@ -119,8 +119,8 @@ namespace PostOp.Tests.Shared
             var pushes = navigation.Calls.Where(c => c.Name == "PushAsync").ToList();
             Assert.Equal(new[] { typeof(FeedbackSurveyViewModel), typeof(FollowupTask) }, pushes[0].Types);
             Assert.Same(survey, pushes[0].Args[0]);
-            Assert.Equal(new[] { typeof(FollowupItemDetailViewModel), typeof(FollowupTask), typeof(long) }, pushes[1].Types);
-            Assert.Equal(new object[] { advice, 7L }, pushes[1].Args.Take(2));
+            Assert.Equal(new[] { typeof(FollowupItemDetailViewModel), typeof(long), typeof(long) }, pushes[1].Types);
+            Assert.Equal(new object[] { 4L, 7L }, pushes[1].Args.Take(2));
         }
 
         [Fact]

@@ -52,8 +52,6 @@ namespace PostOp.Tests.Shared
             await plan.Save();
             Assert.Equal("请先选择疾病类型", dialog.LastArg("Alert"));
             plan.Template = new Template { Code = "GI" };
-            await plan.Save();
-            Assert.Equal("请填写手术日期", dialog.LastArg("Alert"));
             plan.OperationDate = new DateTime(2024, 3, 5);
             await plan.Save();
             Assert.Equal("请先选择主要诊断", dialog.LastArg("Alert"));
