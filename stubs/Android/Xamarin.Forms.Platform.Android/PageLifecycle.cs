@@ -4,7 +4,8 @@
 // page's current tab) are compared with the last ones: the pages that left get SendDisappearing, the new ones
 // SendAppearing. A page on screen has its renderer (made once) and is platform-enabled, as the
 // platform's renderers make it, so its alerts are shown and its navigation goes through its renderer;
-// so do its views whose renderer an assembly other than this one exports (the apps' native views).
+// so do its views whose renderer an assembly other than this one exports (the apps' native views),
+// its lists' headers and footers included.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,16 +60,19 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         /// <summary>
-        /// The page's views below its layouts (not the rows of its lists).
+        /// The page's views below its layouts and in its lists' headers and footers (not the rows of
+        /// its lists).
         /// </summary>
         static IEnumerable<View> Views(Element element)
         {
-            foreach (var child in ((IElementController)element).LogicalChildren)
+            var children = element is ListView list ? new[] { list.HeaderElement, list.FooterElement }.Where(e => e != null)
+                : ((IElementController)element).LogicalChildren;
+            foreach (var child in children)
             {
-                if (child is Layout || child is ContentView)
+                if (child is Layout || child is ContentView || child is ListView)
                     foreach (var view in Views(child))
                         yield return view;
-                else if (child is View view && !(child is ListView))
+                else if (child is View view)
                     yield return view;
             }
         }
