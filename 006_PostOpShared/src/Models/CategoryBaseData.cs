@@ -73,7 +73,8 @@ namespace PostOp.Shared.Models
         /// <summary>
         /// The codes chosen; SelectedDisplay follows them: the titles of the chosen items of the
         /// data list, or the codes themselves where there is no list (a TNM stage's composite
-        /// code, which the case keeps as its display).
+        /// code, which the case keeps as its display) or the list does not hold them (a name
+        /// typed in on the disease page).
         /// </summary>
         [JsonProperty("selectedCodes")]
         public string SelectedCodes
@@ -89,7 +90,7 @@ namespace PostOp.Shared.Models
                 OnPropertyChanged("SelectedCodes");
                 var codes = (value ?? string.Empty).Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                 SelectedDisplay = BaseDataList == null || BaseDataList.Count == 0 ? value
-                    : string.Join(",", codes.Select(c => BaseDataList.FirstOrDefault(d => d.Id == c)).Where(d => d != null).Select(d => d.Title));
+                    : string.Join(",", codes.Select(c => BaseDataList.FirstOrDefault(d => d.Id == c)?.Title ?? c));
             }
         }
 
@@ -132,10 +133,19 @@ namespace PostOp.Shared.Models
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private List<BaseDataDisplay> _baseDataDisplayList;
 
+        /// <summary>
+        /// The chosen items that the disease page lists as chosen (CaseEditBaseViewModel's row):
+        /// unless set, each chosen code with its title in the data list, or itself where the list
+        /// does not hold it (a name typed in).
+        /// </summary>
         [JsonProperty("baseDataDisplayList")]
         public List<BaseDataDisplay> BaseDataDisplayList
         {
-            get { return _baseDataDisplayList; }
+            get
+            {
+                return _baseDataDisplayList ?? (SelectedCodes ?? string.Empty).Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(c => new BaseDataDisplay { Code = c, Display = BaseDataList?.FirstOrDefault(d => d.Id == c)?.Title ?? c }).ToList();
+            }
             set
             {
                 if (Equals(_baseDataDisplayList, value))

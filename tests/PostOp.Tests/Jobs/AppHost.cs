@@ -248,11 +248,12 @@ namespace PostOp.Tests.Jobs
         }
 
         /// <summary>
-        /// Answers the dialog that opens with the button of that text.
+        /// Answers the dialog that opens with the button of that text (a prompt with the text typed).
         /// </summary>
-        public static void Answer(string button)
+        public static void Answer(string button, string text = null)
         {
             var dialog = Until(() => Dialogs.Open.LastOrDefault());
+            dialog.Text = text ?? dialog.Text;
             dialog.Answer(dialog.Buttons.ToList().IndexOf(button));
         }
     }

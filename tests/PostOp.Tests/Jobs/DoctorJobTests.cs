@@ -347,6 +347,14 @@ namespace PostOp.Tests.Jobs
             OnMain(() => tnm.TStaging = "T3");
             Tap(tnm.OkCommand);
             Screen<PatientEditMoreInfoViewModel>();
+            // Reopened, the detail row's page lists the chosen detail, and a detail typed in joins it.
+            System.Threading.Thread.Sleep(1000);
+            Tap(edit.CategoryClickCommand, rows[0]);
+            var typed = Screen<DiseaseViewModel>();
+            Tap(typed.AddCommand);
+            Answer("确定", "脾曲结肠癌");
+            Tap(Until(() => typed.SelectedItems.Count == 2 ? typed : null).OkCommand);
+            Screen<PatientEditMoreInfoViewModel>();
             OnMain(() => edit.Case.PatientName = "李四海");
             Tap(edit.SelectOtherDiseasesCommand);
             var other = Screen<DiseaseDataViewModel>();
@@ -357,7 +365,7 @@ namespace PostOp.Tests.Jobs
             Tap(edit.SaveCommand);
             var saved = Until(() => Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case is var c && c.PatientName == "李四海" ? c : null);
             Assert.Equal(diagnosis.Name, saved.OtherDiagnosis);
-            Assert.Equal("结肠癌:GI0201:升结肠癌,TNM分期:TNMValues:结肠癌_T3_N0_M0", saved.OtherParas);
+            Assert.Equal("结肠癌:GI0201:升结肠癌,结肠癌:脾曲结肠癌:脾曲结肠癌,TNM分期:TNMValues:结肠癌_T3_N0_M0", saved.OtherParas);
         }
 
         /// <summary>

@@ -1156,6 +1156,8 @@ namespace PostOp.Shared.ViewModels.Doctors
 									stmp += s.Title;
 									tmpList.Add(stmp);
 								}
+								else
+									tmpList.Add(x.Title + ":" + code + ":" + code); // a name typed in on the disease page
 
 							}
 						}
@@ -1190,6 +1192,8 @@ namespace PostOp.Shared.ViewModels.Doctors
 									stmp += s.Title;
 									tmpList.Add(stmp);
 								}
+								else
+									tmpList.Add(x.Title + ":" + code + ":" + code); // a name typed in on the disease page
 
 							}
 						}

@@ -422,6 +422,8 @@ namespace PostOp.Shared.ViewModels.Doctors
         }
         void Selected()
         {
+            // A name typed in (新建) goes back as its own code, which the list does not hold.
+            selectedCodeList.AddRange(SelectedItems.Where(i => string.IsNullOrEmpty(i.Code)).Select(i => i.Display));
             MessagingService.Send(DiseaseMessage.Instance, "Selected",
                 new DiseaseMessage.SelectedMessage
                 {
