@@ -44,6 +44,8 @@ namespace AndroidHost
                 Console.Error.WriteLine("no launcher activity in " + assembly.GetName().Name);
                 return 1;
             }
+            // The app killing its process ends the host's, as on the phone.
+            Process.Kill = pid => System.Environment.Exit(0);
             Android.App.Application.Context.StartActivity(new Intent(Android.App.Application.Context, launcher));
             Settle(5000);
             Show();

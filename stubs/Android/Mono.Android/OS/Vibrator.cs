@@ -1,4 +1,5 @@
-// Stand-in for the Android host: the vibrator and the current process. Nothing vibrates here.
+// Stand-in for the Android host: the vibrator and the current process. Nothing vibrates here;
+// killing a process runs what the host set (stubs/AndroidHost ends its own process).
 namespace Android.OS
 {
     public class Vibrator : Java.Lang.Object
@@ -23,6 +24,8 @@ namespace Android.OS
 
     public static class Process
     {
+        public static System.Action<int> Kill;
+
         public static int MyPid()
         {
             return System.Environment.ProcessId;
@@ -30,6 +33,7 @@ namespace Android.OS
 
         public static void KillProcess(int pid)
         {
+            Kill?.Invoke(pid);
         }
     }
 }
