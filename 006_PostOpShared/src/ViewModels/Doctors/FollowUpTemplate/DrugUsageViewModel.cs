@@ -109,7 +109,7 @@ namespace PostOp.Shared.ViewModels.Doctors.FollowUpTemplate
 				this.SelectedTimeUnit = this.TimeUnitList[0];
 
 			if (this.SelectedTime != null && this.SelectedTimeUnit != null)
-				this.TaskItem.Duration = this.SelectedTime + "," + this.SelectedTimeUnit;
+				this.TaskItem.Duration = this.SelectedTime + "," + this.SelectedTimeUnit.Code;
 
 			// Subscribed only after the normalising writes above. Those writes therefore do not
 			// set IsModify on open.
