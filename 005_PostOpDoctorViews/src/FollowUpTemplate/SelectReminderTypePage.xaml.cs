@@ -32,8 +32,9 @@ namespace PostOp.Doctor.Views.FollowUpTemplate
             picker.SelectedIndexChanged += (sender, e) =>
             {
                 var viewModel = BindingContext as ReminderItemViewModel;
+                // The picker's own row: the stored start number shown is NumberList's, which has no code.
                 if (viewModel != null && picker.SelectedItem != null)
-                    command(viewModel).Execute(picker.SelectedItem);
+                    command(viewModel).Execute(picker.ItemsSource[picker.SelectedIndex]);
             };
         }
 
