@@ -334,7 +334,7 @@ namespace PostOp.Shared.ViewModels
 
             MessagingService.Subscribe<PushMessage>(this, PushMessage.PatientApply, async s => await OnPatientApplyDoctor());
             MessagingService.Subscribe<CaseMessage, Case>(this, CaseMessage.Added, async (s, c) => await Refresh());
-            MessagingService.Subscribe<CaseMessage>(this, CaseMessage.InfoChanged, async s => await Refresh(false));
+            MessagingService.Subscribe<CaseMessage>(this, CaseMessage.InfoChanged, async s => await Refresh());
             MessagingService.Subscribe<CaseMessage>(this, "AttendanceChanged", async s => await Refresh());
             MessagingService.Subscribe<CaseMessage>(this, "Transfer", async s => await Refresh());
             MessagingService.Subscribe<CaseMessage>(this, "Delete", async s => await Refresh());

@@ -231,6 +231,10 @@ namespace PostOp.Tests.Jobs
             Tap(patients.TappedCommand, c);
             var detail = Screen<PatientDetailViewModel>();
             Assert.Equal(c.Id, Until(() => detail.Case).Id);
+            // 特别关注 on the case: the tab's count follows.
+            Tap(detail.MoreOperationsCommand);
+            Tap(Until(() => OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.ModalStack.LastOrDefault()?.BindingContext as MoreOperationsViewModel)).MoreCommand, "特别关注");
+            Until(() => patients.SpecialCaseCount == 1 ? patients : null);
         }
 
         /// <summary>
