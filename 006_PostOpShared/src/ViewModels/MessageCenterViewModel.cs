@@ -159,7 +159,7 @@ namespace PostOp.Shared.ViewModels
             }
             else
             {
-                LoadSessionsAsync();
+                RefreshAsync();
             }
         }
 
