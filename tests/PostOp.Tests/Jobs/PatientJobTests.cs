@@ -84,6 +84,8 @@ namespace PostOp.Tests.Jobs
             Tap(SignUp().StartCommand);
             Tap(Screen<HealthEmptyViewModel>().CreatePlanCommand);
             var setting = Screen<RecoveryPlanSettingViewModel>();
+            // While nothing is chosen, the 主要诊断 button shows its hint.
+            Assert.Equal("请选择主要诊断", OnMain(() => ((Xamarin.Forms.Layout<Xamarin.Forms.View>)((Mirolor.XForms.Views.BaseView)Current).ContentView).Children.OfType<Xamarin.Forms.Button>().First().Text));
             OnMain(() =>
             {
                 setting.Diagnosis = new Diagnosis { Id = 11, Name = "胃癌" };
@@ -318,8 +320,8 @@ namespace PostOp.Tests.Jobs
         {
             WithDoctor();
             Tab(1);
+            // Back on the tab (not pulled), the notices are read again.
             var centre = Screen<MessageCenterViewModel>();
-            Tap(centre.RefreshCommand);
             Assert.Contains("接收了", Until(() => centre.LatestNotice)?.Content);
         }
 
