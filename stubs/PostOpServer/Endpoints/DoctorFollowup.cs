@@ -389,7 +389,7 @@ namespace PostOpServer.Endpoints
                     Dictionary<string, long> counts;
                     if (!store.CaseCountHistory.TryGetValue(doctor.Id, out counts))
                         store.CaseCountHistory[doctor.Id] = counts = new Dictionary<string, long>();
-                    counts[HistoryKey(store, Http.QId(ctx, "departCategoryId"))] = count;
+                    counts[HistoryKey(store, doctor, Http.QId(ctx, "departCategoryId"))] = count;
                 }
                 return Done(Http.Json(History(store, doctor)));
             });
@@ -843,12 +843,14 @@ namespace PostOpServer.Endpoints
 
         /// <summary>
         /// A history count is kept by its category's code (the id of a category is its place in
-        /// the reference categories, from 1); a treatment's by its id.
+        /// the reference categories, from 1); a treatment's by its name (its id is its place in the
+        /// doctor's treatments, from 1000).
         /// </summary>
-        static string HistoryKey(Store store, long departCategoryId)
+        static string HistoryKey(Store store, Account doctor, long departCategoryId)
         {
             var all = store.Reference.TemplateCategories;
-            return departCategoryId >= 1 && departCategoryId <= all.Count ? all[(int)departCategoryId - 1].Code : departCategoryId.ToString();
+            return departCategoryId >= 1 && departCategoryId <= all.Count ? all[(int)departCategoryId - 1].Code
+                : Fup.CountBy(Fup.WorkCases(store, doctor), c => Fup.Split(c.OperationNames), "", "", "")[(int)departCategoryId - 1000].Display;
         }
 
         static JObject History(Store store, Account doctor)
@@ -870,7 +872,7 @@ namespace PostOpServer.Endpoints
                 var treat = Fup.CountBy(cases, c => Fup.Split(c.OperationNames), "", "", "").Select((s, i) =>
                 {
                     long manual;
-                    var count = counts.TryGetValue((1000 + i).ToString(), out manual) ? manual : s.Count;
+                    var count = counts.TryGetValue(s.Display, out manual) ? manual : s.Count;
                     return new OperationItem { DepartCategoryId = 1000 + i, Name = s.Display, Count = (int)count };
                 }).ToList();
                 return JObject.FromObject(new CaseStatistics { Department = doctor.Doctor.DepartmentName, Diagnosis = diagnosis, Treat = treat });

@@ -1,5 +1,6 @@
 // Part of the PostOpServer stand-in: the image host. Uploaded files are served back at
-// "/files/{name}" (the client puts its image host, POSTOP_SERVER, before the stored url).
+// "/files/{name}" (the client puts its image host, POSTOP_SERVER, before the stored url), and a
+// QR code of "code" as a PNG at "/qrcode?code=...&width=..&height=.." (made with ZXing.Net).
 using System.IO;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -24,6 +25,16 @@ namespace PostOpServer.Endpoints
                 if (!types.TryGetContentType(name, out type))
                     type = "application/octet-stream";
                 return Results.Bytes(file.Bytes, type);
+            });
+            app.MapGet("/qrcode", (string code, int width, int height) =>
+            {
+                var matrix = new ZXing.QrCode.QRCodeWriter().encode(code, ZXing.BarcodeFormat.QR_CODE, width, height);
+                var png = BigGustave.PngBuilder.Create(matrix.Width, matrix.Height, false);
+                for (var x = 0; x < matrix.Width; x++)
+                    for (var y = 0; y < matrix.Height; y++)
+                        if (!matrix[x, y])
+                            png.SetPixel(255, 255, 255, x, y);
+                return Results.Bytes(png.Save(), "image/png");
             });
         }
     }

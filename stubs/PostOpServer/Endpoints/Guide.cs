@@ -136,7 +136,7 @@ namespace PostOpServer.Endpoints
             lock (store.Sync)
             {
                 var sentTo = store.GuideSends.Where(s => s.GuideId == guideId).Select(s => s.CaseId).ToList();
-                var list = store.CasesOf(doctor.Id).Where(c => sentTo.Contains(c.Case.Id) == sent)
+                var list = Fup.WorkCases(store, doctor).Where(c => sentTo.Contains(c.Case.Id) == sent)
                     .OrderByDescending(c => c.Created).Select(c => c.Case);
                 return Http.Json(Http.Page(list, Http.QInt(ctx, "pageNumber"), Http.QInt(ctx, "pageSize", 20)));
             }

@@ -277,7 +277,12 @@ namespace PostOp.Tests.Jobs
         [Fact]
         public void D04_TheWorkbenchOpensTheOperationStatistics()
         {
-            SignUp();
+            var mobile = SignUp();
+            var doctor = Store.Accounts.Single(a => a.Mobile == mobile).Id;
+            // Two cases with treatments: a count typed for one stays with it when a case's treatment changes.
+            var cases = new[] { "腹腔镜胃癌根治术", "开腹胃大部切除术,腹腔镜胃癌根治术" }.Select(t => new Case { Id = Store.NextId(), OperationNames = t }).ToList();
+            lock (Store.Sync)
+                Store.Cases.AddRange(cases.Select(c => new PostOpServer.CaseRecord { CreatorId = doctor, Case = c }));
             Tap(Screen<WorkBenchViewModel>().StatisticsCommand);
             Screen<OperationStatisticsViewModel>();
             // A history count set on the e-card stays with its disease when the department changes.
@@ -294,6 +299,13 @@ namespace PostOp.Tests.Jobs
             prompt.Text = "35";
             prompt.Answer(prompt.Buttons.ToList().IndexOf("确定"));
             Until(() => history.TotalCount == 35 ? history : null);
+            var treat = Screen<OperationHistoryViewModel>().OperationCatalogViewModel;
+            Tap(treat.EditCountCommand, treat.Items.Single(i => i.Name == "开腹胃大部切除术"));
+            prompt = Until(() => Xamarin.Forms.Platform.Android.Dialogs.Open.LastOrDefault());
+            prompt.Text = "40";
+            prompt.Answer(prompt.Buttons.ToList().IndexOf("确定"));
+            Until(() => treat.TotalCount == 42 ? treat : null);
+            cases[0].OperationNames = "开腹胃大部切除术";
             OnMain(() => { ObjectContainer.Resolve<INavigationService>().PopAsync(true); });
             Screen<MyEcardEditViewModel>();
             Tap(edit.NavigateToPersonalInfoCommand);
@@ -309,6 +321,7 @@ namespace PostOp.Tests.Jobs
             Tap(edit.NavigateToHistoryDataCommand);
             var other = Screen<OperationHistoryViewModel>().DiagnoseCatalogViewModel;
             Assert.Equal(0, Until(() => other.Items.FirstOrDefault()).Count);
+            Assert.Equal(40, Until(() => Screen<OperationHistoryViewModel>().OperationCatalogViewModel.Items.FirstOrDefault(i => i.Name == "开腹胃大部切除术")).Count);
         }
 
         [Fact]
@@ -435,6 +448,10 @@ namespace PostOp.Tests.Jobs
         public void D16_AnArticleIsSentToTheTeamsPatient()
         {
             var id = WithCase().Case.Id;
+            // An earlier application of the same patient, refused: the patient is listed once.
+            var mine = Store.Cases.Single(c => c.Case.Id == id).Case;
+            lock (Store.Sync)
+                Store.Cases.Add(new PostOpServer.CaseRecord { Case = new Case { Id = Store.NextId(), TeamId = mine.TeamId, PatientName = mine.PatientName, Status = TeamPatientStatus.Rejected } });
             Tab(3);
             Tap(Screen<PersonalViewModel>().GuideCommand);
             Tap(Screen<GuideViewModel>().PreopeducationCommand);
@@ -443,6 +460,7 @@ namespace PostOp.Tests.Jobs
             Tap(article.NavigateToPatientSelectCommand);
             var select = Screen<PreopeduPatientSelectViewModel>();
             var patient = Until(() => select.PreopeduPatientUnsendList.ViewModelList?.FirstOrDefault(c => c.Id == id));
+            Assert.Single(select.PreopeduPatientUnsendList.ViewModelList, c => c.PatientName == mine.PatientName);
             OnMain(() => patient.IsSelected = true);
             Tap(select.SendCommand);
             Answer("确定");
