@@ -78,6 +78,7 @@ namespace PostOpServer
         public string Title;
         public string Content;
         public DateTime Due;
+        public List<PatientFeedbackQuestion> Questions;
         public FollowupItemStatus Status = FollowupItemStatus.Created;
         public bool Custom;
         public DateTime? FeedbackTime;
@@ -549,6 +550,7 @@ namespace PostOpServer
                         Type = item.Type,
                         Title = item.Title,
                         Content = item.Content,
+                        Questions = item.Questions,
                         Due = startDate.Date.AddDays(item.Day)
                     });
                 }

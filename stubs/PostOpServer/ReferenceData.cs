@@ -188,6 +188,9 @@ namespace PostOpServer
         /// <summary>Days after the operation.</summary>
         [JsonProperty("day")]
         public int Day { get; set; }
+        /// <summary>A questionnaire's questions of the day (a doctor's own template).</summary>
+        [JsonIgnore]
+        public List<PatientFeedbackQuestion> Questions;
     }
 
     public partial class DiagnosisItem

@@ -220,9 +220,12 @@ namespace PostOpServer.Endpoints
                     type = 1;
                 foreach (var item in (category["items"] as JArray ?? new JArray()).OfType<JObject>())
                     foreach (var day in Days(Reminders(item) ?? Reminders(category)))
-                        tasks.Add(new TemplateItem { Type = type, Title = (string)item["title"], Content = (string)item["display"], Day = day });
+                        tasks.Add(new TemplateItem { Type = type, Title = (string)item["title"], Content = (string)item["display"], Day = day,
+                            Questions = type == Surveys.QuestionnaireType ? new List<PatientFeedbackQuestion> { item.ToObject<PatientFeedbackQuestion>() } : null });
             }
-            return tasks;
+            // A questionnaire's questions are one 病情反馈 on each day they are due, as a standard plan's.
+            return tasks.Where(t => t.Questions == null).Concat(tasks.Where(t => t.Questions != null).GroupBy(t => t.Day)
+                .Select(g => new TemplateItem { Type = Surveys.QuestionnaireType, Title = "病情反馈", Day = g.Key, Questions = g.SelectMany(t => t.Questions).ToList() })).ToList();
         }
 
         static JArray Reminders(JObject item)

@@ -600,7 +600,7 @@ namespace PostOpServer.Endpoints
         static List<FollowupTask> WithQuestions(Store store, CaseRecord record, List<FollowupTask> tasks)
         {
             foreach (var task in tasks.Where(t => (int)t.FollowupItemType == Surveys.QuestionnaireType))
-                task.Content = Surveys.Questionnaire(store, record.Case.Id);
+                task.Content = store.Tasks.First(t => t.Id == task.TaskId).Questions ?? Surveys.Questionnaire(store, record.Case.Id);
             return tasks;
         }
 

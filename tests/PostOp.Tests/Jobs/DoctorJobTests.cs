@@ -534,6 +534,8 @@ namespace PostOp.Tests.Jobs
             Until(() => Store.Tasks.FirstOrDefault(t => t.CaseId == detail.Case.Id));
             // The plan's days count from the operation (four days ago), not from publishing.
             Assert.Equal(DateTime.Today.AddDays(-4), Store.Plans[detail.Case.Id].StartDate);
+            // The questionnaire due on day 3: one task asking its questions.
+            Assert.Single(Store.Tasks.Where(t => t.CaseId == detail.Case.Id && t.Type == 6 && t.Due == DateTime.Today.AddDays(-1)));
         }
 
         [Fact]
