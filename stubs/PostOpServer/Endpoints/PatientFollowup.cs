@@ -306,8 +306,10 @@ namespace PostOpServer.Endpoints
             app.MapGet(P + "case/dynamics", (HttpContext ctx) =>
             {
                 var record = Fup.PatientCase(store, patientOf(ctx), Http.QId(ctx, "caseId"));
+                // The plan's creation comes last, as the entry with no category (康复计划：name / date).
                 lock (store.Sync)
-                    return Http.Json(Fup.Page(ctx, store.Tasks.Where(t => t.CaseId == record.Case.Id && Fup.Done(t)).OrderByDescending(t => t.FeedbackTime).Select(t => Fup.Detail(store, t)).ToList()));
+                    return Http.Json(Fup.Page(ctx, store.Tasks.Where(t => t.CaseId == record.Case.Id && Fup.Done(t)).OrderByDescending(t => t.FeedbackTime).Select(t => Fup.Detail(store, t))
+                        .Concat(store.Plans.Where(p => p.Key == record.Case.Id).Select(p => new FollowupTaskDetail { CaseId = p.Key, Title = record.Case.FirstDiagnosis, ExactDate = p.Value.Created })).ToList()));
             });
             app.MapGet(P + "dynamic/count", (HttpContext ctx) =>
             {

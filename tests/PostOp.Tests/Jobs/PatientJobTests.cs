@@ -218,9 +218,18 @@ namespace PostOp.Tests.Jobs
         public void P5_PlanMadeFromTheHealthTab()
         {
             // Operated today: the date the page shows is the plan's.
-            WithPlan(0);
+            var health = WithPlan(0);
             var made = MyCase;
             Assert.Equal(("胃癌", DateTime.Today), (made.FirstDiagnosis, made.OperationDate));
+            // The plan's entry in the case's history (康复历程) opens my plans.
+            Tap(health.GoToRecoverCommand, 1);
+            var history = Screen<RecoverViewModel>().SubViewModels.OfType<RecoverHistoryViewModel>().Single();
+            Tap(history.GoToFollowItemDetailCommand, Until(() => history.Items.FirstOrDefault(i => i.Category == null)));
+            // There, 按疾病类型制定: 关节外科 lists its own diseases.
+            Tap(Screen<MyRecoveryPlanViewModel>().GetTemplateRecoveryCommand);
+            var templates = Screen<TemplateListViewModel>();
+            Tap(templates.SelectTemplateCommand, Until(() => templates.Templates?.FirstOrDefault(t => t.Name == "关节外科")));
+            Assert.Equal("膝骨关节炎", Until(() => Screen<DiseaseViewModel>().Datas.FirstOrDefault()).Name);
         }
 
         [Fact]
