@@ -89,6 +89,7 @@ namespace PostOpServer
         public bool Replied;
         public readonly List<Picture> Pictures = new List<Picture>();
         public readonly List<long> TagIds = new List<long>();
+        public string ReplayComment;
     }
 
     public partial class TagRecord
@@ -364,6 +365,7 @@ namespace PostOpServer
                 var team = store.Teams.FirstOrDefault(t => t.Team.Id == c.TeamId);
                 if (team != null && c.TeamGroups != null)
                     c.TeamGroups = (team.Team.Groups ?? new List<TeamGroup>()).Where(g => c.TeamGroups.Any(x => x.Id == g.Id)).ToList();
+                c.TeamList = store.Teams.Where(t => t.Members.Any(m => m.AccountId == viewerId && m.Status == TeamDoctorStatus.Joined)).Select(t => t.Team).ToList();
                 c.FollowupItems = withItems ? store.Tasks.Where(t => t.CaseId == c.Id).OrderBy(t => t.Due).Select(t => Item(store, t)).ToList() : null;
                 return c;
             }
@@ -466,7 +468,7 @@ namespace PostOpServer
                         || (c.FirstDiagnosis ?? string.Empty).Contains(key) || (c.OperationNames ?? string.Empty).Contains(key)))
                         return false;
                     if (isFup == "True" || isFup == "true")
-                        return store.Plans.ContainsKey(c.Id);
+                        return store.Plans.ContainsKey(c.Id) && store.Plans[c.Id].Status != FollowupStatus.Terminated;
                     return true;
                 }).ToList();
         }
@@ -685,7 +687,8 @@ namespace PostOpServer
                         MessageTime = n.Time
                     }).ToList(),
                     FollowupGuide = string.IsNullOrEmpty(t.Content) ? null : new FollowupGuide { Title = t.Content },
-                    InstanceStatus = plan == null ? (FollowupStatus?)null : PlanStatus(plan)
+                    InstanceStatus = plan == null ? (FollowupStatus?)null : PlanStatus(plan),
+                    ReplayComment = t.ReplayComment
                 };
             }
         }

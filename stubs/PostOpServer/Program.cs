@@ -84,6 +84,9 @@ namespace PostOpServer
         /// </summary>
         public static WebApplication Start(int port = 0)
         {
+            // The product's server keeps its time zone, UTC+8, as the apps on the host stand-in do.
+            Environment.SetEnvironmentVariable("TZ", "Asia/Shanghai");
+            TimeZoneInfo.ClearCachedData();
             var app = Build(port);
             app.Start();
             return app;

@@ -548,7 +548,7 @@ namespace PostOpServer.Endpoints
                     return Http.Json(new JObject
                     {
                         { "caseCount", work(doctor).Count },
-                        { "followupCount", work(doctor).Count(c => store.Plans.ContainsKey(c.Case.Id)) },
+                        { "followupCount", work(doctor).Count(c => store.Plans.ContainsKey(c.Case.Id) && store.Plans[c.Case.Id].Status != FollowupStatus.Terminated) },
                         { "checkInCount", store.DoctorCheckIns.Count(c => c.DoctorId == doctor.Id) },
                         { "workTimeCount", store.DoctorCheckIns.Where(c => c.DoctorId == doctor.Id).Sum(c => c.WorkTimeCount) }
                     });

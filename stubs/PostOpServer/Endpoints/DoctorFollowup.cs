@@ -742,6 +742,7 @@ namespace PostOpServer.Endpoints
                 {
                     t.TagIds.Clear();
                     t.TagIds.AddRange(Fup.Ids(Http.Q(ctx, "tagIds")));
+                    t.ReplayComment = Http.Q(ctx, "comment");
                     foreach (var f in files)
                         t.Pictures.Add(new Picture { PictureId = f.Id, Url = f.Url, Created = DateTime.Now, UserId = doctor.Id, Category = Fup.TypeName(t.Type) });
                 }

@@ -582,6 +582,13 @@ namespace PostOp.Tests.Jobs
             OnMain(() => review.HandleNotes = "换药后复查");
             Tap(review.SaveHandleNotesCommand);
             Until(() => PostOpServer.Fup.Notes(Store, task.Id).FirstOrDefault(n => n.Comment == "换药后复查"));
+            // Reopened, the task shows the note.
+            OnMain(() => { ObjectContainer.Resolve<INavigationService>().PopAsync(true); });
+            Screen<PatientDetailViewModel>();
+            // A tap as the case shows again is lost; a second later it opens the task.
+            System.Threading.Thread.Sleep(1000);
+            Tap(detail.TappedCommand, detail.ViewModelList.First(d => d.BusinessId == task.Id));
+            Until(() => Current.BindingContext is FollowupItemDetailViewModel r && r != review && r.HandleNotes == "换药后复查" ? r : null);
         }
 
         [Fact]
