@@ -763,7 +763,7 @@ namespace PostOpServer
                 {
                     ItemId = (int)t.Id,
                     RecoveryWeight = done.Count == 0 ? 0 : done.Count(Done) * 100 / done.Count,
-                    Reassure = 1,
+                    Reassure = 0,
                     Message = "反馈已提交"
                 };
             }
