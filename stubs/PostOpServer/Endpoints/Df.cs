@@ -17,6 +17,7 @@ namespace PostOpServer.Endpoints
     {
         const string D = "/services/df/";
         const string W = "/services/dr/workLog/";
+        static DateTime monday => DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
 
         public static void Map(WebApplication app, Store store)
         {
@@ -40,7 +41,6 @@ namespace PostOpServer.Endpoints
                 return paged ? Http.Json(Fup.Page(ctx, cases)) : Http.Json(Http.Slice(cases, Http.QInt(ctx, "pageNumber"), Http.QInt(ctx, "pageSize", 0)));
             });
             Func<CaseRecord, Func<TaskRecord, bool>, bool> anyTask = (c, f) => { lock (store.Sync) return store.Tasks.Any(t => t.CaseId == c.Case.Id && f(t)); };
-            var monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
             foreach (var paged in new[] { true, false })
             {
                 var suffix = paged ? "list/" : "";

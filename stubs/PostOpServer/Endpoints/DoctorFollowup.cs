@@ -863,11 +863,13 @@ namespace PostOpServer.Endpoints
                 counts = counts ?? new Dictionary<string, long>();
                 var cases = Fup.WorkCases(store, doctor);
                 var all = store.Reference.TemplateCategories;
-                var diseases = all.Where(t => t.DepartmentCode == doctor.Doctor.DepartmentCode || cases.Any(c => c.Case.TemplateCode == t.Code)).ToList();
+                Func<CaseRecord, string> code = c => !string.IsNullOrEmpty(c.Case.TemplateCode) ? c.Case.TemplateCode
+                    : store.Reference.Diagnoses.Where(d => d.Id.ToString() == c.Case.FirstDiagnosisCode || d.Name == c.Case.FirstDiagnosis).Select(d => d.TemplateCode).FirstOrDefault();
+                var diseases = all.Where(t => t.DepartmentCode == doctor.Doctor.DepartmentCode || cases.Any(c => code(c) == t.Code)).ToList();
                 var diagnosis = diseases.Select(t =>
                 {
                     long manual;
-                    var count = counts.TryGetValue(t.Code, out manual) ? manual : cases.Count(c => c.Case.TemplateCode == t.Code);
+                    var count = counts.TryGetValue(t.Code, out manual) ? manual : cases.Count(c => code(c) == t.Code);
                     return new OperationItem { DepartCategoryId = all.IndexOf(t) + 1, Name = t.Name, Count = (int)count };
                 }).ToList();
                 var treat = Fup.CountBy(cases, c => Fup.Split(c.OperationNames), "", "", "").Select((s, i) =>

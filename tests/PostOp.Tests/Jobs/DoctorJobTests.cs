@@ -284,7 +284,7 @@ namespace PostOp.Tests.Jobs
             var mobile = SignUp();
             var doctor = Store.Accounts.Single(a => a.Mobile == mobile).Id;
             // Two cases with treatments: a count typed for one stays with it when a case's treatment changes.
-            var cases = new[] { "腹腔镜胃癌根治术", "开腹胃大部切除术,腹腔镜胃癌根治术" }.Select(t => new Case { Id = Store.NextId(), OperationNames = t }).ToList();
+            var cases = new[] { "腹腔镜胃癌根治术", "开腹胃大部切除术,腹腔镜胃癌根治术" }.Select(t => new Case { Id = Store.NextId(), OperationNames = t, FirstDiagnosis = "胃癌" }).ToList();
             lock (Store.Sync)
                 Store.Cases.AddRange(cases.Select(c => new PostOpServer.CaseRecord { CreatorId = doctor, Case = c }));
             Tap(Screen<WorkBenchViewModel>().StatisticsCommand);
@@ -298,6 +298,7 @@ namespace PostOp.Tests.Jobs
             var edit = Screen<MyEcardEditViewModel>();
             Tap(edit.NavigateToHistoryDataCommand);
             var history = Screen<OperationHistoryViewModel>().DiagnoseCatalogViewModel;
+            Assert.Equal(2, Until(() => history.Items.FirstOrDefault(i => i.Name == "胃肠外科")).Count);
             Tap(history.EditCountCommand, Until(() => history.Items.FirstOrDefault()));
             var prompt = Until(() => Xamarin.Forms.Platform.Android.Dialogs.Open.LastOrDefault());
             prompt.Text = "35";
@@ -324,7 +325,7 @@ namespace PostOp.Tests.Jobs
             Screen<MyEcardEditViewModel>();
             Tap(edit.NavigateToHistoryDataCommand);
             var other = Screen<OperationHistoryViewModel>().DiagnoseCatalogViewModel;
-            Assert.Equal(0, Until(() => other.Items.FirstOrDefault()).Count);
+            Assert.Equal(0, Until(() => other.Items.FirstOrDefault(i => i.Name == "关节外科")).Count);
             Assert.Equal(40, Until(() => Screen<OperationHistoryViewModel>().OperationCatalogViewModel.Items.FirstOrDefault(i => i.Name == "开腹胃大部切除术")).Count);
         }
 
