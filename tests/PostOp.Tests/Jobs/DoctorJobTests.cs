@@ -571,6 +571,22 @@ namespace PostOp.Tests.Jobs
             Tap(create.SelectDiagnosisCommand, Until(() => create.Diagnoses?.FirstOrDefault()));
             Tap(create.SelectTemplateCommand, Until(() => create.Templates?.FirstOrDefault()));
             Tap(create.NextCommand);
+            // 用药 · 设置提醒 · 自定义重复 每3天: reopened, its pickers show it.
+            var section = Screen<TemplateSectionViewModel>();
+            Tap(section.SectionCommand, section.Sections.First(c => c.Category == "medical"));
+            var reminder = Until(() => Screen<CategoryItemViewModel>().ReminderItemViewModel);
+            Tap(Until(() => reminder.SelectReminderTypeCommand));
+            var page = Until(() => Current.BindingContext == reminder ? Current : null);
+            Tap(reminder.SelectCustomReminderTypeCommand);
+            Func<Xamarin.Forms.Page, string, Xamarin.Forms.Picker> picker = (p, name) => (Xamarin.Forms.Picker)p.FindByName(name);
+            OnMain(() => { picker(page, "customNumber").SelectedIndex = 2; picker(page, "customUnit").SelectedIndex = 0; });
+            OnMain(() => page.Navigation.PopAsync());
+            Tap(Until(() => Current != page ? reminder.SelectReminderTypeCommand : null));
+            var again = Until(() => Current != page && Current.BindingContext == reminder ? Current : null);
+            Tap(reminder.SelectCustomReminderTypeCommand);
+            Assert.Equal(("3", "天"), OnMain(() => ((picker(again, "customNumber").SelectedItem as PickerData)?.Name, (picker(again, "customUnit").SelectedItem as PickerData)?.Name)));
+            OnMain(() => again.Navigation.PopAsync());
+            Tap(Screen<CategoryItemViewModel>().SaveOrUpdateCommand);
             Tap(Screen<TemplateSectionViewModel>().SaveCommand);
             var list = Screen<TemplateListViewModel>();
             Until(() => list.ViewModelList?.FirstOrDefault(t => t.Name == "结肠癌术后随访"));

@@ -232,6 +232,15 @@ namespace PostOp.Tests.Jobs
             var templates = Screen<TemplateListViewModel>();
             Tap(templates.SelectTemplateCommand, Until(() => templates.Templates?.FirstOrDefault(t => t.Name == "关节外科")));
             Assert.Equal("膝骨关节炎", Until(() => Screen<DiseaseViewModel>().Datas.FirstOrDefault()).Name);
+            // Switched there to 胸外科, a 食管癌 pick makes the plan 胸外科's, with its operations.
+            var diseases = Screen<DiseaseViewModel>();
+            var chest = Until(() => diseases.Templates.FirstOrDefault(t => t.Name == "胸外科"));
+            // (The page's tabs, set as the departments load, take the command's taps for a second.)
+            System.Threading.Thread.Sleep(1000);
+            Tap(diseases.SelectTemplateCommand, chest);
+            Tap(diseases.AccessoryCommand, Until(() => diseases.Datas.FirstOrDefault(d => d.Name == "食管癌")));
+            Assert.Equal("胸腔镜肺叶切除术", Until(() => Current.BindingContext is DiseaseViewModel ops && ops != diseases ? ops.Datas.FirstOrDefault() : null).Name);
+            Assert.Equal("胸外科", templates.Template.Name);
         }
 
         [Fact]

@@ -429,6 +429,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                 {
                     ItemTitle = Title,
                     SelectedCodes = string.Join(",", selectedCodeList),
+                    TemplateCode = TemplateCode,
                     BaseDataList = dataList
                 });
 

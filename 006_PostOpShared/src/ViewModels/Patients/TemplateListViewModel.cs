@@ -177,6 +177,8 @@ namespace PostOp.Shared.ViewModels.Patients
         /// </summary>
         public void Selected(DiseaseMessage.SelectedMessage message)
         {
+            // The department the page chose from, which it may have switched to.
+            Template = Templates.FirstOrDefault(t => t.Code == message.TemplateCode) ?? Template;
             var codes = (message.SelectedCodes ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             var names = string.Join(",", codes.Select(c => (message.BaseDataList ?? new List<BaseData>()).FirstOrDefault(d => d.Id == c))
                                               .Where(d => d != null).Select(d => d.Display ?? d.Title));
