@@ -340,6 +340,7 @@ namespace PostOp.Shared.ViewModels
             MessagingService.Subscribe<CaseMessage>(this, "Delete", async s => await Refresh());
             // An application accepted or linked (患者申请) is told as a team patient added.
             MessagingService.Subscribe<TeamPatientMessage>(this, TeamPatientMessage.Added, async s => await Refresh());
+            MessagingService.Subscribe<FollowupMessage>(this, "Update", async s => await Refresh());
         }
 
         public override void OnPoped()
@@ -353,6 +354,7 @@ namespace PostOp.Shared.ViewModels
             MessagingService.Unsubscribe<CaseMessage>(this, "Transfer");
             MessagingService.Unsubscribe<CaseMessage>(this, "Delete");
             MessagingService.Unsubscribe<TeamPatientMessage>(this, TeamPatientMessage.Added);
+            MessagingService.Unsubscribe<FollowupMessage>(this, "Update");
         }
 
         public override async void OnViewAppearing()

@@ -197,7 +197,7 @@ namespace PostOp.Shared.ViewModels
                     : await ObjectContainer.Resolve<IPatientPortalService>().GetPortalNotice(0, NoticePageSize);
                 var list = notices == null || notices.List == null ? new List<Notice>() : notices.List;
                 LatestNotice = list.FirstOrDefault();
-                UnreadNoticeCount = list.Count(n => !n.IsRead);
+                UnreadNoticeCount += list.Count(n => !n.IsRead);
             }
             catch (Exception e)
             {

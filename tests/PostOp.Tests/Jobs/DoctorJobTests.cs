@@ -235,6 +235,13 @@ namespace PostOp.Tests.Jobs
             Tap(detail.MoreOperationsCommand);
             Tap(Until(() => OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.ModalStack.LastOrDefault()?.BindingContext as MoreOperationsViewModel)).MoreCommand, "特别关注");
             Until(() => patients.SpecialCaseCount == 1 ? patients : null);
+            // A plan published for the case, once the list shows the case as its form saved it:
+            // 随访患者 follows without a pull.
+            Tap(PlanFor(Screen<PatientDetailViewModel>()).RecommentCommand);
+            var preview = Screen<TemplatePreviewViewModel>();
+            Until(() => patients.ViewModelList.FirstOrDefault(x => x.FirstDiagnosis != null));
+            Tap(preview.PublishCommand);
+            Until(() => patients.StatisticData.AllFupPatientCount == 1 ? patients : null);
         }
 
         /// <summary>

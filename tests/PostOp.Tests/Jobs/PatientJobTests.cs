@@ -332,6 +332,12 @@ namespace PostOp.Tests.Jobs
             // Back on the tab (not pulled), the notices are read again.
             var centre = Screen<MessageCenterViewModel>();
             Assert.Contains("接收了", Until(() => centre.LatestNotice)?.Content);
+            // Unread until the list is opened: kept back from 知识, and a new notice adds to it.
+            Until(() => centre.UnreadNoticeCount == 1 ? centre : null);
+            Store.AddNotice(Me.Id, "医生回复", "王医生医生回复了您", "王医生");
+            Tab(2);
+            Tab(1);
+            Until(() => centre.UnreadNoticeCount == 2 ? centre : null);
         }
 
         [Fact]
