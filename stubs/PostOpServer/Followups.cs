@@ -559,7 +559,7 @@ namespace PostOpServer
                 store.ExtraOf(record.Case.Id).Draft = null;
                 record.Case.InstanceStatus = plan.Status;
                 if (record.Case.PatientId.HasValue && doctor.Kind == UserType.Doctor)
-                    store.AddNotice(record.Case.PatientId.Value, "随访计划", doctor.Name + "医生为您制定了随访计划", doctor.Name);
+                    store.AddNotice(record.Case.PatientId.Value, "随访计划", doctor.Name + "医生为您制定了随访计划", doctor.Name, "RecoverPlan", record.Case.Id);
                 return plan;
             }
         }
@@ -814,7 +814,7 @@ namespace PostOpServer
                 t.Replied = true;
                 var c = store.FindCase(t.CaseId);
                 if (c != null && c.Case.PatientId.HasValue)
-                    store.AddNotice(c.Case.PatientId.Value, "医生回复", doctor.Name + "医生回复了您的" + t.Title + ": " + message.Trim(), doctor.Name);
+                    store.AddNotice(c.Case.PatientId.Value, "医生回复", doctor.Name + "医生回复了您的" + t.Title + ": " + message.Trim(), doctor.Name, "FupTask", t.Id);
                 if (c != null && c.Case.PatientId.HasValue)
                     store.Push(c.Case.PatientId.Value, NoticeType.DoctorReplyFollowupItem);
             }

@@ -146,8 +146,8 @@ namespace PostOpServer
         /// </summary>
         public Func<CaseRecord, List<FollowupTask>> PortalTasks;
 
-        /// <summary>Adds a notice for an account (portal "notice" list).</summary>
-        public Notice AddNotice(long accountId, string title, string content, string builderName = null)
+        /// <summary>Adds a notice for an account (portal "notice" list); a route makes it open that page.</summary>
+        public Notice AddNotice(long accountId, string title, string content, string builderName = null, string route = null, long businessId = 0)
         {
             var n = new Notice
             {
@@ -155,6 +155,9 @@ namespace PostOpServer
                 Title = title,
                 Content = content,
                 BuilderName = builderName,
+                RouteName = route == null ? null : route + "/" + businessId,
+                RouteType = route == null ? Mirolor.XCore.IM.IMApplicationType.Direction : Mirolor.XCore.IM.IMApplicationType.View,
+                BusinessId = businessId,
                 EventTime = DateTime.Now,
                 EventTimeDisplay = DateTime.Now.ToString("yyyy-MM-dd HH:mm")
             };

@@ -296,7 +296,7 @@ namespace PostOpServer.Endpoints
                     store.ExtraOf(record.Case.Id).DoctorComment = Http.Q(ctx, "comment");
                     store.ExtraOf(record.Case.Id).StatusTime = DateTime.Now;
                     if (record.Case.PatientId.HasValue)
-                        store.AddNotice(record.Case.PatientId.Value, "申请结果", doctor.Name + "医生" + (record.Case.Status == TeamPatientStatus.Joined ? "接收了" : "拒绝了") + "您的申请", doctor.Name);
+                        store.AddNotice(record.Case.PatientId.Value, "申请结果", doctor.Name + "医生" + (record.Case.Status == TeamPatientStatus.Joined ? "接收了" : "拒绝了") + "您的申请", doctor.Name, "DoctorCard", doctor.Id);
                 }
                 return Http.Json(Fup.View(store, record, doctor.Id));
             });

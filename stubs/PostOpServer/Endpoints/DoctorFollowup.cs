@@ -78,7 +78,7 @@ namespace PostOpServer.Endpoints
                         store.Cases.Remove(applied);
                         record.Case.Status = TeamPatientStatus.Joined;
                         store.ExtraOf(record.Case.Id).StatusTime = DateTime.Now;
-                        store.AddNotice(record.Case.PatientId.Value, "申请结果", doctor.Name + "医生接收了您的申请", doctor.Name);
+                        store.AddNotice(record.Case.PatientId.Value, "申请结果", doctor.Name + "医生接收了您的申请", doctor.Name, "DoctorCard", doctor.Id);
                     }
                 }
                 return Http.Json(Fup.View(store, record, doctor.Id));
@@ -645,7 +645,7 @@ namespace PostOpServer.Endpoints
                 var record = Fup.DoctorCase(store, doctor, Http.QId(ctx, "caseId"));
                 Fup.EndPlan(store, record.Case.Id, FollowupStatus.Terminated, Http.QLong(ctx, "terminateType"), Http.Q(ctx, "terminateComment"));
                 if (record.Case.PatientId.HasValue)
-                    store.AddNotice(record.Case.PatientId.Value, "随访终止", doctor.Name + "医生终止了您的随访计划", doctor.Name);
+                    store.AddNotice(record.Case.PatientId.Value, "随访终止", doctor.Name + "医生终止了您的随访计划", doctor.Name, "RecoverPlan", record.Case.Id);
                 return Done(Http.Text("已终止随访"));
             });
 

@@ -125,7 +125,7 @@ namespace PostOpServer.Endpoints
                 if (task != null)
                     task.Viewed = task.Replied = true;
                 if (f.FeedBackUserId.HasValue)
-                    store.AddNotice(f.FeedBackUserId.Value, "医生回复", doctor.Name + "医生：" + comment, doctor.Name);
+                    store.AddNotice(f.FeedBackUserId.Value, "医生回复", doctor.Name + "医生：" + comment, doctor.Name, "FupTask", record.FupItemId);
                 if (f.FeedBackUserId.HasValue)
                     store.Push(f.FeedBackUserId.Value, NoticeType.DoctorReplyFollowupItem);
             }

@@ -823,7 +823,7 @@ namespace PostOpServer.Endpoints
                 e.DoctorComment = comment;
                 e.StatusTime = DateTime.Now;
                 if (record.Case.PatientId.HasValue)
-                    store.AddNotice(record.Case.PatientId.Value, "申请结果", doctor.Name + "医生" + (accept ? "接收了" : "拒绝了") + "您的申请" + (string.IsNullOrWhiteSpace(comment) ? "" : ": " + comment), doctor.Name);
+                    store.AddNotice(record.Case.PatientId.Value, "申请结果", doctor.Name + "医生" + (accept ? "接收了" : "拒绝了") + "您的申请" + (string.IsNullOrWhiteSpace(comment) ? "" : ": " + comment), doctor.Name, "DoctorCard", doctor.Id);
             }
         }
 
