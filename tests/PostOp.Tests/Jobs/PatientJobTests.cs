@@ -347,6 +347,11 @@ namespace PostOp.Tests.Jobs
             Tab(2);
             Tab(1);
             Until(() => centre.UnreadNoticeCount == 2 ? centre : null);
+            // The application's answer opens the doctor's card.
+            Tap(centre.NoticeCommand);
+            var notices = Screen<MessageListViewModel>();
+            Tap(notices.MessageCommand, Until(() => notices.ViewModelList.FirstOrDefault(n => n.Title == "申请结果")));
+            Screen<DoctorDetailViewModel>();
         }
 
         [Fact]
