@@ -240,6 +240,7 @@ namespace PostOp.Tests.Jobs
             Tap(PlanFor(Screen<PatientDetailViewModel>()).RecommentCommand);
             var preview = Screen<TemplatePreviewViewModel>();
             Until(() => patients.ViewModelList.FirstOrDefault(x => x.FirstDiagnosis != null));
+            Until(() => preview.ContentString);
             Tap(preview.PublishCommand);
             Until(() => patients.StatisticData.AllFupPatientCount == 1 ? patients : null);
         }
@@ -526,7 +527,9 @@ namespace PostOp.Tests.Jobs
         {
             var detail = WithCase();
             Tap(PlanFor(detail).RecommentCommand);
-            Tap(Screen<TemplatePreviewViewModel>().PublishCommand);
+            var preview = Screen<TemplatePreviewViewModel>();
+            Until(() => preview.ContentString);
+            Tap(preview.PublishCommand);
             Screen<CustomPlanViewModel>();
             Until(() => Store.Plans.ContainsKey(detail.Case.Id) ? "published" : null);
             OnMain(() => { Xamarin.Forms.Application.Current.MainPage.Navigation.PopAsync(); });
