@@ -338,8 +338,9 @@ namespace PostOp.Shared.ViewModels
             MessagingService.Subscribe<CaseMessage>(this, "AttendanceChanged", async s => await Refresh());
             MessagingService.Subscribe<CaseMessage>(this, "Transfer", async s => await Refresh());
             MessagingService.Subscribe<CaseMessage>(this, "Delete", async s => await Refresh());
-            // An application accepted or linked (患者申请) is told as a team patient added.
+            // An application accepted or linked (患者申请) is told as a team patient added, one refused as deleted.
             MessagingService.Subscribe<TeamPatientMessage>(this, TeamPatientMessage.Added, async s => await Refresh());
+            MessagingService.Subscribe<TeamPatientMessage>(this, TeamPatientMessage.Deleted, async s => await Refresh());
             MessagingService.Subscribe<FollowupMessage>(this, "Update", async s => await Refresh());
         }
 
@@ -354,6 +355,7 @@ namespace PostOp.Shared.ViewModels
             MessagingService.Unsubscribe<CaseMessage>(this, "Transfer");
             MessagingService.Unsubscribe<CaseMessage>(this, "Delete");
             MessagingService.Unsubscribe<TeamPatientMessage>(this, TeamPatientMessage.Added);
+            MessagingService.Unsubscribe<TeamPatientMessage>(this, TeamPatientMessage.Deleted);
             MessagingService.Unsubscribe<FollowupMessage>(this, "Update");
         }
 

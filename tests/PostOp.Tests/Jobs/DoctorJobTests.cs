@@ -356,6 +356,16 @@ namespace PostOp.Tests.Jobs
             var detail = WithCase();
             Tap(detail.AddMoreInfoCommand);
             var edit = Screen<PatientEditMoreInfoViewModel>();
+            // The operation date picker (本次病例) closed on the date it showed: the patient was operated today.
+            var shown = OnMain(() =>
+            {
+                Func<Xamarin.Forms.Element, System.Collections.Generic.IEnumerable<Xamarin.Forms.Element>> all = null;
+                all = e => new[] { e }.Concat(((Xamarin.Forms.IElementController)e).LogicalChildren.SelectMany(all));
+                var date = (Xamarin.Forms.DatePicker)all(Current).OfType<PostOp.Doctor.Views.PatientCaseInfoPage>().Single().FindByName("operationDatePicker");
+                ((Xamarin.Forms.IVisualElementController)date).SetValueFromRenderer(Xamarin.Forms.VisualElement.IsFocusedPropertyKey, true);
+                ((Xamarin.Forms.IVisualElementController)date).SetValueFromRenderer(Xamarin.Forms.VisualElement.IsFocusedPropertyKey, false);
+                return date.Date;
+            });
             Tap(edit.SelectMainDiseaseCommand);
             var diagnoses = Screen<DiseaseDataViewModel>();
             Tap(diagnoses.SelectCommand, Until(() => diagnoses.ViewModelList?.FirstOrDefault(d => d.Name == "结肠癌")));
@@ -390,7 +400,7 @@ namespace PostOp.Tests.Jobs
             Screen<PatientEditMoreInfoViewModel>();
             Tap(edit.SaveCommand);
             var saved = Until(() => Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case is var c && c.PatientName == "李四海" ? c : null);
-            Assert.Equal(diagnosis.Name, saved.OtherDiagnosis);
+            Assert.Equal((diagnosis.Name, (DateTime?)shown), (saved.OtherDiagnosis, saved.OperationDate));
             Assert.Equal("结肠癌:GI0201:升结肠癌,结肠癌:脾曲结肠癌:脾曲结肠癌,TNM分期:TNMValues:结肠癌_T3_N0_M0", saved.OtherParas);
         }
 
@@ -414,6 +424,34 @@ namespace PostOp.Tests.Jobs
             Tap(login.LoginCommand);
             var invited = Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case;
             Until(() => invited.Status == TeamPatientStatus.Joined && invited.PatientId == patient.Id ? invited : null);
+        }
+
+        /// <summary>
+        /// Of two applications to the team, one refused: back on the list, the other is left.
+        /// </summary>
+        [Fact]
+        public void D09_ARefusedApplicationLeavesTheApplicantList()
+        {
+            var team = WithTeam().Teams.First().Id;
+            lock (Store.Sync)
+                foreach (var name in new[] { "郑二", "吴一" })
+                {
+                    var applying = new Case { Id = Store.NextId(), TeamId = team, PatientName = name, Status = TeamPatientStatus.Applying };
+                    applying.TeamPatientId = applying.Id;
+                    Store.Cases.Add(new PostOpServer.CaseRecord { Case = applying });
+                }
+            Tab(1);
+            Tap(Screen<PatientManagementViewModel>().PatientApplyTapped);
+            var applicants = Screen<ApplicantListViewModel>();
+            Tap(applicants.TappedCommand, Until(() => applicants.AllCaseCount == 2 ? applicants.ViewModelList.First() : null));
+            var application = Screen<PatientApplicationViewModel>();
+            Tap(Until(() => application.Applicant != null ? application : null).HandleCommand);
+            Tap(Screen<ApplicantReceivingViewModel>().RejectCommand);
+            Answer("确定");
+            Screen<PatientApplicationViewModel>();
+            OnMain(() => { ObjectContainer.Resolve<INavigationService>().PopAsync(true); });
+            Screen<ApplicantListViewModel>();
+            Until(() => applicants.AllCaseCount == 1 ? applicants : null);
         }
 
         [Fact]
