@@ -427,16 +427,17 @@ namespace PostOp.Tests.Jobs
         }
 
         /// <summary>
-        /// Of two applications to the team, one refused: back on the list, the other is left.
+        /// Of two applications to the team, one edited, then refused: the edit is shown and stores no
+        /// case; back on the list, the other is left.
         /// </summary>
         [Fact]
-        public void D09_ARefusedApplicationLeavesTheApplicantList()
+        public void D09_AnEditedApplicationRefusedLeavesNoCaseAndTheApplicantList()
         {
             var team = WithTeam().Teams.First().Id;
             lock (Store.Sync)
                 foreach (var name in new[] { "郑二", "吴一" })
                 {
-                    var applying = new Case { Id = Store.NextId(), TeamId = team, PatientName = name, Status = TeamPatientStatus.Applying };
+                    var applying = new Case { Id = Store.NextId(), TeamId = team, PatientName = name, PatientAge = 68, Status = TeamPatientStatus.Applying };
                     applying.TeamPatientId = applying.Id;
                     Store.Cases.Add(new PostOpServer.CaseRecord { Case = applying });
                 }
@@ -446,12 +447,20 @@ namespace PostOp.Tests.Jobs
             Tap(applicants.TappedCommand, Until(() => applicants.AllCaseCount == 2 ? applicants.ViewModelList.First() : null));
             var application = Screen<PatientApplicationViewModel>();
             Tap(Until(() => application.Applicant != null ? application : null).HandleCommand);
-            Tap(Screen<ApplicantReceivingViewModel>().RejectCommand);
+            var receiving = Screen<ApplicantReceivingViewModel>();
+            Tap(receiving.EditInfoCommand);
+            var edit = Screen<PatientMoreInfoEditingViewModel>();
+            OnMain(() => edit.Case.PatientName = "郑三");
+            Tap(edit.SaveCommand);
+            Screen<ApplicantReceivingViewModel>();
+            Assert.Equal(("郑三", (int?)68), (receiving.Applicant.UserName, receiving.Applicant.Age));
+            Tap(receiving.RejectCommand);
             Answer("确定");
             Screen<PatientApplicationViewModel>();
             OnMain(() => { ObjectContainer.Resolve<INavigationService>().PopAsync(true); });
             Screen<ApplicantListViewModel>();
             Until(() => applicants.AllCaseCount == 1 ? applicants : null);
+            Assert.DoesNotContain(Store.Cases, c => c.Case.PatientName == "郑三");
         }
 
         [Fact]
@@ -607,6 +616,22 @@ namespace PostOp.Tests.Jobs
             Assert.Equal(DateTime.Today.AddDays(-4), Store.Plans[detail.Case.Id].StartDate);
             // The questionnaire due on day 3: one task asking its questions.
             Assert.Single(Store.Tasks.Where(t => t.CaseId == detail.Case.Id && t.Type == 6 && t.Due == DateTime.Today.AddDays(-1)));
+        }
+
+        /// <summary>
+        /// The case renamed on its plan's 随访模板 · 诊断和手术: the open case detail follows.
+        /// </summary>
+        [Fact]
+        public void D11_ACaseRenamedOnTheTemplatesDiagnosisPageIsRenamedOnItsDetail()
+        {
+            var detail = WithCase();
+            Tap(PlanFor(detail).SelectTemplateCommand);
+            Tap(Screen<SelectFollowupTemplateViewModel>().DiagnosisAndOperationCommand);
+            var edit = Screen<SelectFollowupDiagnosisAndOperationViewModel>();
+            OnMain(() => edit.Case.PatientName = "李四海");
+            Tap(edit.SaveCommand);
+            Screen<SelectFollowupTemplateViewModel>();
+            Until(() => detail.Case.PatientName == "李四海" ? detail : null);
         }
 
         [Fact]

@@ -12,8 +12,9 @@ namespace PostOp.Shared.ViewModels.Doctors
 {
     /// <summary>
     /// Edits a patient's case (name, sex, age, mobile, attendance, operation date, main diagnosis)
-    /// and saves it: a new case is added (inviting the patient when IsInvite), an existing one
-    /// modified. The saved case goes out as CaseMessage InfoChanged. Typing a mobile looks up the
+    /// and saves it: an existing case is modified; a case without an id (an applicant's, added on
+    /// 接收) is not stored. The case goes out as CaseMessage InfoChanged, with it as argument and
+    /// without (the case screens listen to that form). Typing a mobile looks up the
     /// cases that number already has (ExistedCases), so the page can warn before a second one.
     /// </summary>
     public class PatientMoreInfoEditingViewModel : BaseViewModel
@@ -223,11 +224,10 @@ namespace PostOp.Shared.ViewModels.Doctors
                     try
                     {
                         DialogService.ShowLoading("正在保存");
-                        var saved = Case.Id == 0
-                            ? await FollowupService.AddCaseAsync(Case, IsInvite)
-                            : await FollowupService.ModifyCaseAsync(Case);
+                        var saved = Case.Id == 0 ? Case : await FollowupService.ModifyCaseAsync(Case);
                         DialogService.HideLoading();
                         MessagingService.Send(CaseMessage.Instance, CaseMessage.InfoChanged, saved ?? Case);
+                        MessagingService.Send(CaseMessage.Instance, CaseMessage.InfoChanged);
                         await NavigationService.PopAsync();
                     }
                     catch (Exception ex)
