@@ -20,6 +20,8 @@ namespace PostOp.Core.Converters
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             var caseModel = value as Case;
+            if (caseModel == null)
+                return false;
             // The parameter must be a FollowupCellButtonType. Any other type throws on this cast.
             var flags = (FollowupCellButtonType)parameter;
 
