@@ -19,15 +19,14 @@ namespace PostOp.Core
         {
             m_stream = new GZipStream(deflatedStream, CompressionMode.Decompress);
 
-            // Except on Windows Phone, the base stream must support Length, or this constructor
-            // throws.
+            // The decompressed length is not known in advance, so no content length is declared.
             Device.OnPlatform(WinPhone: () => { 
                 
                     
                 },
 
                 Default: () => {
-                    this.Headers.ContentLength = m_stream.BaseStream.Length;
+                    this.Headers.ContentLength = null;
                 }
             );
         }
@@ -40,9 +39,9 @@ namespace PostOp.Core
 
         protected override bool TryComputeLength(out long length)
         {
-            // Reports the length of the stream given to the constructor.
-            length = m_stream.BaseStream.Length;
-            return true;
+            // The decompressed length is not known in advance.
+            length = 0;
+            return false;
         }
 
         protected override void Dispose(bool disposing)
