@@ -143,19 +143,27 @@ namespace PostOp.Core.Services
             TimeSpan subTime;
 
 
-            if (requestTime.ContainsKey(request.Address))
+            int delay = 0;
+            lock (requestTime)
             {
-                prevTime = requestTime[request.Address];
-                subTime = DateTime.Now - prevTime;
-                if (subTime.TotalMilliseconds < ddosTimeControl)
+                if (requestTime.ContainsKey(request.Address))
                 {
-                    await System.Threading.Tasks.Task.Delay(ddosTimeControl - (int)subTime.TotalMilliseconds);
+                    prevTime = requestTime[request.Address];
+                    subTime = DateTime.Now - prevTime;
+                    if (subTime.TotalMilliseconds < ddosTimeControl)
+                    {
+                        delay = ddosTimeControl - (int)subTime.TotalMilliseconds;
+                    }
+                    requestTime[request.Address] = DateTime.Now.AddMilliseconds(delay);
                 }
-                requestTime[request.Address] = DateTime.Now;
+                else
+                {
+                    requestTime.Add(request.Address, DateTime.Now);
+                }
             }
-            else
+            if (delay > 0)
             {
-                requestTime.Add(request.Address, DateTime.Now);
+                await System.Threading.Tasks.Task.Delay(delay);
             }
 
             try
