@@ -62,8 +62,8 @@ namespace PostOp.Core.Views
                 return;
             }
             // Each thumbnail slot is filled in its own block keyed on the count. A list with more
-            // than three items shows only the first three. For three or more, only the third block
-            // runs, so the first two photos are left out.
+            // than three items shows only the first three. For three or more, each block draws its
+            // photo in the three-photo arrangement.
             if (PhotoList.Count >= 1)
             {
                 if (PhotoList.Count == 1)
@@ -80,7 +80,7 @@ namespace PostOp.Core.Views
                     };
                     relativeLayout.Children.Add(heaPhoto1, Constraint.Constant(0), Constraint.Constant(0), Constraint.Constant(50), Constraint.Constant(50));
                 }
-                else if (PhotoList.Count == 3)
+                else if (PhotoList.Count >= 3)
                 {
                     var heaPhoto1 = new CircleImage
                     {
@@ -122,7 +122,7 @@ namespace PostOp.Core.Views
             }
             if (PhotoList.Count >= 2)
             {
-                if (PhotoList.Count == 3)
+                if (PhotoList.Count >= 3)
                 {
                     var heaPhoto2 = new CircleImage
                     {
