@@ -26,7 +26,7 @@ namespace PostOp.Shared.Models
         {
             if (Title.Contains("检查"))
 			{
-				return -1;
+				return obj.Title.Contains("检查") ? 0 : -1;
 			}
 			if (obj.Title.Contains("检查"))
 			{
