@@ -345,11 +345,13 @@ namespace PostOp.Shared.Models
 		{
 			PatientFeedbackQuestion question = null;
 			var index = Items.IndexOf(CurrentQuestion) + 1;
+			var found = -1;
 			for (var i = index; i < Items.Count; i++)
 			{
 				question = Items[i];
 				if (!question.Disabled)
 				{
+					found = i;
 					break;
 				}
 			}
@@ -359,17 +361,16 @@ namespace PostOp.Shared.Models
 				IsFirst = false;
 			}
 
-			// The Count - 1 test looks at the slot right after the current one, not at the
-			// question found. With 4 items and the current one at position 2, the scan starts at 3
-			// and IsLast is set.
-			if (question == null || question.Disabled || index == Items.Count - 1)
+			// The Count - 1 test looks at the position of the question found. With 4 items and
+			// the question found at position 3, IsLast is set.
+			if (question == null || question.Disabled || found == Items.Count - 1)
 			{
 				IsLast = true;
 			}
 
-			// Null only when the scan had no slot to look at. The current question and index then
+			// Null when no enabled question follows. The current question and index then
 			// stay as they were.
-			if (question == null)
+			if (question == null || question.Disabled)
 			{
 				return null;
 			}
