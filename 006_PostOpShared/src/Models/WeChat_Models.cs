@@ -97,7 +97,7 @@ namespace PostOp.Shared.Models
         /// This is true for every status except TERMINATED, including the enum's default value.
         /// </summary>
         [JsonIgnore]
-        public Boolean IsDoing { get { return InstanceStatus != InstanceStatus.TERMINATED; } set { if (IsDoing == value) { return; } IsDoing = value; OnPropertyChanged("IsDoing"); } }
+        public Boolean IsDoing { get { return InstanceStatus != InstanceStatus.TERMINATED; } set { if (IsDoing == value) { return; } OnPropertyChanged("IsDoing"); } }
         [JsonProperty("isCustom")]
         public bool IsCustom { get { return _isCustom; } set { if (_isCustom == value) { return; } _isCustom = value; OnPropertyChanged("IsCustom"); } }
 
