@@ -111,6 +111,7 @@ namespace PostOp.Shared.ViewModels
                            // Resetting to page 0 makes LoadingMoreData clear the list before
                            // appending, so a refresh replaces results instead of duplicating them.
                            this.pageIdx = 0;
+                           this.CanLoadMoreData = true;
 
                            await LoadingMoreData();
                            // Runs even when loading fails, because LoadingMoreData catches its own
@@ -130,8 +131,8 @@ namespace PostOp.Shared.ViewModels
                 return this.loadingMoreDataCommand ??
                        (this.loadingMoreDataCommand = new Command(async obj =>
                        {
-                           // CanLoadMoreData becomes false once the last page arrives, and nothing
-                           // in this type sets it back to true.
+                           // CanLoadMoreData becomes false once the last page arrives, and a new
+                           // search or refresh sets it back to true.
                            if (CanLoadMoreData)
                            {
                                IsLoadingMoreData = true;
@@ -154,6 +155,7 @@ namespace PostOp.Shared.ViewModels
                        (this.searchCommand = new  Command(async t =>
                        {
                            this.pageIdx = 0;
+                           this.CanLoadMoreData = true;
                            // Throws if the command parameter is null. The search text is stored
                            // before loading because LoadingMoreData reads CustomName.
                            CustomName = t.ToString();
@@ -175,9 +177,6 @@ namespace PostOp.Shared.ViewModels
                         TemplateService.SearchDiagnosisAsync(this.CustomName, this.pageIdx,
                             20);
 
-                // Computed before the clear and append below, so it reflects the previous list,
-                // not this response.
-                HasResults = Datas.Count == 0 ? false : true;
                 if (this.pageIdx == 0)
                     this.Datas.Clear();
 
@@ -199,6 +198,8 @@ namespace PostOp.Shared.ViewModels
                 // Replaces the collection instead of adding to it, so bound views receive one
                 // Datas change notification rather than one per item.
                 Datas = new ObservableCollection<Diagnosis>(list);
+                // Computed after the clear and append above, so it reflects this response.
+                HasResults = Datas.Count == 0 ? false : true;
                 this.IsFirstAppear = false;
                 return true;
             }
