@@ -264,6 +264,8 @@ namespace PostOp.Shared.ViewModels.Doctors
 						newData.Title = data[0];
 						newData.SelectedCodes = data[2]; //此时data[2]是一个合成code
 						newData.SelectedDisplay = data[2].Replace("_", string.Empty);
+						// Saved again, the entry keeps its "TNMValues" form.
+						newData.ItemCategory = this.tnmStageItemCategory;
 					}
 					// Every parsed entry, operation ones included, starts in DiseaseOtherData.
 					// CategoryClickCommand later moves the operation ones by title.
@@ -1121,13 +1123,13 @@ namespace PostOp.Shared.ViewModels.Doctors
 						// below. A title, code or display that itself holds ":" or "," will not
 						// split back the same way in Init.
 						string stmp = x.Title + ":";
-						// TNM entries are written as "title:TNMValues:display". Init reads this
-						// form back with the display as the composite code, so the middle token
+						// TNM entries are written as "title:TNMValues:code". Init reads this
+						// form back with the last part as the composite code, so the middle token
 						// must stay "TNMValues".
 						if (x.ItemCategory == "tnm")
 						{
 							stmp += "TNMValues:";
-							stmp += x.SelectedDisplay;
+							stmp += x.SelectedCodes;
 							tmpList.Add(stmp);
 							continue;
 						}
@@ -1149,12 +1151,8 @@ namespace PostOp.Shared.ViewModels.Doctors
 								var s = x.BaseDataList.FirstOrDefault(c => c.Id == code);
 								if (s != null)
 								{
-									// stmp is not reset inside this loop, so with codes "a,b" the
-									// second entry becomes "title:a:A-nameb:B-name". Each matched
-									// code adds one entry that carries all the earlier ones.
-									stmp = stmp + s.Id + ":";
-									stmp += s.Title;
-									tmpList.Add(stmp);
+									// Each matched code adds its own "title:code:display" entry.
+									tmpList.Add(stmp + s.Id + ":" + s.Title);
 								}
 								else
 									tmpList.Add(x.Title + ":" + code + ":" + code); // a name typed in on the disease page
@@ -1188,9 +1186,7 @@ namespace PostOp.Shared.ViewModels.Doctors
 								var s = x.BaseDataList.FirstOrDefault(c => c.Id == code);
 								if (s != null)
 								{
-									stmp = stmp + s.Id + ":";
-									stmp += s.Title;
-									tmpList.Add(stmp);
+									tmpList.Add(stmp + s.Id + ":" + s.Title);
 								}
 								else
 									tmpList.Add(x.Title + ":" + code + ":" + code); // a name typed in on the disease page
