@@ -62,6 +62,9 @@ namespace PostOp.Shared.ViewModels.Doctors.FollowUpTemplate
 				return saveCommand ?? (saveCommand = new Command (async () => {
 					// Exact, case-sensitive match across every category, including drugs already
 					// added here.
+					if (String.IsNullOrWhiteSpace (Name)) {
+						return;
+					}
 					if (allMedicines.Contains (Name)) {
 						DialogService.Alert ("药品已存在", "信息", "确定");
 						return;
