@@ -51,11 +51,14 @@ namespace PostOp.Shared.ViewModels.Doctors
 			base.OnViewAppearing();
 			if (this.IsFirstAppear)
 			{
-				// IsFirstAppear is cleared only after the first load finishes, so a second
+				// IsFirstAppear is cleared only after the first load finishes successfully, so a second
 				// appearance during that load starts another load.
 				this.FirstLoad().ContinueWith(t =>
 				{
-					this.IsFirstAppear = false;
+					if (t.IsFaulted)
+						System.Diagnostics.Debug.WriteLine(t.Exception);
+					else
+						this.IsFirstAppear = false;
 					return t;
 				});
 			}
@@ -64,8 +67,14 @@ namespace PostOp.Shared.ViewModels.Doctors
 		async Task FirstLoad()
 		{
 			DialogService.ShowLoading();
-			await Refresh();
-			DialogService.HideLoading();
+			try
+			{
+				await Refresh();
+			}
+			finally
+			{
+				DialogService.HideLoading();
+			}
 		}
 
 
@@ -113,10 +122,19 @@ namespace PostOp.Shared.ViewModels.Doctors
 			{
 				return this.refreshCommand ?? (this.refreshCommand = new BaseViewModel.Command(async (obj) =>
 				{
-					await this.Refresh();
-					// Ends the pull-to-refresh spinner after reloading; if Refresh throws, this
-					// line is not reached.
-					this.IsRefreshing = false;
+					try
+					{
+						await this.Refresh();
+					}
+					catch (Exception ex)
+					{
+						System.Diagnostics.Debug.WriteLine(ex);
+					}
+					finally
+					{
+						// Ends the pull-to-refresh spinner after reloading, also when Refresh throws.
+						this.IsRefreshing = false;
+					}
 				}));
 			}
 		}
