@@ -117,7 +117,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                         }
                     }
                     catch(Exception){
-                        StartTime = cure;
+                        StartTime = DateTime.Now;
                     }
                 }
             }else{
