@@ -336,22 +336,37 @@ namespace PostOp.Shared.ViewModels.Doctors
                 var codes = code.Split (new string [] { "_" }, StringSplitOptions.RemoveEmptyEntries);
                 if (codes.Length == 4) {
                     HasNStage = true;
-                    // Writes the field, not StageType, so the setter's snap-to-first-value and
-                    // change notifications are skipped and the parsed T, N and M values are kept
-                    // as given, even if the scheme does not list them.
+                    // Writes the field, not StageType, so the setter's snap-to-first-value is
+                    // skipped and the parsed T, N and M values are kept as given, even if the
+                    // scheme does not list them. The scheme's notifications are raised here
+                    // instead, before the values, so the pickers hold the lists they pick from.
                     this.stageType = codes [0];
+                    OnPropertyChanged ("StageType");
+                    OnPropertyChanged ("CurrentStages");
+                    OnPropertyChanged ("CurrentTStaging");
+                    OnPropertyChanged ("CurrentNStaging");
+                    OnPropertyChanged ("CurrentMStaging");
                     this.TStaging = codes [1];
                     this.NStaging = codes [2];
                     this.MStaging = codes [3];
+                    HasTStage = Stages != null && CurrentTStaging != null && CurrentTStaging.Length > 0;
+                    HasMStage = Stages != null && CurrentMStaging != null && CurrentMStaging.Length > 0;
                 } 
 
                 // A three-part code means the scheme has no N axis. For example "X_T1_M0" gives
                 // scheme X, T1, empty N and M0.
                 if (codes.Length == 3) {
                     this.stageType = codes [0];
+                    OnPropertyChanged ("StageType");
+                    OnPropertyChanged ("CurrentStages");
+                    OnPropertyChanged ("CurrentTStaging");
+                    OnPropertyChanged ("CurrentNStaging");
+                    OnPropertyChanged ("CurrentMStaging");
                     this.TStaging = codes [1];
                     this.NStaging = string.Empty;
                     this.MStaging = codes [2];
+                    HasTStage = Stages != null && CurrentTStaging != null && CurrentTStaging.Length > 0;
+                    HasMStage = Stages != null && CurrentMStaging != null && CurrentMStaging.Length > 0;
                 }
             } else {
                 if (Stages != null && Stages.Count > 0) {
