@@ -253,7 +253,7 @@ namespace PostOp.Shared.ViewModels
 			// The filter is chosen here, after the first page has already been requested with the
 			// previous filter. The feed on screen therefore matches the filter that was active
 			// before this choice, and the new choice applies from the next load.
-			if (isRead.HasValue && isRead.Value) {
+			if (Filter == null && isRead.HasValue && isRead.Value) {
 				// SingleOrDefault throws if two categories share the same Ename. It returns null
 				// when Filters is still empty, which is the case on the first load, and the filter
 				// then stays unchanged.
@@ -263,7 +263,7 @@ namespace PostOp.Shared.ViewModels
 					Filter = filer;
 				}
 			}
-			else{
+			else if (Filter == null) {
 				var filer = Filters.SingleOrDefault (c => c.Ename == "total");
 
 				if (filer != null) {
@@ -888,9 +888,9 @@ namespace PostOp.Shared.ViewModels
 					if (IsRefreshing||IsFirstAppear) {
 						return;
 					}
-					// The filter menu opens only once a filter is set, and a filter is only set by
-					// a refresh that succeeded after Filters was filled.
-					if (Filter == null) {
+					// The filter menu opens only once Filters has been filled by a refresh that
+					// succeeded.
+					if (Filters == null || Filters.Count == 0) {
 						return;
 					}
 
