@@ -55,14 +55,14 @@ namespace PostOp.Shared.ViewModels
                         this.PatientFollowupService.SearchDiagnosisAsync(this.CustomName, this.pageIdx,
                             20);
 
-                // Checked before this page is merged, so it reports whether earlier results
-                // existed.
-                HasResults = Datas.Count == 0 ? false : true;
+                // Computed before this page is merged, from the items that are kept plus this
+                // page's results.
+                HasResults = ((this.pageIdx == 0 ? 0 : Datas.Count) + searchResult.List.Count) == 0 ? false : true;
                 if (this.pageIdx == 0)
                     this.Datas.Clear();
 
                 // Stops further loading once the last zero-based page has been fetched.
-                if (this.pageIdx + 1 == searchResult.TotalPages)
+                if (this.pageIdx + 1 >= searchResult.TotalPages)
                 {
                     this.CanLoadMoreData = false;
                 }
