@@ -152,8 +152,18 @@ namespace PostOp.Shared.ViewModels
         private async Task FirstLoad()
         {
             DialogService.ShowLoading();
-            await Refresh();
-            DialogService.HideLoading();
+            try
+            {
+                await Refresh();
+            }
+            catch (Exception ex)
+            {
+                Debug.WriteLine(ex);
+            }
+            finally
+            {
+                DialogService.HideLoading();
+            }
         }
 
         public async Task Refresh()
@@ -233,8 +243,8 @@ namespace PostOp.Shared.ViewModels
                         cellTitle = x.Year + "年" + x.Month + "月";
                     }
                     // Before adding this month's items, drops one earlier group carrying the same
-                    // title. The removal does nothing when no group has that title.
-                    ViewModelList.Remove(ViewModelList.FirstOrDefault(i => i.Key.Equals(cellTitle)));
+                    // title and one of the same items. The removal does nothing when no such group exists.
+                    ViewModelList.Remove(ViewModelList.FirstOrDefault(i => i.Key.Equals(cellTitle) && x.ItemList.Contains(i.FirstOrDefault())));
                     foreach (var itemLoop in x.ItemList.OrderByDescending(i => i.ActuallyReceiveDate))
                     {
                         // Each item gets its own single-element grouping under the month title, so
@@ -281,10 +291,16 @@ namespace PostOp.Shared.ViewModels
                 this.ViewModelList.Clear();
             }
 
-            // IsBusy is reset only if Refresh returns normally.
+            // IsBusy is reset also when Refresh throws.
             IsBusy = true;
-            await this.Refresh();
-            IsBusy = false;
+            try
+            {
+                await this.Refresh();
+            }
+            finally
+            {
+                IsBusy = false;
+            }
 
         }
 
@@ -300,8 +316,18 @@ namespace PostOp.Shared.ViewModels
                         // IsRefreshing drives the pull-to-refresh indicator and is cleared once
                         // the reload finishes.
                         IsRefreshing = true;
-                        await this.Refresh();
-                        IsRefreshing = false;
+                        try
+                        {
+                            await this.Refresh();
+                        }
+                        catch (Exception ex)
+                        {
+                            Debug.WriteLine(ex);
+                        }
+                        finally
+                        {
+                            IsRefreshing = false;
+                        }
                     });
                 }
                 return refreshCommand;
