@@ -74,9 +74,12 @@ namespace PostOp.Shared.ViewModels
         async Task FirstLoad()
         {
             DialogService.ShowLoading(string.Empty);
-            // The indicator is hidden only when the fetch returns data; a null result leaves it on
-            // screen.
-            if ((await Refresh()))
+            // The indicator is hidden once the fetch ends, whatever its result.
+            try
+            {
+                await Refresh();
+            }
+            finally
             {
                 DialogService.HideLoading();
             }
