@@ -56,9 +56,9 @@ namespace PostOp.Shared.ViewModels
                         this.PatientFollowupService.SearchOperationAsync(this.CustomName, this.pageIdx,
                             20);
 
-                // Evaluated before the merge below, so it describes the results that came before
-                // this response.
-                HasResults = Datas.Count == 0 ? false : true;
+                // Evaluated before the merge below, so it combines the results kept from earlier
+                // pages with this response.
+                HasResults = ((this.pageIdx == 0 ? 0 : Datas.Count) + searchResult.List.Count) == 0 ? false : true;
                 if (this.pageIdx == 0)
                     this.Datas.Clear();
 
