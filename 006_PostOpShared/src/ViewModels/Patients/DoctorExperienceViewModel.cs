@@ -49,7 +49,7 @@ namespace PostOp.Shared.ViewModels.Patients
             // arrive.
             HasData = false;
             OnPropertyChanged(nameof(HasData));
-            GetCurrentDoctorStatistics();
+            GetCurrentDoctorStatistics().ContinueWith(t => DialogService.Toast(t.Exception.GetBaseException().Message), TaskContinuationOptions.OnlyOnFaulted);
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
