@@ -177,13 +177,13 @@ namespace PostOp.Shared.ViewModels.Patients
             {
                 DialogService.ShowLoading();
                 var template = await PatientFollowupServiceV2.RecoveryDetail(plan.CaseId);
-                // If RecoveryDetail throws, HideLoading is never reached and the loading indicator
-                // stays shown; only WebServiceException is caught.
+                // If RecoveryDetail throws, the catch hides the loading indicator and shows the error.
                 DialogService.HideLoading();
                 await NavigationService.PushAsync<RecoverPlanViewModel, FollowupTemplate, Case, bool, RecoverPlan>(template, null, false, plan);
             }
-            catch (WebServiceException e)
+            catch (System.Exception e)
             {
+                DialogService.HideLoading();
                 DialogService.Toast(e.Message);
             }
         }, 1000));
