@@ -122,8 +122,11 @@ namespace PostOp.Shared.ViewModels.Patients
 			Title = arg2.ToString();
 		}
 
+		private bool isLoadingData;
+
 		protected async Task LoadingMoreData()
 		{
+			isLoadingData = true;
 			try
 			{
 				var dto = await CMService.GetReadingInformationAsync(this.categoryId, string.Empty, false, pageIdx, pageSize);
@@ -154,6 +157,10 @@ namespace PostOp.Shared.ViewModels.Patients
 			{
 				DialogService.Toast(ex.Message);
 			}
+			finally
+			{
+				isLoadingData = false;
+			}
 		}
 
 		ICommand loadingMoreDataCommand;
@@ -163,7 +170,7 @@ namespace PostOp.Shared.ViewModels.Patients
 			{
 				return loadingMoreDataCommand = loadingMoreDataCommand ?? new Command(async obj =>
 				{
-					if (CanLoadMoreData)
+					if (CanLoadMoreData && !isLoadingData)
 					{
 						IsLoadingMoreData = true;
 						await LoadingMoreData();
