@@ -42,8 +42,8 @@ namespace Mirolor.XCore.IM
 
             message.Body.Message = json;
             message.Direction = MessageDirection.Send;
-            // The send time is local time plus eight hours, not UTC.
-            message.SendTime = DateTime.Now.AddHours(8);
+            // The send time is local time minus eight hours, like the chat view's own sends.
+            message.SendTime = DateTime.Now.AddHours(-8);
             message.Status = MessageStatus.Sending;
 
             return message;
