@@ -74,7 +74,18 @@ namespace Mirolor.XCore.TaskQueue
                 if (resultTask.Status == TaskStatus.RanToCompletion && OnSuccess != null)
                 {
                     T result = resultTask.Result;
-                    await OnSuccess(result, tokenSource);
+                    try
+                    {
+                        await OnSuccess(result, tokenSource);
+                    }
+                    catch
+                    {
+                        if (callback != null)
+                        {
+                            await callback();
+                        }
+                        throw;
+                    }
                 }
                 else if (resultTask.Exception != null)
                 {
