@@ -22,14 +22,19 @@ namespace Mirolor.XCore.TaskQueue
 
         Dictionary<int, SimpleTaskQueue<T>> dict = new Dictionary<int, SimpleTaskQueue<T>>();
         /// <summary>
-        /// Yields only queues whose IsEnd is not true; the dictionary is read outside the lock and
-        /// rebuilt into a list on every step.
+        /// Yields only queues whose IsEnd is not true; the dictionary values are copied into a list
+        /// under the lock before enumerating.
         /// </summary>
         public IEnumerator<SimpleTaskQueue<T>> GetEnumerator()
         {
-            for (var i = 0; i < dict.Count; i++)
+            List<SimpleTaskQueue<T>> list;
+            lock (lockObj)
             {
-                SimpleTaskQueue<T> task = dict.Values.ToList().ElementAt(i);
+                list = dict.Values.ToList();
+            }
+            for (var i = 0; i < list.Count; i++)
+            {
+                SimpleTaskQueue<T> task = list[i];
                 if (!(task.IsEnd == true))
                     yield return task;
             }
@@ -70,8 +75,8 @@ namespace Mirolor.XCore.TaskQueue
                     {
                         dict[key] = new SimpleTaskQueue<T>(autoReplace, delay);
                     }
+                    return dict[key];
                 }
-                return dict[key];
             }
         }
 
