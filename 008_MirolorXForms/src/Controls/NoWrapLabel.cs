@@ -123,9 +123,10 @@ namespace Mirolor.XForms.Controls
 
         private void Layout()
         {
-            // Null or empty Text leaves the existing children as they are.
+            // Null or empty Text removes the existing children and builds nothing.
             if (string.IsNullOrEmpty(Text))
             {
+                Children.Clear();
                 return;
             }
             // Clearing first keeps a single ScrollView child, which SetChildrenStyle expects at
