@@ -92,8 +92,8 @@ namespace Mirolor.XForms.Services
         public async Task<double[]> ToBaiduCoord(double[] orgCoord)
         {
             double[] result=new double[2];
-            // Any failure returns {0, 0}. That includes a network error, bad JSON, a non-zero
-            // status or an empty result list. Callers cannot tell this apart from a real origin
+            // Any failure throws. That includes a network error, bad JSON, a non-zero
+            // status or an empty result list. Callers can tell this apart from a real origin
             // point.
             try
             {
@@ -109,16 +109,19 @@ namespace Mirolor.XForms.Services
                     result[0] = double.Parse(resultJson["x"].ToString());
                     result[1] = double.Parse(resultJson["y"].ToString());
                 }
+                else
+                    throw new InvalidOperationException("Coordinate conversion returned status " + jObject["status"]);
             }
             catch (Exception e)
             {
+                throw;
             }
             return result;
         }
 
         /// <summary>
         /// Null address or city is sent as an empty parameter rather than throwing. Like
-        /// ToBaiduCoord, any failure yields {0, 0}.
+        /// ToBaiduCoord, any failure throws.
         /// </summary>
         public async Task<double[]> AdressToBaiduCoord(string address, string city)
         {
@@ -138,9 +141,12 @@ namespace Mirolor.XForms.Services
                     result[0] = double.Parse(jObject["result"]["location"]["lng"].ToString());
                     result[1] = double.Parse(jObject["result"]["location"]["lat"].ToString());
                 }
+                else
+                    throw new InvalidOperationException("Geocoding returned status " + jObject["status"]);
             }
             catch (Exception e)
             {
+                throw;
             }
             return result;
         }
