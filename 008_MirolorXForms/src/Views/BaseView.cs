@@ -71,7 +71,12 @@ namespace Mirolor.XForms.Views
                 contentView = value;
                 OnPropertyChanged("ContentView");
 				if (contentView != null) {
-                    SetContentViewDown(hasNavgationBar);
+                    bool seeThroughBar = bar.BackgroundColor != Color.Default && bar.BackgroundColor.A < 1;
+                    SetContentViewDown(hasNavgationBar && !seeThroughBar);
+                    if (hasNavgationBar && seeThroughBar)
+                    {
+                        AddNavgationBar();
+                    }
 				}
 			}
 		}
