@@ -8,7 +8,7 @@ namespace Mirolor.XForms.Views
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         private Color tintColor;
 
-        public static readonly BindableProperty BadgesProperty = BindableProperty.Create<ExtTabbedPage, List<string>>(p => p.Badges, new List<string> { }, propertyChanged: null, defaultValueCreator: null, coerceValue: null, validateValue: null, defaultBindingMode: BindingMode.OneWay);
+        public static readonly BindableProperty BadgesProperty = BindableProperty.Create<ExtTabbedPage, List<string>>(p => p.Badges, new List<string> { }, propertyChanged: null, defaultValueCreator: bindable => new List<string>(), coerceValue: null, validateValue: null, defaultBindingMode: BindingMode.OneWay);
 
         private bool isFirstAppear = true;
 
