@@ -113,11 +113,17 @@ namespace Mirolor.XForms.Droid
             mDrawAnimator.SetInterpolator (new Android.Views.Animations.AccelerateDecelerateInterpolator ());
         }
 
+        protected override void OnSizeChanged (int w, int h, int oldw, int oldh)
+        {
+            base.OnSizeChanged (w, h, oldw, oldh);
+            mBoxSetup = false;
+        }
+
         protected override void OnDraw (Canvas canvas)
         {
             base.OnDraw (canvas);
-            // The box is computed once, on the first draw. A later change in size or Radius does
-            // not move it.
+            // The box is computed on the first draw and again after a size change. A later change
+            // in Radius alone does not move it.
             if (!mBoxSetup) {
                 mBoxSetup = true;
                 setupBox ();
