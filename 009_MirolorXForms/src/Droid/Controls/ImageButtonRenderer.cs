@@ -46,9 +46,9 @@ namespace Mirolor.XForms.Droid.Controls
         Drawable GetScaleDrawable(Drawable drawable,int width,int height)
         {
             // The drawable is taken back out of the ScaleDrawable, so the bounds set next decide
-            // the drawn size, and those bounds are used as raw pixels.
+            // the drawn size, and those bounds are converted from dp to pixels.
             var scaleDrawable = new ScaleDrawable(drawable, Android.Views.GravityFlags.NoGravity, RequestToPixels(width), RequestToPixels(height)).Drawable;
-            scaleDrawable.SetBounds(0, 0, width, height);
+            scaleDrawable.SetBounds(0, 0, RequestToPixels(width), RequestToPixels(height));
             return scaleDrawable;
         }
 		protected void FixImageBounds() {
@@ -58,12 +58,12 @@ namespace Mirolor.XForms.Droid.Controls
                 var width = Element.WidthRequest / 3;
                 var height = 20;
                 // With no height request the icon falls back to 20.
-                if (Element.HeightRequest != 0)
+                if (Element.HeightRequest > 0)
                 {
                     height = (int)Element.HeightRequest;
                 }
                 // Both arguments are the height, so the icon is square.
-                var newDrawable = GetScaleDrawable(drawable, height, height);
+                var newDrawable = drawable != null ? GetScaleDrawable(drawable, height, height) : null;
                 Control.Gravity = Android.Views.GravityFlags.Left | Android.Views.GravityFlags.CenterVertical;
                 Control.SetCompoundDrawables(newDrawable, null, null, null);
 
