@@ -66,6 +66,8 @@ namespace Mirolor.XForms.Droid.Controls
         }
         protected override void OnElementChanged(ElementChangedEventArgs<ObjectPicker> e)
         {
+            if (e.NewElement == null)
+                return;
             // Subscribed on every element change, including when an element is replaced.
             e.NewElement.Items.CollectionChanged += RowsCollectionChanged;
             if (e.OldElement == null)
@@ -124,9 +126,9 @@ namespace Mirolor.XForms.Droid.Controls
             if (Control != null && Element != null)
             {
                 Control.Hint = Element.Title;
-                // A SelectedIndex of -1 or lower, or a null item list, gives empty text so the
-                // hint shows.
-                Control.Text = Element.SelectedIndex <= -1 || Element.Items == null ? string.Empty : Element.Items[Element.SelectedIndex];
+                // A SelectedIndex of -1 or lower or past the last item, or a null item list, gives
+                // empty text so the hint shows.
+                Control.Text = Element.SelectedIndex <= -1 || Element.Items == null || Element.SelectedIndex >= Element.Items.Count ? string.Empty : Element.Items[Element.SelectedIndex];
             }
         }
 
@@ -208,9 +210,9 @@ namespace Mirolor.XForms.Droid.Controls
 			// On OK the chosen index is written back through SetValueFromRenderer, the text is
 			// shown at once, and focus is released.
 			dialogBuilder.SetPositiveButton("确定", (s, a) => {
-				((IElementController)Element).SetValueFromRenderer(ObjectPicker.SelectedIndexProperty, picker.Value);
 				if (model.Items != null && model.Items.Count > 0 )
 				{
+					((IElementController)Element).SetValueFromRenderer(ObjectPicker.SelectedIndexProperty, picker.Value);
 					Control.Text = model.Items[picker.Value];
 				}
 				((IElementController)Element).SetValueFromRenderer(VisualElement.IsFocusedProperty, false);
