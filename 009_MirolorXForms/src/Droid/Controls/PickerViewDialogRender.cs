@@ -109,6 +109,14 @@ namespace Mirolor.XForms.Droid.Controls
 				}
 			});
 			dialog = builder.Create();
+			dialog.CancelEvent += (object s, EventArgs a) => {
+				((IElementController)Element).SetValueFromRenderer(VisualElement.IsFocusedProperty, false);
+				Control.ClearFocus();
+				dialog=null;
+				if(pickerDialog.CancelCommand!=null){
+					pickerDialog.CancelCommand.Execute(null);
+				}
+			};
 			dialog.Show ();
 
 		}

@@ -29,6 +29,8 @@ namespace Android.App
 
         public event EventHandler DismissEvent;
 
+        public event EventHandler CancelEvent;
+
         public void SetCancelable(bool flag)
         {
             Cancelable = flag;
@@ -64,6 +66,8 @@ namespace Android.App
 
         public void Cancel()
         {
+            if (IsShowing)
+                CancelEvent?.Invoke(this, EventArgs.Empty);
             Dismiss();
         }
     }
