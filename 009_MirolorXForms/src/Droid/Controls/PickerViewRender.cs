@@ -89,7 +89,7 @@ namespace Mirolor.XForms.Droid.Controls
 
 			public void onChanged(Mirolor.XForms.Controls.WheelView wheel, int oldValue, int newValue)
 			{
-				if (list.Count > country.CurrentItem)
+				if (list != null && list.Count > country.CurrentItem)
 				{
 					object currentCity = list [country.CurrentItem];
 					outerInstance.List1SelectValue ( currentCity);
@@ -112,7 +112,7 @@ namespace Mirolor.XForms.Droid.Controls
 
 			public void onChanged(Mirolor.XForms.Controls.WheelView wheel, int oldValue, int newValue)
 			{
-				if (list.Count > country.CurrentItem)
+				if (list != null && list.Count > country.CurrentItem)
 				{
 					object currentCity = list [country.CurrentItem];
 					outerInstance.List2SelectValue (currentCity);
@@ -133,7 +133,7 @@ namespace Mirolor.XForms.Droid.Controls
 				picker1.ViewAdapter=new Mirolor.XForms.Controls.CountryADD(app.AppContext, view.List1);
 				picker1.addChangingListener(OnWheelChangedList1);
 			}else if (e.PropertyName == Mirolor.XForms.Controls.PickerView.List2Property.PropertyName) {
-				picker2.Visibility = ViewStates.Visible;
+				picker2.Visibility = (view.List2!=null && view.List2.Count!=0) ? ViewStates.Visible : ViewStates.Gone;
 				if(OnWheelChangedList2!=null)
 				picker2.removeChangingListener (OnWheelChangedList2);
 				OnWheelChangedList2 = new OnWheelChangedListenerAnonymousInnerClassHelper1(view,picker2);
