@@ -33,6 +33,7 @@ namespace Mirolor.XForms.Droid.Controls
                         if (listView.HasScrolledCallback) {
                             IDeviceExtend deviceExtend = ObjectContainer.Resolve<IDeviceExtend>();
                             var c = this.Control.GetChildAt(0);
+                            if (c == null) return;
                             // Once scrolled, the first visible child's Top is zero or negative in
                             // pixels, so negating it gives a non-negative offset in dp.
                             double offset = -deviceExtend.ConvertPxToDp(c.Top);
