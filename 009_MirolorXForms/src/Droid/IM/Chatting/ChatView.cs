@@ -569,9 +569,11 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                     mActivity.chattingFooter.showVoiceRecordWindow(mActivity.FindViewById(Resource.Id.chatting_bg_ll).Height - mActivity.chattingFooter.Height);
                     var chatManager = mActivity.chatManager;
                     // The tone and the window still appear when no chat manager exists. The state
-                    // then stays RECORD_ING.
+                    // then returns to RECORD_IDLE and the window is closed.
                     if (chatManager == null)
                     {
+                        setRecordState(RECORD_IDLE);
+                        mActivity.chattingFooter.dismissPopuWindow();
                         return;
                     }
                     mActivity.mVoiceHandler.Post(() =>
