@@ -119,6 +119,18 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                 {
                     chatView.IsGiftButtonVisible = Element.IsGiftButtonVisible;
                 }
+                if (e.PropertyName == "SessionId")
+                {
+                    chatView.SessionId = Element.SessionId;
+                }
+                if (e.PropertyName == "SenderVoipId")
+                {
+                    chatView.SenderVoipId = Element.SenderVoipId;
+                }
+                if (e.PropertyName == "MemberList")
+                {
+                    chatView.Members = Element.MemberList as List<Mirolor.XCore.IM.Models.ChatMember>;
+                }
 
 
             }
