@@ -319,11 +319,11 @@ namespace Mirolor.XForms.Droid.IM.Chatting
         {
             if (data != null)
             {
-                for (int i = data.Count - 1; i >= 0; i--)
+                for (int i = 0; i < data.Count; i++)
                 {
                     // Every nonzero index is turned into the end of the list by initRowType, so
-                    // these items are appended; looping backwards therefore appends them in
-                    // reverse order.
+                    // these items are appended; looping forwards therefore keeps their original
+                    // order.
                     insertData(data[i], Count - 1 == 0 ? Count : Count - 1);
                 }
             }
