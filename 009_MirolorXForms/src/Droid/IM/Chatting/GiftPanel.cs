@@ -77,6 +77,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                 }
                 if (imApps.Count > 0)
                 {
+                    // The layout is inflated only on the first non-empty list; later sets reuse it.
                     InitGiftPanelControl();
                     InitGiftPanel();
                 }
@@ -134,7 +135,10 @@ namespace Mirolor.XForms.Droid.IM.Chatting
             }
             // Must run before the FindViewById calls below, which look inside the layout inflated
             // here.
-            Inflate(Context, Resource.Layout.gift_panel, this);
+            if (mFlipper == null)
+            {
+                Inflate(Context, Resource.Layout.gift_panel, this);
+            }
             mFlipper = (CCPFlipper)FindViewById(Resource.Id.gift_panel_flipper);
             mDotView = (CCPDotView)FindViewById(Resource.Id.gift_panel_dot);
             titleView = (TextView)FindViewById(Resource.Id.gift_panel_title);
@@ -208,12 +212,6 @@ namespace Mirolor.XForms.Droid.IM.Chatting
             {
                 rows = APPPANEL_MAX_ROWS;
             }
-            // Space is split into rows + 1 gaps, one above each row and one below the last.
-            // Example: (400 - 250) / 2 = 75 px.
-            int rowSpace = (mGridHeight - rowsHeight * rows) / (rows + 1);
-
-            Log.Debug(TAG, "mGridHeight = " + mGridHeight + " rowsHeight = " + rowsHeight + " rows = " + rows);
-
             if (columns == 0)
             {
                 columns = APPPANEL_MIN_COLUMN;
@@ -222,6 +220,12 @@ namespace Mirolor.XForms.Droid.IM.Chatting
             {
                 rows = APPPANEL_MIN_ROWS;
             }
+            // Space is split into rows + 1 gaps, one above each row and one below the last.
+            // Example: (400 - 250) / 2 = 75 px.
+            int rowSpace = (mGridHeight - rowsHeight * rows) / (rows + 1);
+
+            Log.Debug(TAG, "mGridHeight = " + mGridHeight + " rowsHeight = " + rowsHeight + " rows = " + rows);
+
             int itemsPerPage = columns * rows;
             // The added 0.1 keeps an exact multiple from adding a page. Example: 8 items, 8 per
             // page gives ceil(0.99) = 1 page; 9 items gives 2.
