@@ -96,11 +96,15 @@ namespace Mirolor.XForms.Droid.IM.Chatting
         }
 
         /// <summary>
-        /// Plays only from the stopped state, so a paused or errored player must be stopped before
-        /// starting a new clip.
+        /// Plays only from the stopped state, so a paused player must be stopped before starting a
+        /// new clip; an errored one is stopped here first.
         /// </summary>
         private bool play(string urlPath, bool isEarpiece, int seek)
         {
+            if (status == STATUS_ERROR)
+            {
+                stop();
+            }
             if (status != STATUS_STOP)
             {
                 return false;
@@ -160,7 +164,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
 
         public bool stop()
         {
-            if (status != STATUS_PLAYING && status != STATUS_PAUSE)
+            if (status != STATUS_PLAYING && status != STATUS_PAUSE && status != STATUS_ERROR)
             {
                 return false;
             }
@@ -171,7 +175,10 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                 {
                     // The player is released and set to null; play creates a fresh one on the next
                     // call.
-                    mediaPlayer.Stop();
+                    if (status != STATUS_ERROR)
+                    {
+                        mediaPlayer.Stop();
+                    }
                     mediaPlayer.Release();
                     mediaPlayer = null;
                 }
@@ -204,8 +211,11 @@ namespace Mirolor.XForms.Droid.IM.Chatting
             // The position is read before stop releases the player.
             int seek = mediaPlayer.CurrentPosition;
             stop();
-            setOnCompletionListener();
-            setOnErrorListener();
+            if (mediaPlayer != null)
+            {
+                setOnCompletionListener();
+                setOnErrorListener();
+            }
             play(urlPath, !speakerOn, seek);
         }
 
