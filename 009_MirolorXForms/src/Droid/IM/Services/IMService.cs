@@ -486,8 +486,10 @@ namespace Mirolor.XForms.Droid.IM.Services
                     if(message != null)
                     {
                         // The SDK result carries no local Id, so it is taken from the message that
-                        // was sent. This lets the receiver match the completion to its row.
+                        // was sent. This lets the receiver match the completion to its row. The send
+                        // time is also the sent one, since mapping it out and back in gains eight hours.
                         m.Id = message.Id;
+                        m.SendTime = message.SendTime;
                     }
                     onSendMessageComplete(m, msg);
                 }
@@ -572,7 +574,7 @@ namespace Mirolor.XForms.Droid.IM.Services
 
                     foreach (var ecmsg in p0)
                     {
-                        if (ecmsg.MessageType != ECMessage.Type.Txt)
+                        if (ecmsg.MessageType == ECMessage.Type.File || ecmsg.MessageType == ECMessage.Type.Image || ecmsg.MessageType == ECMessage.Type.Voice)
                         {
                             // Download listeners are bound to the mapped message with the same
                             // MsgId. If the id is missing from the list, the media is not
@@ -616,10 +618,10 @@ namespace Mirolor.XForms.Droid.IM.Services
                     // NoSoundSessions.
                     imService.Ring(message.SessionId);
                     var im = ECDevice.ECChatManager;
-                    if (p0.MessageType != ECMessage.Type.Txt)
+                    if (p0.MessageType == ECMessage.Type.File || p0.MessageType == ECMessage.Type.Image || p0.MessageType == ECMessage.Type.Voice)
                     {
-                        // Every message that is not text is treated as a file body. Location,
-                        // Video and None messages still go through this cast.
+                        // Only File, Image and Voice messages are treated as a file body and
+                        // downloaded.
                         var eb = p0.Body.JavaCast<ECFileMessageBody>();
                         string fileExt = eb.FileExt;
                         eb.LocalUrl = System.IO.Path.Combine(imService.voicePath, System.Guid.NewGuid().ToString() + fileExt);
@@ -662,7 +664,12 @@ namespace Mirolor.XForms.Droid.IM.Services
                     mediaPlayer.SetAudioStreamType(Android.Media.Stream.Notification);
                     mediaPlayer.Looping = false;
                     mediaPlayer.Prepare();
+                    mediaPlayer.Completion += (s, e) => mediaPlayer.Release();
                     mediaPlayer.Start();
+                }
+                else
+                {
+                    mediaPlayer.Release();
                 }
             }
             catch (Exception ex)
