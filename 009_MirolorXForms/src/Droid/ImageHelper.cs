@@ -260,6 +260,10 @@ namespace Mirolor.XForms.Droid
             {
                 return null;
             }
+            catch (Java.IO.FileNotFoundException)
+            {
+                return null;
+            }
         }
 
         #endregion
