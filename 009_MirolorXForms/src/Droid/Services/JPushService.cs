@@ -174,8 +174,8 @@ namespace Mirolor.XForms.Droid.Services
         public void SetAlias(string alias)
         {
             Android.Content.Context context = Android.App.Application.Context;
-            // A failed result from the callback calls SetAlias again, so a lasting failure keeps
-            // retrying with no limit.
+            // A failed result from the callback sets the alias once more, and that second attempt
+            // is not retried.
             CN.Jpush.Android.Api.JPushInterface.SetAlias(context, alias, new TagAliseCallBack());
         }
 
@@ -201,22 +201,29 @@ namespace Mirolor.XForms.Droid.Services
     }
 
     /// <summary>
-    /// Retries the alias whenever JPush reports a non-zero result code.
+    /// Retries the alias once when JPush reports a non-zero result code.
     /// </summary>
     class TagAliseCallBack : Java.Lang.Object, CN.Jpush.Android.Api.ITagAliasCallback
     {
+        readonly bool retry = true;
+
         public TagAliseCallBack()
         {
         }
 
+        public TagAliseCallBack(bool retry)
+        {
+            this.retry = retry;
+        }
+
         public void GotResult(int p0, string p1, ICollection<string> p2)
         {
-            if (p0 != 0)
+            if (p0 != 0 && retry)
             {
                 // alias 设置失败
-                var pushService = XCore.ObjectContainer.Resolve<XCore.Services.IPushService>();
+                Android.Content.Context context = Android.App.Application.Context;
                 // p1 is the alias that failed, so the same value is sent again.
-                pushService.SetAlias(p1);
+                CN.Jpush.Android.Api.JPushInterface.SetAlias(context, p1, new TagAliseCallBack(false));
             }
         }
 
