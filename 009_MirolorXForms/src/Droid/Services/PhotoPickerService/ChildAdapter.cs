@@ -168,7 +168,7 @@ namespace Mirolor.XForms.Droid.Services.PhotoPickerService
 			{
 				// Second guard for the nine-photo limit; resetting Checked re-enters this method
 				// with false, which finds nothing to remove.
-				if (isChecked && mSelectMap.Count() >= 9) {
+				if (isChecked && !mSelectMap.Keys.Contains(mPosition) && mSelectMap.Count() >= 9) {
 					Toast toast = Toast.MakeText (Application.Context, "最多只能选择9张图片，请重新选择",ToastLength.Short);
 					toast.Show ();
 					this.mCheckBox.Checked = false;
