@@ -148,6 +148,8 @@ namespace Mirolor.XForms.Droid.Services.PhotoPickerService
             // after BeginInvokeOnMainThread, so the two never overlap.
             Task.Run(() =>
             {
+                try
+                {
                 Android.Net.Uri mImageUri = Android.Provider.MediaStore.Images.Media.ExternalContentUri;
                 ContentResolver mContentResolver = this.ContentResolver;
 
@@ -176,6 +178,11 @@ namespace Mirolor.XForms.Droid.Services.PhotoPickerService
                     }
                 }
                 mCursor.Close();
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex);
+                }
 
                 // Adapter and dialog touch views, so they are created back on the UI thread after
                 // the background scan.
@@ -185,8 +192,8 @@ namespace Mirolor.XForms.Droid.Services.PhotoPickerService
                     mProgressDialog.Dismiss();
                     // The assignment replaces list so ItemClick positions line up with the
                     // adapter; SubGroupOfImage returns null when no images were found, and the
-                    // adapter receives that null.
-                    adapter = new GroupAdapter(this, list = SubGroupOfImage(mGruopMap),mGroupGridView);
+                    // adapter then gets an empty list.
+                    adapter = new GroupAdapter(this, list = SubGroupOfImage(mGruopMap) ?? new List<ImageBean>(),mGroupGridView);
                     mGroupGridView.Adapter = adapter;
 
                 });
