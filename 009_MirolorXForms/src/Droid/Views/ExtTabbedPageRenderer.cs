@@ -141,7 +141,8 @@ namespace Mirolor.XForms.Droid.Views
                         }
                     };
                 }
-                (radioGroup.GetChildAt(0) as AWidget.RadioButton).Checked = true;
+                (radioGroup.GetChildAt(Math.Max(0, element.Children.IndexOf(element.CurrentPage))) as AWidget.RadioButton).Checked = true;
+                UpdateBadges();
             }
             SwitchContent(element.CurrentPage);
         }
@@ -156,11 +157,11 @@ namespace Mirolor.XForms.Droid.Views
             {
                 this.Element.CurrentPage = this.Element.Children[(int)btn.Tag];
                 // Index 1 of the compound drawables is the top one, where the icon is set.
-                btn.GetCompoundDrawables()[1].SetColorFilter(this.Element.TintColor.ToAndroid(), AGraphics.PorterDuff.Mode.SrcIn);
+                btn.GetCompoundDrawables()[1]?.SetColorFilter(this.Element.TintColor.ToAndroid(), AGraphics.PorterDuff.Mode.SrcIn);
             }
             else
             {
-                btn.GetCompoundDrawables()[1].SetColorFilter(null);
+                btn.GetCompoundDrawables()[1]?.SetColorFilter(null);
             }
         }
 
