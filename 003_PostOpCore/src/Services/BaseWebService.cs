@@ -224,19 +224,27 @@ namespace PostOp.Core.Services
 			try
 			{
 				//Http 请求网络用 ddos 时间片自控
-				if (requestTime.ContainsKey(request.Address))
+				int delay = 0;
+				lock (requestTime)
 				{
-					var tmp = requestTime[request.Address];
-					var time = DateTime.Now - tmp;
-					if (time.TotalMilliseconds < ddosTimeControl)
+					if (requestTime.ContainsKey(request.Address))
 					{
-						await Task.Delay(ddosTimeControl - (int)time.TotalMilliseconds);
+						var tmp = requestTime[request.Address];
+						var time = DateTime.Now - tmp;
+						if (time.TotalMilliseconds < ddosTimeControl)
+						{
+							delay = ddosTimeControl - (int)time.TotalMilliseconds;
+						}
+						requestTime[request.Address] = DateTime.Now.AddMilliseconds(delay);
 					}
-					requestTime[request.Address] = DateTime.Now;
+					else
+					{
+						requestTime.Add(request.Address, DateTime.Now);
+					}
 				}
-				else
+				if (delay > 0)
 				{
-					requestTime.Add(request.Address, DateTime.Now);
+					await Task.Delay(delay);
 				}
 
 				response = await Execute(request, connectTime, token);
