@@ -1508,7 +1508,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                     MessageId = msg.MessageId,
                     ReceiverId = msg.Receiver,
                     SenderId = msg.Sender,
-                    SendTime = DateTime.Now,
+                    SendTime = DateTime.Now.AddHours(-8),
                     Type = msg.MessageType,
                     UserData = msg.UserData == null ? (senderName + "|$|,resend") : msg.UserData + ",resend",
                     SessionId = msg.SessionId
