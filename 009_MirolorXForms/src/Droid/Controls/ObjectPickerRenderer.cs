@@ -224,7 +224,13 @@ namespace Mirolor.XForms.Droid.Controls
 				if(Element.SelectedIndex < 0 && Element.Items.Count > 0)
                             Element.SelectedIndex = 0;
 			});
-			(dialog = dialogBuilder.Create ()).Show ();
+			dialog = dialogBuilder.Create ();
+			dialog.CancelEvent += (object s, EventArgs a) => {
+				((IElementController)Element).SetValueFromRenderer(VisualElement.IsFocusedProperty, false);
+				Control.ClearFocus();
+				dialog = null;
+			};
+			dialog.Show ();
         }
 		/// <summary>
 		/// Gaining focus opens the dialog. Losing focus while a dialog is shown hides it and clears
