@@ -368,10 +368,9 @@ namespace PostOp.Shared.ViewModels.Patients
                             else
                                 await NavigationService.PopAsync();
                         }
-                        catch (WebServiceException ex)
+                        catch (Exception ex)
                         {
-                            // Only WebServiceException is caught here. The toast shows for 3
-                            // seconds and the screen stays put.
+                            // The toast shows for 3 seconds and the screen stays put.
                             DialogService.Toast(ex.Message, 3, null, Mirolor.XCore.Services.MaskType.Black, true);
                         }
                     });
