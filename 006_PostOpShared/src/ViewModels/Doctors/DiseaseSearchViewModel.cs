@@ -468,7 +468,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                     async () =>
                     {
                         var r = await DialogService.PromptAsync("新加项名称", "确定", "取消", this.CustomName);
-                        if (r.Ok)
+                        if (r.Ok && !string.IsNullOrWhiteSpace(r.Text))
                         {
                             // A named entry replaces anything already picked and is confirmed at
                             // once. An empty Code marks it as custom.

@@ -516,7 +516,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                     addCommand = new Command(async () =>
                     {
                         var result = await DialogService.PromptAsync("新加项名称");
-                        if (result.Ok)
+                        if (result.Ok && !string.IsNullOrWhiteSpace(result.Text))
                         {
                             // A free-text entry has an empty Code and is not added to
                             // selectedCodeList.
