@@ -11,6 +11,12 @@ namespace PostOp.Patient.Views
             EnableFirstLoadingAnimation = false;
             InitializeComponent();
             this.NavigationBar.SeparatorView = new ExtSeparator { Color = Color.Transparent };
+            hybridWebView.LoadFinished += (s, e) => 
+            {
+                // Once loading finishes, the view's current width and height are passed to the
+                // page script's onLoadFinished.
+                hybridWebView.CallJsFunction("onLoadFinished", hybridWebView.Width, hybridWebView.Height);  
+            };
         }
 
         protected override void OnAppearing()
@@ -18,12 +24,6 @@ namespace PostOp.Patient.Views
             base.OnAppearing();
             // The slider content is loaded from the local Html folder each time the page appears.
             hybridWebView.LoadFromContent("Html/slider/leader.html");
-            hybridWebView.LoadFinished += (s, e) => 
-            {
-                // Once loading finishes, the view's current width and height are passed to the
-                // page script's onLoadFinished.
-                hybridWebView.CallJsFunction("onLoadFinished", hybridWebView.Width, hybridWebView.Height);  
-            };
         }
 
         protected override void OnDisappearing()
