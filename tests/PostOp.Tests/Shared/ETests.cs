@@ -234,6 +234,8 @@ namespace PostOp.Tests.Shared
             await Until(() => chat.IsGiftSendedSuccess);
             var sent = (IMMessageModel.Message)Last(im, "SendMessage").Args[0];
             Assert.Equal(("g1", "voip7", "小李|$|"), (sent.SessionId, sent.SenderId, sent.UserData));
+            // Stamped as the chat view's own sends are (eight hours back, shown eight hours on).
+            Assert.InRange(sent.SendTime, DateTime.Now.AddHours(-8).AddMinutes(-1), DateTime.Now.AddHours(-8).AddMinutes(1));
             Assert.Contains("groupId=g1&content=[礼物]&messageType=8", Query("/services/pt/chat/send"));
             Assert.Equal(5, chat.TmpMessageStorage.Points);
 
