@@ -44,17 +44,17 @@ namespace PostOp.Core.Controls
         }
 
 
-        object hp;
+        object parentBindingContenxt;
         public object ParentBindingContenxt
         {
-            get { return hp; }
+            get { return parentBindingContenxt; }
             // Only OnParentSet and OnBindingContextChanged write this. An equal value raises no
             // notification.
             private set
             {
-                if (object.Equals(hp, value))
+                if (object.Equals(parentBindingContenxt, value))
                     return;
-                hp = value;
+                parentBindingContenxt = value;
 
                 OnPropertyChanged();
             }

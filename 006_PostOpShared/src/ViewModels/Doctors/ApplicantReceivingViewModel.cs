@@ -75,16 +75,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private List<PatientHospitalType> erv;
+		private List<PatientHospitalType> viewModelList;
 
 		public List<PatientHospitalType> ViewModelList
 		{
-			get { return erv; }
+			get { return viewModelList; }
 			set
 			{
-				if (erv != value)
+				if (viewModelList != value)
 				{
-					erv = value;
+					viewModelList = value;
 					OnPropertyChanged();
 				}
 			}
@@ -94,16 +94,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private PatientHospitalType erw;
+		private PatientHospitalType menZTmp;
 
 		public PatientHospitalType MenZTmp
 		{
-			get { return erw; }
+			get { return menZTmp; }
 			set
 			{
-				if (erw != value)
+				if (menZTmp != value)
 				{
-					erw = value;
+					menZTmp = value;
 					OnPropertyChanged();
 				}
 			}
@@ -113,16 +113,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private PatientHospitalType erx;
+		private PatientHospitalType zhuYTmp;
 
 		public PatientHospitalType ZhuYTmp
 		{
-			get { return erx; }
+			get { return zhuYTmp; }
 			set
 			{
-				if (erx != value)
+				if (zhuYTmp != value)
 				{
-					erx = value;
+					zhuYTmp = value;
 					OnPropertyChanged();
 				}
 			}
@@ -131,32 +131,32 @@ namespace PostOp.Shared.ViewModels.Doctors
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private PatientHospitalType ery;
+		private PatientHospitalType chuYTmp;
 
 		public PatientHospitalType ChuYTmp
 		{
-			get { return ery; }
+			get { return chuYTmp; }
 			set
 			{
-				if (ery != value)
+				if (chuYTmp != value)
 				{
-					ery = value;
+					chuYTmp = value;
 					OnPropertyChanged();
 				}
 			}
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool erz;
+		private bool outPatient;
 
 		public bool OutPatient
 		{
-			get { return erz; }
+			get { return outPatient; }
 			set
 			{
-				if (erz != value)
+				if (outPatient != value)
 				{
-					erz = value;
+					outPatient = value;
 					OnPropertyChanged();
 				}
 			}
@@ -164,16 +164,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool esa;
+		private bool outHospital;
 
 		public bool OutHospital
 		{
-			get { return esa; }
+			get { return outHospital; }
 			set
 			{
-				if (esa != value)
+				if (outHospital != value)
 				{
-					esa = value;
+					outHospital = value;
 					OnPropertyChanged();
 				}
 			}
@@ -181,16 +181,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool esb;
+		private bool inHospital;
 
 		public bool InHospital
 		{
-			get { return esb; }
+			get { return inHospital; }
 			set
 			{
-				if (esb != value)
+				if (inHospital != value)
 				{
-					esb = value;
+					inHospital = value;
 					OnPropertyChanged();
 				}
 			}
@@ -198,35 +198,35 @@ namespace PostOp.Shared.ViewModels.Doctors
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		string esc;
+		string bedNum;
 		public string BedNum
 		{
-			get { return esc; }
+			get { return bedNum; }
 			set
 			{
 				// Bed numbers that differ only in letter case count as equal, so no change
 				// notification is raised for them.
-				if (string.Equals(esc, value, System.StringComparison.OrdinalIgnoreCase))
+				if (string.Equals(bedNum, value, System.StringComparison.OrdinalIgnoreCase))
 				{
 					return;
 				}
-				esc = value;
+				bedNum = value;
 				OnPropertyChanged();
 			}
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		bool esd;
+		bool operationComplete;
 		public bool OperationComplete
 		{
-			get { return esd; }
+			get { return operationComplete; }
 			set
 			{
-				if (esd == value)
+				if (operationComplete == value)
 				{
 					return;
 				}
-				esd = value;
+				operationComplete = value;
 				OnPropertyChanged();
 			}
 		}
@@ -235,83 +235,83 @@ namespace PostOp.Shared.ViewModels.Doctors
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		DateTime? ese;
+		DateTime? clinicDate;
 		public DateTime? ClinicDate
 		{
-			get { return ese; }
+			get { return clinicDate; }
 			set
 			{
-				if (ese.Equals(value))
+				if (clinicDate.Equals(value))
 				{
 					return;
 				}
-				ese = value;
+				clinicDate = value;
 				OnPropertyChanged();
 			}
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		DateTime? esf;
+		DateTime? operationDate;
 		public DateTime? OperationDate
 		{
-			get { return esf; }
+			get { return operationDate; }
 			set
 			{
-				if (esf.Equals(value))
+				if (operationDate.Equals(value))
 				{
 					return;
 				}
-				esf = value;
+				operationDate = value;
 				OnPropertyChanged();
 
 			}
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		DateTime? esg;
+		DateTime? dischargeDate;
 		public DateTime? DischargeDate
 		{
-			get { return esg; }
+			get { return dischargeDate; }
 			set
 			{
-				if (esg.Equals(value))
+				if (dischargeDate.Equals(value))
 				{
 					return;
 				}
-				esg = value;
+				dischargeDate = value;
 				OnPropertyChanged();
 
 			}
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		DateTime? esh;
+		DateTime? admissionDate;
 		public DateTime? AdmissionDate
 		{
-			get { return esh; }
+			get { return admissionDate; }
 			set
 			{
-				if (esh.Equals(value))
+				if (admissionDate.Equals(value))
 				{
 					return;
 				}
-				esh = value;
+				admissionDate = value;
 				OnPropertyChanged();
 
 			}
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private TeamPatient esi;
+		private TeamPatient applicant;
 
 		public TeamPatient Applicant
 		{
-			get { return esi; }
+			get { return applicant; }
 			set
 			{
-				if (esi != value)
+				if (applicant != value)
 				{
-					esi = value;
+					applicant = value;
 					// IsApplying and EditInfoCommand both read Applicant, so bindings to them are
 					// notified whenever the applicant object is replaced.
 					OnPropertyChanged("IsApplying");

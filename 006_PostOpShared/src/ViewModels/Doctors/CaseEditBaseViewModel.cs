@@ -23,7 +23,7 @@ namespace PostOp.Shared.ViewModels.Doctors
 		private IDoctorFollowupService followupService;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private Case boa;
+		private Case orignCase;
 
 		protected string tnmStageItemCategory = "tnm";
 
@@ -31,63 +31,63 @@ namespace PostOp.Shared.ViewModels.Doctors
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool bob;
+		private bool operationComplete;
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private ObservableCollection<CategoryBaseData> boc;
+		private ObservableCollection<CategoryBaseData> diseaseOtherData;
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private ObservableCollection<CategoryBaseData> bod;
+		private ObservableCollection<CategoryBaseData> operationOtherData;
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private Case boe;
+		private Case editedCase;
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private List<Diagnosis> bof;
+		private List<Diagnosis> selectOtherDiagnosis;
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private List<Operation> bog;
+		private List<Operation> selectOperationList;
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private Dictionary<string, Stages> boh;
+		private Dictionary<string, Stages> stages;
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string boi;
+		private string tnmDisplay;
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private PickerData boj;
+		private PickerData selected2Data;
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private PickerData bok;
+		private PickerData selected1Data;
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private PickerData bol;
+		private PickerData defaultValue2;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private PickerData bom;
-
-
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private List<PickerData> bon;
+		private PickerData defaultValue1;
 
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private List<PickerData> boo;
+		private List<PickerData> list1;
+
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private List<PickerData> list2;
 
 		private string tnmCode;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private Diagnosis bop;
+		private Diagnosis diagnosis;
 
 		private int mainDiseaseCode;
 
@@ -186,16 +186,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.boa;
+				return this.orignCase;
 			}
 			set
 			{
-				if (boa == value)
+				if (orignCase == value)
 				{
 					return;
 				}
 
-				boa = value;
+				orignCase = value;
 
 				this.OnPropertyChanged("OrignCase");
 			}
@@ -341,16 +341,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.bob;
+				return this.operationComplete;
 			}
 			set
 			{
-				if (bob == value)
+				if (operationComplete == value)
 				{
 					return;
 				}
 
-				bob = value;
+				operationComplete = value;
 
 				this.OnPropertyChanged("OperationComplete");
 			}
@@ -360,16 +360,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.boc;
+				return this.diseaseOtherData;
 			}
 			set
 			{
-				if (boc == value)
+				if (diseaseOtherData == value)
 				{
 					return;
 				}
 
-				boc = value;
+				diseaseOtherData = value;
 
 				this.OnPropertyChanged("DiseaseOtherData");
 			}
@@ -379,16 +379,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.bod;
+				return this.operationOtherData;
 			}
 			set
 			{
-				if (bod == value)
+				if (operationOtherData == value)
 				{
 					return;
 				}
 
-				bod = value;
+				operationOtherData = value;
 
 				this.OnPropertyChanged("OperationOtherData");
 			}
@@ -398,16 +398,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.boe;
+				return this.editedCase;
 			}
 			set
 			{
-				if (boe == value)
+				if (editedCase == value)
 				{
 					return;
 				}
 
-				boe = value;
+				editedCase = value;
 
 				this.OnPropertyChanged("Case");
 			}
@@ -417,16 +417,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.bof;
+				return this.selectOtherDiagnosis;
 			}
 			set
 			{
-				if (bof == value)
+				if (selectOtherDiagnosis == value)
 				{
 					return;
 				}
 
-				bof = value;
+				selectOtherDiagnosis = value;
 
 				this.OnPropertyChanged("SelectOtherDiagnosis");
 			}
@@ -436,16 +436,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.bog;
+				return this.selectOperationList;
 			}
 			set
 			{
-				if (bog == value)
+				if (selectOperationList == value)
 				{
 					return;
 				}
 
-				bog = value;
+				selectOperationList = value;
 
 				this.OnPropertyChanged("SelectOperationList");
 			}
@@ -454,16 +454,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.boh;
+				return this.stages;
 			}
 			set
 			{
-				if (boh == value)
+				if (stages == value)
 				{
 					return;
 				}
 
-				boh = value;
+				stages = value;
 
 				this.OnPropertyChanged("Stages");
 			}
@@ -473,16 +473,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.boi;
+				return this.tnmDisplay;
 			}
 			set
 			{
-				if (string.Equals(boi, value, StringComparison.Ordinal))
+				if (string.Equals(tnmDisplay, value, StringComparison.Ordinal))
 				{
 					return;
 				}
 
-				boi = value;
+				tnmDisplay = value;
 
 				this.OnPropertyChanged("TnmDisplay");
 			}
@@ -491,16 +491,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.boj;
+				return this.selected2Data;
 			}
 			set
 			{
-				if (boj == value)
+				if (selected2Data == value)
 				{
 					return;
 				}
 
-				boj = value;
+				selected2Data = value;
 
 				this.OnPropertyChanged("Selected2Data");
 			}
@@ -509,16 +509,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.bok;
+				return this.selected1Data;
 			}
 			set
 			{
-				if (bok == value)
+				if (selected1Data == value)
 				{
 					return;
 				}
 
-				bok = value;
+				selected1Data = value;
 
 				this.OnPropertyChanged("Selected1Data");
 			}
@@ -527,16 +527,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.bol;
+				return this.defaultValue2;
 			}
 			set
 			{
-				if (bol == value)
+				if (defaultValue2 == value)
 				{
 					return;
 				}
 
-				bol = value;
+				defaultValue2 = value;
 
 				this.OnPropertyChanged("DefaultValue2");
 			}
@@ -546,16 +546,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.bom;
+				return this.defaultValue1;
 			}
 			set
 			{
-				if (bom == value)
+				if (defaultValue1 == value)
 				{
 					return;
 				}
 
-				bom = value;
+				defaultValue1 = value;
 
 				this.OnPropertyChanged("DefaultValue1");
 			}
@@ -564,16 +564,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.bon;
+				return this.list1;
 			}
 			set
 			{
-				if (bon == value)
+				if (list1 == value)
 				{
 					return;
 				}
 
-				bon = value;
+				list1 = value;
 
 				this.OnPropertyChanged("List1");
 			}
@@ -582,16 +582,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.boo;
+				return this.list2;
 			}
 			set
 			{
-				if (boo == value)
+				if (list2 == value)
 				{
 					return;
 				}
 
-				boo = value;
+				list2 = value;
 
 				this.OnPropertyChanged("List2");
 			}
@@ -636,16 +636,16 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return this.bop;
+				return this.diagnosis;
 			}
 			set
 			{
-				if (bop == value)
+				if (diagnosis == value)
 				{
 					return;
 				}
 
-				bop = value;
+				diagnosis = value;
 
 				this.OnPropertyChanged("Diagnosis");
 			}

@@ -161,21 +161,21 @@ namespace PostOp.Shared.ViewModels.Doctors
 		{
 			get
 			{
-				return cvb;
+				return viewModelList;
 			}
 
 			set
 			{
-				if (cvb == value)
+				if (viewModelList == value)
 				{
 					return;
 				}
 
-				cvb = value;
+				viewModelList = value;
 				this.OnPropertyChanged("ViewModelList");
 			}
 		}
 		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-		ObservableCollection<PatientsStatistics> cvb;
+		ObservableCollection<PatientsStatistics> viewModelList;
 	}
 }
