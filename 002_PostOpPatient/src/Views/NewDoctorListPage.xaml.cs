@@ -25,10 +25,10 @@ namespace PostOp.Patient.Views
                     // after layout. Each offset adds the navigation bar height, the list top and
                     // the nested container tops to reach screen coordinates.
                     if(FollowMeService.IsNotIPad()){
-                        var maigvieTop =this.NavigationBar.Height;
-                        FollowMeService.AddPicture(this, "fm_search.png", maigvieTop + listView.Bounds.Top + searchView.Bounds.Top, 160, false); 
-                        FollowMeService.AddPicture(this, "fm_scan.png", maigvieTop+listView.Bounds.Top+findDoctorView.Bounds.Top + scanView.Bounds.Top, 173, false); 
-                        FollowMeService.AddPicture(this, "fm_hospital.png", maigvieTop+listView.Bounds.Top+findDoctorView.Bounds.Top + hospitalView.Bounds.Top, 167, false); 
+                        var navigationBarHeight =this.NavigationBar.Height;
+                        FollowMeService.AddPicture(this, "fm_search.png", navigationBarHeight + listView.Bounds.Top + searchView.Bounds.Top, 160, false); 
+                        FollowMeService.AddPicture(this, "fm_scan.png", navigationBarHeight+listView.Bounds.Top+findDoctorView.Bounds.Top + scanView.Bounds.Top, 173, false); 
+                        FollowMeService.AddPicture(this, "fm_hospital.png", navigationBarHeight+listView.Bounds.Top+findDoctorView.Bounds.Top + hospitalView.Bounds.Top, 167, false); 
                         FollowMeService.Show(this);
                     }
                 }

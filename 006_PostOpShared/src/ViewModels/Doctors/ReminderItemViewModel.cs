@@ -84,21 +84,21 @@ namespace PostOp.Shared.ViewModels.Doctors
             SetInterval();
             // The first month offered in the month picker. It stays 1 when no operation date is
             // known.
-            int day = 1;
+            int firstMonth = 1;
             if(HasReminderItem.Template != null && !string.IsNullOrEmpty (HasReminderItem.Template.OperationDate)){
-                var cure = DateTime.Now;
-                var orl = DateTime.Parse(HasReminderItem.Template.OperationDate);
+                var now = DateTime.Now;
+                var operationDate = DateTime.Parse(HasReminderItem.Template.OperationDate);
                 // This gives whole 30-day blocks since the operation. The cast truncates
                 // TotalDays, then integer division applies. For example, 95.7 days gives 95 / 30 =
                 // 3.
-                day = (int)(cure - orl).TotalDays / 30;
+                firstMonth = (int)(now - operationDate).TotalDays / 30;
                 // Start may already be a date ("yyyy-MM-dd") or a relative "number,unit" code.
                 // Either form is turned into an absolute StartTime. Setting StartTime rewrites
                 // Start as a date through OnPropertyChanged.
                 if(string.IsNullOrEmpty(EditReminderItem.Start))
-                    StartTime = cure;
-                else if (DateTime.TryParse(EditReminderItem.Start,out cure)){
-                    StartTime = cure;
+                    StartTime = now;
+                else if (DateTime.TryParse(EditReminderItem.Start,out now)){
+                    StartTime = now;
                 }else{
                     try{
                         // A relative start is counted from the operation date. For example,
@@ -107,13 +107,13 @@ namespace PostOp.Shared.ViewModels.Doctors
                         var times = EditReminderItem.Start.Split(',')[1];
                         var totalTime = int.Parse(EditReminderItem.Start.Split(',')[0]);
                         if(times == "day"){
-                            StartTime = orl.AddDays(totalTime);
+                            StartTime = operationDate.AddDays(totalTime);
                         }else if(times == "week"){
-                            StartTime = orl.AddDays(totalTime * 7);
+                            StartTime = operationDate.AddDays(totalTime * 7);
                         }else if(times == "month"){
-                            StartTime = orl.AddMonths(totalTime);
+                            StartTime = operationDate.AddMonths(totalTime);
                         }else if(times == "year"){
-                            StartTime = orl.AddYears(totalTime);
+                            StartTime = operationDate.AddYears(totalTime);
                         }
                     }
                     catch(Exception){
@@ -125,10 +125,10 @@ namespace PostOp.Shared.ViewModels.Doctors
                  // number and unit pickers.
                  SetStart();
             }
-            // Offers 25 consecutive months starting at the current offset. For example, day = 3
+            // Offers 25 consecutive months starting at the current offset. For example, firstMonth = 3
             // gives months 3 to 27.
             var afterOneMonths = new List<Tag>();
-            for(var i = day; i < day + 25; i++){
+            for(var i = firstMonth; i < firstMonth + 25; i++){
                 afterOneMonths.Add(new Tag { Id = i,Name = i.ToString()});
             }
             AfterOneMonths = afterOneMonths;

@@ -210,8 +210,8 @@ namespace PostOp.Doctor.Droid
         /// </summary>
         public override async void OnBackPressed()
         {
-            var bvcPage = Xamarin.Forms.Application.Current.MainPage as NavigationPage;
-            if (bvcPage != null && bvcPage.Navigation.NavigationStack.Count > 1)
+            var navigationPage = Xamarin.Forms.Application.Current.MainPage as NavigationPage;
+            if (navigationPage != null && navigationPage.Navigation.NavigationStack.Count > 1)
             {
                 base.OnBackPressed();
                 return;
