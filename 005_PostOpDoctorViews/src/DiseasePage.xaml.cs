@@ -112,7 +112,7 @@ namespace PostOp.Doctor.Views
       listView2 = new ListView
       {
         ItemTemplate = new DataTemplate(typeof(TemplateCell)),
-         RowHeight = 46,
+         RowHeight = TemplateCell.RowHeight,
         VerticalOptions = LayoutOptions.StartAndExpand,
         SeparatorVisibility = SeparatorVisibility.None,
         BackgroundColor = Color.White,

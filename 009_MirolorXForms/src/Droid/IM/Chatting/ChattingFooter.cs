@@ -959,7 +959,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                         // keeps the recording. Leaving that area shows the cancel view. On
                         // release, resetVoiceRecordingButton reads that view to choose between
                         // cancel and stop.
-                        if (e.GetX() > 0 && e.GetY() >= -60 && e.GetX() < footer.mVoiceRecord.Width) {
+                        if (e.GetX() > 0 && e.GetY() >= -CancleDanstance && e.GetX() < footer.mVoiceRecord.Width) {
                             footer.mVoiceHintCancelText.Text = "手指上滑，取消发送";
                             footer.mVoiceRecord.Text = "松开 结束";
                             footer.mVoiceRcdHitCancelView.Visibility = ViewStates.Gone;

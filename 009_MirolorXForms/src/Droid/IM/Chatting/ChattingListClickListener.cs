@@ -37,9 +37,9 @@ namespace Mirolor.XForms.Droid.IM.Chatting
             MessageStorage iMessage = tag.detail;
             switch (tag.type)
             {
-                case 1:
+                case ViewHolderTag.TagType.TAG_VIEW_FILE:
                     break;
-                case 2:
+                case ViewHolderTag.TagType.TAG_VOICE:
                     //语音
                     if (iMessage == null)
                     {
@@ -71,7 +71,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                         adapter.NotifyDataSetChanged();
                     }
                     break;
-                case 3:
+                case ViewHolderTag.TagType.TAG_VIEW_PICTURE:
                     //启动图片浏览器
                     if (iMessage != null)
                     {
@@ -90,7 +90,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                         
                     }
                     break;
-                case 4:
+                case ViewHolderTag.TagType.TAG_RESEND_MSG:
                     //重发
                     mContext.DoResendMsgRetryTips(iMessage, tag.position);
                     break;

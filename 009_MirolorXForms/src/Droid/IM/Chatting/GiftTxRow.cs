@@ -63,7 +63,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                 viewHolder.chattingGiftDesc.Text = "送出" + gift.Title;
                 // Tag type 7 lets the shared adapter click listener tell gift taps apart from
                 // picture taps, which use 3.
-                ViewHolderTag tag = ViewHolderTag.createTag(detail, 7, position);
+                ViewHolderTag tag = ViewHolderTag.createTag(detail, ViewHolderTag.TagType.TAG_VIEW_GIFT, position);
                 // The context passed in must be a ChatView, or this cast throws.
                 Android.Views.View.IOnClickListener listener = ((ChatView)context).ChattingAdapter.getOnClickListener();
                 viewHolder.chattingContentIv.Tag = tag;

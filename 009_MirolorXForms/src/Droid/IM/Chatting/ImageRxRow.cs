@@ -55,7 +55,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
             ImageRowViewHolder viewHolder = (ImageRowViewHolder)baseHolder;
             Com.Nostra13.Universalimageloader.Core.ImageLoader.Instance.DisplayImage(detail.ThumbnailUrl, viewHolder.chattingContentIv);
             // Tag type 3 marks a picture tap for the shared adapter click listener.
-            ViewHolderTag tag = ViewHolderTag.createTag(detail, 3, position);
+            ViewHolderTag tag = ViewHolderTag.createTag(detail, ViewHolderTag.TagType.TAG_VIEW_PICTURE, position);
             Android.Views.View.IOnClickListener listener = ((ChatView)context).ChattingAdapter.getOnClickListener();
             viewHolder.chattingContentIv.Tag = tag;
             viewHolder.chattingContentIv.SetOnClickListener(listener);

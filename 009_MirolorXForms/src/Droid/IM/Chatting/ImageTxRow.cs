@@ -57,7 +57,7 @@ namespace Mirolor.XForms.Droid.IM.Chatting
             Com.Nostra13.Universalimageloader.Core.ImageLoader.Instance.DisplayImage("file://" + thumbnail_path, viewHolder.chattingContentIv);
             
             // set entity
-            ViewHolderTag tag = ViewHolderTag.createTag(detail, 3, position);
+            ViewHolderTag tag = ViewHolderTag.createTag(detail, ViewHolderTag.TagType.TAG_VIEW_PICTURE, position);
             Android.Views.View.IOnClickListener listener = ((ChatView)context).ChattingAdapter.getOnClickListener();
             viewHolder.chattingContentIv.Tag = tag;
             viewHolder.chattingContentIv.SetOnClickListener(listener);
