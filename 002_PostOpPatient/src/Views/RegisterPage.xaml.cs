@@ -48,7 +48,7 @@ namespace PostOp.Patient.Views
         /// </summary>
         void RegisterPage_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            //viewmodel在bindingContext为空的时候被调用，所以这里要加判断 bug#329
+            //viewmodel在bindingContext为空的时候被调用，所以这里要加判断
             if (this.BindingContext != null && this.BindingContext is RegisterViewModel)
             {
                 var obj = this.BindingContext as RegisterViewModel;
