@@ -23,22 +23,21 @@ namespace PostOp.Shared.ViewModels.Doctors
 
         private int teamId;
 
-        private ObservableCollection<Tag> fsy;
+        private ObservableCollection<Tag> tagList;
 
         public ObservableCollection<Tag> Tags
         {
             get
             {
-                return this.fsy;
+                return this.tagList;
             }
             set
             {
                 // Only a new collection instance raises change notifications; mutating the
                 // existing collection relies on its own events.
-                bool flag = object.ReferenceEquals(this.fsy, value);
-                if (!flag)
+                if (!object.ReferenceEquals(this.tagList, value))
                 {
-                    this.fsy = value;
+                    this.tagList = value;
                     // SelectCommand is re-raised too, so item templates bound to it re-read the
                     // command after the list is replaced.
                     this.OnPropertyChanged("SelectCommand");
@@ -71,17 +70,7 @@ namespace PostOp.Shared.ViewModels.Doctors
             {
                 // An injected service wins; otherwise it is resolved from the container on every
                 // read.
-                bool flag = this.followupService != null;
-                IDoctorFollowupService result;
-                if (flag)
-                {
-                    result = this.followupService;
-                }
-                else
-                {
-                    result = ObjectContainer.Resolve<IDoctorFollowupService>();
-                }
-                return result;
+                return this.followupService ?? ObjectContainer.Resolve<IDoctorFollowupService>();
             }
         }
 
@@ -123,10 +112,9 @@ namespace PostOp.Shared.ViewModels.Doctors
 
         public override async void Init<TArg>(TArg arg)
         {
-            base.Init((TArg)arg);
+            base.Init(arg);
             // A non-int argument leaves teamId at 0, and labels are still fetched for that team.
-            bool flag = arg is int?;
-            if (flag)
+            if (arg is int?)
             {
                 this.teamId = (arg as int?).Value;
             }
@@ -149,9 +137,8 @@ namespace PostOp.Shared.ViewModels.Doctors
 
         public override async void Init<TArg1, TArg2>(TArg1 arg1, TArg2 arg2)
         {
-            base.Init<TArg1>((TArg1)arg1);
-            bool flag = arg1 is int?;
-            if (flag)
+            base.Init<TArg1>(arg1);
+            if (arg1 is int?)
             {
                 this.teamId = (arg1 as int?).Value;
             }
@@ -161,16 +148,14 @@ namespace PostOp.Shared.ViewModels.Doctors
             this.DialogService.ShowLoading(null);
             this.Tags = new ObservableCollection<Tag>();
             await this.GetTags();
-            bool flag2 = tagIds != null;
-            if (flag2)
+            if (tagIds != null)
             {
                 foreach (int id in tagIds)
                 {
                     Tag tag = (from t in this.Tags
                         where t.Id == id
                         select t).FirstOrDefault();
-                    bool flag3 = tag != null;
-                    if (flag3)
+                    if (tag != null)
                     {
                         tag.Selected = true;
                     }
@@ -197,18 +182,15 @@ namespace PostOp.Shared.ViewModels.Doctors
             Tag select = (from t in this.Tags
                 where t.Id == tagId
                 select t).FirstOrDefault();
-            bool flag = select != null;
-            if (flag)
+            if (select != null)
             {
                 @select.Selected = !@select.Selected;
                 // Turning "all" on clears every other label; turning it off changes nothing else.
-                bool flag2 = @select.Id == -1L && @select.Selected;
-                if (flag2)
+                if (@select.Id == -1L && @select.Selected)
                 {
                     foreach (Tag all in this.Tags)
                     {
-                        bool flag3 = all.Id != -1L;
-                        if (flag3)
+                        if (all.Id != -1L)
                         {
                             all.Selected = false;
                         }
@@ -218,8 +200,7 @@ namespace PostOp.Shared.ViewModels.Doctors
                 {
                     // Selecting any real label unselects "all", but only when "all" is at index 0;
                     // deselecting a label never re-selects "all".
-                    bool flag4 = @select.Id > -1L && @select.Selected && this.Tags[0].Id == -1L;
-                    if (flag4)
+                    if (@select.Id > -1L && @select.Selected && this.Tags[0].Id == -1L)
                     {
                         this.Tags[0].Selected = false;
                     }
@@ -230,18 +211,16 @@ namespace PostOp.Shared.ViewModels.Doctors
         public List<Tag> GetSelectedTags()
         {
             // The "all" entry is never returned, so choosing only "all" yields an empty list.
-            List<Tag> tags = (from t in this.Tags
+            return (from t in this.Tags
                 where t.Selected && t.Id != -1L
                 select t).ToList<Tag>();
-            return tags;
         }
 
         public ICommand SelectCommand
         {
             get
             {
-                bool flag = this.selectCommand == null;
-                if (flag)
+                if (this.selectCommand == null)
                 {
                     this.selectCommand = new Command(delegate (object id)
                     {
@@ -259,8 +238,7 @@ namespace PostOp.Shared.ViewModels.Doctors
         {
             get
             {
-                bool flag = this.saveCommand == null;
-                if (flag)
+                if (this.saveCommand == null)
                 {
                     this.saveCommand = new Command(delegate ()
                     {
@@ -275,8 +253,7 @@ namespace PostOp.Shared.ViewModels.Doctors
         {
             get
             {
-                bool flag = this.newTagCommand == null;
-                if (flag)
+                if (this.newTagCommand == null)
                 {
                     this.newTagCommand = new Command(delegate ()
                     {
@@ -298,12 +275,10 @@ namespace PostOp.Shared.ViewModels.Doctors
         private async void NewTag()
         {
             PromptResult result = await this.DialogService.PromptAsync("新建标签", "确定", "取消", string.Empty, InputType.Default, string.Empty);
-            bool flag = !result.Ok;
-            if (!flag)
+            if (result.Ok)
             {
                 // Whitespace-only names pass this check and are sent to the service.
-                bool flag2 = string.IsNullOrEmpty(result.Text);
-                if (flag2)
+                if (string.IsNullOrEmpty(result.Text))
                 {
                     this.DialogService.Alert("标签名称不能为空", "错误", "确定");
                 }
