@@ -22,8 +22,7 @@ namespace PostOp.Shared.ViewModels.Doctors
         {
             get
             {
-                bool flag = this.navigateToChangePwdCommand == null;
-                if (flag)
+                if (this.navigateToChangePwdCommand == null)
                 {
                     // The 1000 passed with each command matches the select command's value; each
                     // tap pushes a new page instance.
@@ -40,8 +39,7 @@ namespace PostOp.Shared.ViewModels.Doctors
         {
             get
             {
-                bool flag = this.navigateToAboutUsCommand == null;
-                if (flag)
+                if (this.navigateToAboutUsCommand == null)
                 {
                     this.navigateToAboutUsCommand = new Command(async delegate (object t)
                     {
@@ -56,8 +54,7 @@ namespace PostOp.Shared.ViewModels.Doctors
         {
             get
             {
-                bool flag = this.settingChatCommand == null;
-                if (flag)
+                if (this.settingChatCommand == null)
                 {
                     this.settingChatCommand = new Command(async delegate (object t)
                     {
