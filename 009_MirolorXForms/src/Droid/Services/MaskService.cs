@@ -41,8 +41,7 @@ namespace Mirolor.XForms.Droid.Services
 			}
 
 			if (currentElement != null) {
-				var view = (VisualElement)currentElement;
-				var renderer = App.Shared.GetRenderer.Invoke (null, new object[] { view }) as IVisualElementRenderer;
+				var renderer = App.Shared.GetRenderer.Invoke (null, new object[] { currentElement }) as IVisualElementRenderer;
 
 				maskViewRender = RendererFactory.GetRenderer (maskView);
 				Rectangle rect = renderer.Element.Bounds;
