@@ -438,8 +438,7 @@ namespace PostOp.Core.Services
             return Task.Run(() =>
             {
                 var request = this.CreateCommonRequest("hospitals", Method.GET, "regionCode=" + regionCode);
-                var list = this.ExecuteWithToken_Old<List<PostOp.Shared.Models.Hospital>>(request, ex);
-                return list;
+                return this.ExecuteWithToken_Old<List<PostOp.Shared.Models.Hospital>>(request, ex);
             });
         }
 
@@ -449,8 +448,7 @@ namespace PostOp.Core.Services
             return Task.Run(() =>
             {
                 var request = this.CreateCommonRequest("departments");
-                var list = this.ExecuteWithToken_Old<List<PostOp.Shared.Models.DictItem>>(request, ex);
-                return list;
+                return this.ExecuteWithToken_Old<List<PostOp.Shared.Models.DictItem>>(request, ex);
             });
         }
 
@@ -460,8 +458,7 @@ namespace PostOp.Core.Services
             return Task.Run(() =>
             {
                 var request = this.CreateCommonRequest("titles");
-                var list = this.ExecuteWithToken_Old<List<PostOp.Shared.Models.DictItem>>(request, ex);
-                return list;
+                return this.ExecuteWithToken_Old<List<PostOp.Shared.Models.DictItem>>(request, ex);
             });
         }
 
@@ -471,8 +468,7 @@ namespace PostOp.Core.Services
             return Task.Run(() =>
             {
                 var request = this.CreateCommonRequest("update/check");
-                var appUpdateInformation = this.ExecuteWithToken_Old<AppUpdateInformation>(request, ex);
-                return appUpdateInformation;
+                return this.ExecuteWithToken_Old<AppUpdateInformation>(request, ex);
             });
         }
 
@@ -483,8 +479,7 @@ namespace PostOp.Core.Services
             return Task.Run(() =>
             {
                 var request = this.CreateCommonRequest("hospital", Method.POST, "regionCode=" + regionCode, "hospitalName=" + hospitalName);
-                var hospital = this.ExecuteWithToken_Old<PostOp.Shared.Models.Hospital>(request, ex);
-                return hospital;
+                return this.ExecuteWithToken_Old<PostOp.Shared.Models.Hospital>(request, ex);
             });
         }
 
@@ -495,8 +490,7 @@ namespace PostOp.Core.Services
             return Task.Run(() =>
             {
                 var request = this.CreateCommonRequest("hospitals", Method.GET, "regionCode=" + regionCode, "key=" + key);
-                var list = this.ExecuteWithToken_Old<List<PostOp.Shared.Models.Hospital>>(request, ex);
-                return list;
+                return this.ExecuteWithToken_Old<List<PostOp.Shared.Models.Hospital>>(request, ex);
             });
         }
         #endregion
