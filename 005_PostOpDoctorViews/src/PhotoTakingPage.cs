@@ -177,8 +177,7 @@ namespace PostOp.Doctor.Views
            // Name carries time down to ten-thousandths of a second, so two captures clash only
            // within the same tick.
            var filename = System.DateTime.Now.ToString("yyyy年MM月dd日HH点mm分ss秒ffff");
-            var fullFileName= directoryPath+@"/"+filename+".jpg";
-            return fullFileName;
+            return directoryPath+@"/"+filename+".jpg";
         }
 
         private async void SaveImageInLocal(byte[] data, string fullFileName)
