@@ -27,8 +27,7 @@ namespace Mirolor.XForms.Controls
 			if (rootObjectProvider == null) return null;
 			var rootObject = rootObjectProvider.RootObject as Element;
 			if (rootObject == null) return null;
-			var returnElement = rootObject.FindByName<Element>(this.ElementName);
-			return returnElement;
+			return rootObject.FindByName<Element>(this.ElementName);
 		}
 	}
 }
