@@ -757,9 +757,7 @@ namespace Mirolor.XForms.Droid.IM.Services
 
         public List<MessageStorage> GetMessages(int userId, string sessionId, int id, int pageSize)
         {
-            var messages = this.StorageService.GetHistoryMessages(userId, sessionId, id, pageSize);
-
-            return messages;
+            return this.StorageService.GetHistoryMessages(userId, sessionId, id, pageSize);
         }
 
         #region Map
