@@ -198,9 +198,8 @@ namespace Mirolor.XForms.Droid
                     (float)bm.Width / 2, (float)bm.Height / 2);
             try
             {
-                Bitmap bm1 = Bitmap.CreateBitmap(bm, 0, 0, bm.Width, bm.Height,
+                return Bitmap.CreateBitmap(bm, 0, 0, bm.Width, bm.Height,
                         m, true);
-                return bm1;
 
             }
             catch (Java.Lang.OutOfMemoryError)
@@ -253,8 +252,7 @@ namespace Mirolor.XForms.Droid
                 options.InSampleSize = CalculateInSampleSize(options, width, height);
                 options.InJustDecodeBounds = false;
                 var bit = BitmapFactory.DecodeFile(url, options);
-                var result = AdjustPhotoRotation(bit, degree);
-                return result;
+                return AdjustPhotoRotation(bit, degree);
             }
             catch (FileNotFoundException)
             {
