@@ -179,8 +179,7 @@ namespace Mirolor.XForms.Droid.Services
                 DefaultCamera = XLabs.Platform.Services.Media.CameraDevice.Front,
                 MaxPixelDimension = 400
             });
-            var result = ScanningImage(file.Path);
-            return result;
+            return ScanningImage(file.Path);
         }
     }
 }
