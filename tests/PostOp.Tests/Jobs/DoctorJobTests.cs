@@ -246,6 +246,27 @@ namespace PostOp.Tests.Jobs
         }
 
         /// <summary>
+        /// The case's filter menu opens once its first page shows; 未读 picked stays the filter
+        /// after the refresh it asks for.
+        /// </summary>
+        [Fact]
+        public void D06_ACaseOpenedFromThePatientsTabKeepsTheFilterPicked()
+        {
+            var name = WithCase().Case.PatientName;
+            Tab(1);
+            var patients = Screen<PatientManagementViewModel>();
+            Tap(patients.RefreshCommand);
+            Tap(patients.TappedCommand, Until(() => patients.ViewModelList?.FirstOrDefault(x => x.PatientName == name)));
+            var detail = Screen<PatientDetailViewModel>();
+            Tap(Until(() => detail.Case != null && !detail.IsFirstAppear ? detail : null).FilterCommand);
+            var refreshed = false;
+            OnMain(() => detail.PropertyChanged += (s, e) => refreshed |= e.PropertyName == "Filters");
+            Answer("未读");
+            Until(() => refreshed ? detail : null);
+            Assert.Equal("未读", OnMain(() => detail.CategoryText));
+        }
+
+        /// <summary>
         /// A doctor with no team adds a private patient: the doctor's own case, on the patients tab.
         /// </summary>
         [Fact]
@@ -402,6 +423,69 @@ namespace PostOp.Tests.Jobs
             var saved = Until(() => Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case is var c && c.PatientName == "李四海" ? c : null);
             Assert.Equal((diagnosis.Name, (DateTime?)shown), (saved.OtherDiagnosis, saved.OperationDate));
             Assert.Equal("结肠癌:GI0201:升结肠癌,结肠癌:脾曲结肠癌:脾曲结肠癌,TNM分期:TNMValues:结肠癌_T3_N0_M0", saved.OtherParas);
+        }
+
+        /// <summary>
+        /// Two details picked on the diagnosis's row are saved as one entry each; the TNM row
+        /// reopened shows the stage chosen; the case's more info saved again with another
+        /// treatment keeps the stage's code.
+        /// </summary>
+        [Fact]
+        public void D08_TheMoreInfoSavedAgainKeepsEachDetailAndTheTnmStage()
+        {
+            var detail = WithCase();
+            Tap(detail.AddMoreInfoCommand);
+            var edit = Screen<PatientEditMoreInfoViewModel>();
+            Tap(edit.SelectMainDiseaseCommand);
+            var diagnoses = Screen<DiseaseDataViewModel>();
+            Tap(diagnoses.SelectCommand, Until(() => diagnoses.ViewModelList?.FirstOrDefault(d => d.Name == "结肠癌")));
+            Screen<PatientEditMoreInfoViewModel>();
+            var rows = Until(() => edit.DiseaseOtherData?.Count == 2 ? edit.DiseaseOtherData : null);
+            foreach (var name in new[] { "升结肠癌", "乙状结肠癌" })
+            {
+                // The rows' command takes one tap a second.
+                System.Threading.Thread.Sleep(1000);
+                Tap(edit.CategoryClickCommand, rows[0]);
+                var details = Screen<DiseaseViewModel>();
+                Tap(details.AccessoryCommand, Until(() => details.Datas.FirstOrDefault(d => d.Name == name)));
+                Screen<PatientEditMoreInfoViewModel>();
+            }
+            System.Threading.Thread.Sleep(1000);
+            Tap(edit.CategoryClickCommand, rows[1]);
+            var tnm = Screen<TnmSelectorViewModel>();
+            OnMain(() => tnm.TStaging = "T3");
+            Tap(tnm.OkCommand);
+            Screen<PatientEditMoreInfoViewModel>();
+            System.Threading.Thread.Sleep(1000);
+            Tap(edit.CategoryClickCommand, rows[1]);
+            Until(() => Current.BindingContext is TnmSelectorViewModel t && t != tnm ? t : null);
+            // Its T, N and M pickers show the scheme's stages and the stage chosen (the page left as it is).
+            Assert.Equal(new[] { "T分期:6:T3", "N分期:6:N0", "M分期:4:M0" }, OnMain(() =>
+            {
+                Func<Xamarin.Forms.Element, System.Collections.Generic.IEnumerable<Xamarin.Forms.Element>> all = null;
+                all = e => new[] { e }.Concat(((Xamarin.Forms.IElementController)e).LogicalChildren.SelectMany(all));
+                return all(Current).OfType<Xamarin.Forms.Picker>().Where(p => ((Xamarin.Forms.VisualElement)p.Parent).IsVisible && p.Title != "分期方案").Select(p => p.Title + ":" + p.Items.Count + ":" + p.SelectedItem).ToArray();
+            }));
+            OnMain(() => Current.Navigation.PopAsync());
+            Screen<PatientEditMoreInfoViewModel>();
+            Tap(edit.SaveCommand);
+            Screen<PatientDetailViewModel>();
+            var saved = Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case;
+            Assert.Equal("结肠癌:GI0201:升结肠癌,结肠癌:GI0202:乙状结肠癌,TNM分期:TNMValues:结肠癌_T3_N0_M0", saved.OtherParas);
+            // Opened again: only the treatment changed.
+            System.Threading.Thread.Sleep(1000);
+            Tap(detail.AddMoreInfoCommand);
+            var reopened = Screen<PatientEditMoreInfoViewModel>();
+            Until(() => reopened.DiseaseOtherData?.FirstOrDefault());
+            Tap(reopened.SelectTreatmentsCommand);
+            var operation = Screen<OperationDataViewModel>();
+            Tap(operation.SelectCommand, Until(() => operation.ViewModelList?.FirstOrDefault()));
+            Tap(operation.ConfirmCommand);
+            Screen<PatientEditMoreInfoViewModel>();
+            Until(() => reopened.OperationOtherData?.FirstOrDefault());
+            Tap(reopened.SaveCommand);
+            Screen<PatientDetailViewModel>();
+            Assert.Contains("TNM分期:TNMValues:结肠癌_T3_N0_M0", Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case.OtherParas.Split(','));
         }
 
         /// <summary>
