@@ -231,6 +231,13 @@ namespace PostOp.Tests.Jobs
             Tap(patients.TappedCommand, c);
             var detail = Screen<PatientDetailViewModel>();
             Assert.Equal(c.Id, Until(() => detail.Case).Id);
+            // The filter menu opens once the first page shows; 未读 picked stays after the refresh it asks for.
+            Tap(Until(() => !detail.IsFirstAppear ? detail : null).FilterCommand);
+            var refreshed = false;
+            OnMain(() => detail.PropertyChanged += (s, e) => refreshed |= e.PropertyName == "Filters");
+            Answer("未读");
+            Until(() => refreshed ? detail : null);
+            Assert.Equal("未读", OnMain(() => detail.CategoryText));
             // 特别关注 on the case: the tab's count follows.
             Tap(detail.MoreOperationsCommand);
             Tap(Until(() => OnMain(() => Xamarin.Forms.Application.Current.MainPage.Navigation.ModalStack.LastOrDefault()?.BindingContext as MoreOperationsViewModel)).MoreCommand, "特别关注");
@@ -243,27 +250,6 @@ namespace PostOp.Tests.Jobs
             Until(() => preview.ContentString);
             Tap(preview.PublishCommand);
             Until(() => patients.StatisticData.AllFupPatientCount == 1 ? patients : null);
-        }
-
-        /// <summary>
-        /// The case's filter menu opens once its first page shows; 未读 picked stays the filter
-        /// after the refresh it asks for.
-        /// </summary>
-        [Fact]
-        public void D06_ACaseOpenedFromThePatientsTabKeepsTheFilterPicked()
-        {
-            var name = WithCase().Case.PatientName;
-            Tab(1);
-            var patients = Screen<PatientManagementViewModel>();
-            Tap(patients.RefreshCommand);
-            Tap(patients.TappedCommand, Until(() => patients.ViewModelList?.FirstOrDefault(x => x.PatientName == name)));
-            var detail = Screen<PatientDetailViewModel>();
-            Tap(Until(() => detail.Case != null && !detail.IsFirstAppear ? detail : null).FilterCommand);
-            var refreshed = false;
-            OnMain(() => detail.PropertyChanged += (s, e) => refreshed |= e.PropertyName == "Filters");
-            Answer("未读");
-            Until(() => refreshed ? detail : null);
-            Assert.Equal("未读", OnMain(() => detail.CategoryText));
         }
 
         /// <summary>
@@ -404,13 +390,31 @@ namespace PostOp.Tests.Jobs
             OnMain(() => tnm.TStaging = "T3");
             Tap(tnm.OkCommand);
             Screen<PatientEditMoreInfoViewModel>();
-            // Reopened, the detail row's page lists the chosen detail, and a detail typed in joins it.
+            // Reopened, the TNM row's T, N and M pickers show the scheme's stages and the stage chosen.
+            System.Threading.Thread.Sleep(1000);
+            Tap(edit.CategoryClickCommand, rows[1]);
+            Until(() => Current.BindingContext is TnmSelectorViewModel t && t != tnm ? t : null);
+            Assert.Equal(new[] { "T分期:6:T3", "N分期:6:N0", "M分期:4:M0" }, OnMain(() =>
+            {
+                Func<Xamarin.Forms.Element, System.Collections.Generic.IEnumerable<Xamarin.Forms.Element>> all = null;
+                all = e => new[] { e }.Concat(((Xamarin.Forms.IElementController)e).LogicalChildren.SelectMany(all));
+                return all(Current).OfType<Xamarin.Forms.Picker>().Where(p => ((Xamarin.Forms.VisualElement)p.Parent).IsVisible && p.Title != "分期方案").Select(p => p.Title + ":" + p.Items.Count + ":" + p.SelectedItem).ToArray();
+            }));
+            OnMain(() => Current.Navigation.PopAsync());
+            Screen<PatientEditMoreInfoViewModel>();
+            // A second detail picked on its row.
+            System.Threading.Thread.Sleep(1000);
+            Tap(edit.CategoryClickCommand, rows[0]);
+            var second = Screen<DiseaseViewModel>();
+            Tap(second.AccessoryCommand, Until(() => second.Datas.FirstOrDefault(d => d.Name == "乙状结肠癌")));
+            Screen<PatientEditMoreInfoViewModel>();
+            // Reopened, the detail row's page lists the chosen details, and a detail typed in joins them.
             System.Threading.Thread.Sleep(1000);
             Tap(edit.CategoryClickCommand, rows[0]);
             var typed = Screen<DiseaseViewModel>();
             Tap(typed.AddCommand);
             Answer("确定", "脾曲结肠癌");
-            Tap(Until(() => typed.SelectedItems.Count == 2 ? typed : null).OkCommand);
+            Tap(Until(() => typed.SelectedItems.Count == 3 ? typed : null).OkCommand);
             Screen<PatientEditMoreInfoViewModel>();
             OnMain(() => edit.Case.PatientName = "李四海");
             Tap(edit.SelectOtherDiseasesCommand);
@@ -422,57 +426,8 @@ namespace PostOp.Tests.Jobs
             Tap(edit.SaveCommand);
             var saved = Until(() => Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case is var c && c.PatientName == "李四海" ? c : null);
             Assert.Equal((diagnosis.Name, (DateTime?)shown), (saved.OtherDiagnosis, saved.OperationDate));
-            Assert.Equal("结肠癌:GI0201:升结肠癌,结肠癌:脾曲结肠癌:脾曲结肠癌,TNM分期:TNMValues:结肠癌_T3_N0_M0", saved.OtherParas);
-        }
-
-        /// <summary>
-        /// Two details picked on the diagnosis's row are saved as one entry each; the TNM row
-        /// reopened shows the stage chosen; the case's more info saved again with another
-        /// treatment keeps the stage's code.
-        /// </summary>
-        [Fact]
-        public void D08_TheMoreInfoSavedAgainKeepsEachDetailAndTheTnmStage()
-        {
-            var detail = WithCase();
-            Tap(detail.AddMoreInfoCommand);
-            var edit = Screen<PatientEditMoreInfoViewModel>();
-            Tap(edit.SelectMainDiseaseCommand);
-            var diagnoses = Screen<DiseaseDataViewModel>();
-            Tap(diagnoses.SelectCommand, Until(() => diagnoses.ViewModelList?.FirstOrDefault(d => d.Name == "结肠癌")));
-            Screen<PatientEditMoreInfoViewModel>();
-            var rows = Until(() => edit.DiseaseOtherData?.Count == 2 ? edit.DiseaseOtherData : null);
-            foreach (var name in new[] { "升结肠癌", "乙状结肠癌" })
-            {
-                // The rows' command takes one tap a second.
-                System.Threading.Thread.Sleep(1000);
-                Tap(edit.CategoryClickCommand, rows[0]);
-                var details = Screen<DiseaseViewModel>();
-                Tap(details.AccessoryCommand, Until(() => details.Datas.FirstOrDefault(d => d.Name == name)));
-                Screen<PatientEditMoreInfoViewModel>();
-            }
-            System.Threading.Thread.Sleep(1000);
-            Tap(edit.CategoryClickCommand, rows[1]);
-            var tnm = Screen<TnmSelectorViewModel>();
-            OnMain(() => tnm.TStaging = "T3");
-            Tap(tnm.OkCommand);
-            Screen<PatientEditMoreInfoViewModel>();
-            System.Threading.Thread.Sleep(1000);
-            Tap(edit.CategoryClickCommand, rows[1]);
-            Until(() => Current.BindingContext is TnmSelectorViewModel t && t != tnm ? t : null);
-            // Its T, N and M pickers show the scheme's stages and the stage chosen (the page left as it is).
-            Assert.Equal(new[] { "T分期:6:T3", "N分期:6:N0", "M分期:4:M0" }, OnMain(() =>
-            {
-                Func<Xamarin.Forms.Element, System.Collections.Generic.IEnumerable<Xamarin.Forms.Element>> all = null;
-                all = e => new[] { e }.Concat(((Xamarin.Forms.IElementController)e).LogicalChildren.SelectMany(all));
-                return all(Current).OfType<Xamarin.Forms.Picker>().Where(p => ((Xamarin.Forms.VisualElement)p.Parent).IsVisible && p.Title != "分期方案").Select(p => p.Title + ":" + p.Items.Count + ":" + p.SelectedItem).ToArray();
-            }));
-            OnMain(() => Current.Navigation.PopAsync());
-            Screen<PatientEditMoreInfoViewModel>();
-            Tap(edit.SaveCommand);
-            Screen<PatientDetailViewModel>();
-            var saved = Store.Cases.Single(c => c.Case.Id == detail.Case.Id).Case;
-            Assert.Equal("结肠癌:GI0201:升结肠癌,结肠癌:GI0202:乙状结肠癌,TNM分期:TNMValues:结肠癌_T3_N0_M0", saved.OtherParas);
-            // Opened again: only the treatment changed.
+            Assert.Equal("结肠癌:GI0201:升结肠癌,结肠癌:GI0202:乙状结肠癌,结肠癌:脾曲结肠癌:脾曲结肠癌,TNM分期:TNMValues:结肠癌_T3_N0_M0", saved.OtherParas);
+            // Opened again, only the treatment changed: the TNM stage keeps its code.
             System.Threading.Thread.Sleep(1000);
             Tap(detail.AddMoreInfoCommand);
             var reopened = Screen<PatientEditMoreInfoViewModel>();
