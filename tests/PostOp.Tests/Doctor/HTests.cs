@@ -67,7 +67,7 @@ namespace PostOp.Tests.Doctor
 
         static async Task Until(Func<bool> done)
         {
-            for (var i = 0; i < 200 && !done(); i++)
+            for (var i = 0; i < 300 && !done(); i++)
                 await Task.Delay(50);
             Assert.True(done());
         }

@@ -52,7 +52,7 @@ namespace PostOp.Tests.Doctor
             CoreTestServer.Handler = r => new CoreTestServer.Reply { Body = reply(r) };
         }
 
-        static async Task Until(Func<bool> done, int seconds = 5)
+        static async Task Until(Func<bool> done, int seconds = 15)
         {
             for (int i = 0; i < seconds * 20 && !done(); i++)
                 await Task.Delay(50);

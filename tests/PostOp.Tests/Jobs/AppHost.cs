@@ -59,6 +59,7 @@ namespace PostOp.Tests.Jobs
             foreach (var type in new[] { typeof(WebService), typeof(BaseWebService) })
                 ((System.Collections.IDictionary)type.GetField("requestTime", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
             lock (Dialogs.Open) Dialogs.Open.Clear();
+            OnMain(EndViewModels);
             var launcher = assembly.GetTypes().First(t => typeof(Activity).IsAssignableFrom(t)
                 && t.GetCustomAttribute<ActivityAttribute>() is ActivityAttribute a && a.MainLauncher);
             Android.App.Application.Context.StartActivity(new Intent(Android.App.Application.Context, launcher));
@@ -80,6 +81,7 @@ namespace PostOp.Tests.Jobs
                 Leave(0);
                 PostOp.Shared.ViewModels.RootViewModel.Current?.UnregisterMessages();
                 Xamarin.Forms.Application.Current = null;
+                EndViewModels();
             });
             // Requests still on their way (the services hold a repeated one back up to 2.3 s)
             // reach the job server, not the other tests' listener.
@@ -100,6 +102,22 @@ namespace PostOp.Tests.Jobs
             var stack = Xamarin.Forms.Application.Current?.MainPage?.Navigation.NavigationStack;
             foreach (var page in (stack ?? new List<Page>()).Skip(from).Reverse())
                 (page.BindingContext as Mirolor.XCore.Mvvm.BaseViewModel)?.OnPoped();
+        }
+
+        /// <summary>
+        /// The messages of view models still alive (an app's tabs, which are never popped, or
+        /// another test's) end with their process: they would answer a later app's messages with
+        /// requests of their own, with their session (the server's "token unknown" sends the
+        /// later app to the login page) or queued before its own on the services' request guard.
+        /// </summary>
+        static void EndViewModels()
+        {
+            var center = MessagingCenter.Instance;
+            var subscriptions = (System.Collections.IDictionary)center.GetType().GetField("_subscriptions", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(center);
+            foreach (System.Collections.IList list in subscriptions.Values)
+                for (var i = list.Count - 1; i >= 0; i--)
+                    if (((WeakReference)((System.Runtime.CompilerServices.ITuple)list[i])[0]).Target is Mirolor.XCore.Mvvm.BaseViewModel)
+                        list.RemoveAt(i);
         }
 
         /// <summary>

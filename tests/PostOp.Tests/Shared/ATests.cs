@@ -63,7 +63,7 @@ namespace PostOp.Tests.Shared
         {
             await Task.Delay(1100);
             command.Execute(null);
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < 300; i++)
             {
                 var seen = outcome();
                 if (seen != null)

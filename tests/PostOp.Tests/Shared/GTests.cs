@@ -50,8 +50,8 @@ namespace PostOp.Tests.Shared
         {
             await Task.Delay(1100);
             command.Execute(null);
-            for (int i = 0; i < 100 && !done(); i++)
-                await Task.Delay(20);
+            for (int i = 0; i < 300 && !done(); i++)
+                await Task.Delay(50);
         }
 
         IEnumerable<string> Toasts

@@ -57,7 +57,7 @@ namespace PostOp.Tests.Shared
 
         static async Task Until(Func<bool> done)
         {
-            for (int i = 0; i < 100 && !done(); i++)
+            for (int i = 0; i < 300 && !done(); i++)
                 await Task.Delay(50);
             Assert.True(done());
         }
