@@ -86,6 +86,17 @@ namespace PostOp.Core.Services
 			return r;
 		}
 
+		/// <summary>
+		/// A request whose arguments travel as a form body instead of the query string.
+		/// </summary>
+		protected IHttpRequest CreateRequestWithForm(string methodName, Method methodType, params string[] @params)
+		{
+			var r = new HttpRequest(MethodPath + methodName, methodType);
+			r.ContentType = "application/x-www-form-urlencoded";
+			r.Body = QueryString(string.Empty, @params).Substring(1);
+			return r;
+		}
+
 		protected IHttpRequest CreateRequestWithFile (string methodName, List<string> files, params string[] @params)
 		{
 			var r = new HttpRequest (MethodPath + methodName, Method.POST);

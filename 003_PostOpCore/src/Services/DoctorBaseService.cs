@@ -56,7 +56,7 @@ namespace PostOp.Core.Services
 
 		public Task<PostOp.Shared.Models.Doctor> LoginAsync(string mobile, string password)
 		{
-			var request = this.CreateRequest("login", Method.POST, "mobile="+mobile,"password="+password);
+			var request = this.CreateRequestWithForm("login", Method.POST, "mobile="+mobile,"password="+password);
             return this.ExecuteWithToken<PostOp.Shared.Models.Doctor>(request);
 		}
 
@@ -68,12 +68,12 @@ namespace PostOp.Core.Services
 	
 		public Task<string> ChangePasswordAsync(string oldPassword, string newPassword)
 		{
-			var request = this.CreateRequest("changePwd", Method.POST, "oldPassword="+oldPassword,"newPassword="+newPassword);
+			var request = this.CreateRequestWithForm("changePwd", Method.POST, "oldPassword="+oldPassword,"newPassword="+newPassword);
 			return this.ExecuteWithToken<string> (request);
 		}
 		public Task<string> ResetPasswordAsync(string mobile, string newPassword, string randCode)
 		{
-			var request = this.CreateRequest("resetPwd", Method.POST, "mobile="+mobile,"newPassword="+newPassword,"randCode="+randCode);
+			var request = this.CreateRequestWithForm("resetPwd", Method.POST, "mobile="+mobile,"newPassword="+newPassword,"randCode="+randCode);
 			return this.ExecuteWithToken<string> (request);
 		}
 
@@ -85,7 +85,7 @@ namespace PostOp.Core.Services
 
 		public Task<PostOp.Shared.Models.Doctor> RegisterAsync(string mobile, string password, string userName, string randCode)
 		{
-			var request = this.CreateRequest("register", Method.POST, "mobile="+mobile,"password="+password,"userName="+userName,"randCode="+randCode);
+			var request = this.CreateRequestWithForm("register", Method.POST, "mobile="+mobile,"password="+password,"userName="+userName,"randCode="+randCode);
             return this.ExecuteWithToken<PostOp.Shared.Models.Doctor>(request);
 		}
 

@@ -16,17 +16,6 @@ namespace PostOp.Core.Services
 		}
 
 		/// <summary>
-		/// A request whose arguments travel as a form body instead of the query string.
-		/// </summary>
-		protected IHttpRequest CreateRequestWithForm(string methodName, Method methodType, params string[] @params)
-		{
-			var r = new HttpRequest(MethodPath + methodName, methodType);
-			r.ContentType = "application/x-www-form-urlencoded";
-			r.Body = QueryString(string.Empty, @params).Substring(1);
-			return r;
-		}
-
-		/// <summary>
 		/// A file upload; the upload body holds only the files, so the other arguments stay in the
 		/// query string.
 		/// </summary>

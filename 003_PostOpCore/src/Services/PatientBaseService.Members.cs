@@ -58,7 +58,7 @@ namespace PostOp.Core.Services
 		/// </summary>
 		public Task<string> ChangeDefaultPwd(string newPassword)
 		{
-			var request = this.CreateRequest("changeDefaultPwd", Method.POST, "newPassword=" + newPassword);
+			var request = this.CreateRequestWithForm("changeDefaultPwd", Method.POST, "newPassword=" + newPassword);
 			return this.ExecuteWithToken<string>(request);
 		}
 	}

@@ -70,11 +70,11 @@ namespace PostOp.Core.Services
             return this.ExecuteWithToken<string>(request);
         }
         /// <summary>
-        /// The mobile number and password go into request parameters as plain strings.
+        /// The mobile number and password go into the form body as plain strings.
         /// </summary>
         public Task<Patient> LoginAsync(string mobile, string password)
         {
-            var request = this.CreateRequest("login", Method.POST, "mobile=" + mobile, "password=" + password);
+            var request = this.CreateRequestWithForm("login", Method.POST, "mobile=" + mobile, "password=" + password);
             return this.ExecuteWithToken<Patient>(request);
         }
         public Task<string> LogoutAsync()
@@ -84,12 +84,12 @@ namespace PostOp.Core.Services
         }
         public Task<string> ChangePasswordAsync(string oldPassword, string newPassword)
         {
-            var request = this.CreateRequest("changePwd", Method.POST, "oldPassword=" + oldPassword, "newPassword=" + newPassword);
+            var request = this.CreateRequestWithForm("changePwd", Method.POST, "oldPassword=" + oldPassword, "newPassword=" + newPassword);
             return this.ExecuteWithToken<string>(request);
         }
         public Task<string> ResetPasswordAsync(string mobile, string newPassword, string randCode)
         {
-            var request = this.CreateRequest("resetPwd", Method.POST, "mobile=" + mobile, "newPassword=" + newPassword, "randCode=" + randCode);
+            var request = this.CreateRequestWithForm("resetPwd", Method.POST, "mobile=" + mobile, "newPassword=" + newPassword, "randCode=" + randCode);
             return this.ExecuteWithToken<string>(request);
         }
 
@@ -117,7 +117,7 @@ namespace PostOp.Core.Services
         /// </summary>
         public Task<Patient> RegisterAsync(string mobile, string password, string userName)
         {
-            var request = this.CreateRequest("register", Method.POST, "mobile=" + mobile, "password=" + password, "userName=" + userName);
+            var request = this.CreateRequestWithForm("register", Method.POST, "mobile=" + mobile, "password=" + password, "userName=" + userName);
             return this.ExecuteWithToken<Patient>(request);
         }
 
@@ -155,7 +155,7 @@ namespace PostOp.Core.Services
 
         public Task<User> RegisterUserAsync(string mobile, string password, string userName,string randCode)
         {
-            var request = this.CreateRequest("register", Method.POST, "mobile=" + mobile, "password=" + password,
+            var request = this.CreateRequestWithForm("register", Method.POST, "mobile=" + mobile, "password=" + password,
                 "userName=" + userName, "randCode="+randCode);
             return this.ExecuteWithToken<User>(request);
         }

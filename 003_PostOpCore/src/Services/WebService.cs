@@ -1937,6 +1937,16 @@ namespace PostOp.Core.Services
             return this.CreateRequestAddBody("/services/secu/", methodName, methodType, param);
         }
 
+        /// <summary>
+        /// A request whose arguments travel as a form body instead of the query string.
+        /// </summary>
+        private IHttpRequest CreateSecurityRequestWithForm(string methodName, Method methodType, params string[] @params)
+        {
+            var request = this.CreateSecurityRequestAddBody(methodName, methodType, QueryString(string.Empty, @params).Substring(1));
+            request.ContentType = "application/x-www-form-urlencoded";
+            return request;
+        }
+
 
         /// <summary>
         /// 发送注册验证码
@@ -2006,7 +2016,7 @@ namespace PostOp.Core.Services
         {
             return Task.Run(() =>
             {
-                var req = CreateSecurityRequest("register", Method.POST
+                var req = CreateSecurityRequestWithForm("register", Method.POST
                     , "mobile=" + mobile
                     , "password=" + password
                     , "userName=" + name
@@ -2025,7 +2035,7 @@ namespace PostOp.Core.Services
         {
             return Task.Run(() =>
             {
-                var req = CreateSecurityRequest("pwd/reset", Method.POST
+                var req = CreateSecurityRequestWithForm("pwd/reset", Method.POST
                     , "mobile=" + mobile
                     , "newPassword=" + newPassword
                     , "randCode=" + randCode);
@@ -2046,7 +2056,7 @@ namespace PostOp.Core.Services
             {
                 return Task.Run(() =>
                 {
-                    var req = CreateSecurityRequest("login", Method.POST
+                    var req = CreateSecurityRequestWithForm("login", Method.POST
                         , "mobile=" + mobile
                         , "password=" + password);
                     return this.ExecuteWithToken_Old<TUser>(req, ex);
@@ -2056,7 +2066,7 @@ namespace PostOp.Core.Services
             {
                 return Task.Run(() =>
                 {
-                    var req = CreateSecurityRequest("login", Method.POST
+                    var req = CreateSecurityRequestWithForm("login", Method.POST
                         , "mobile=" + mobile
                         , "password=" + password);
                     return this.ExecuteWithToken_Old<TUser>(req, ex);
@@ -2088,7 +2098,7 @@ namespace PostOp.Core.Services
         {
             return Task.Run(() =>
             {
-                var req = CreateSecurityRequest("pwd/change", Method.POST
+                var req = CreateSecurityRequestWithForm("pwd/change", Method.POST
                     , "oldPassword=" + oldPassword
                     , "newPassword=" + newPassword);
                 return this.ExecuteWithToken_Old<string>(req, ex);

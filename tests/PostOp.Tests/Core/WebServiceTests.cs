@@ -76,6 +76,22 @@ namespace PostOp.Tests.Core
             Assert.Equal(("PUT", "/services/dr/team/group", ""), (sent.Method, sent.Path, sent.Body));
         }
 
+        [Fact]
+        public async Task ThePatientsAndTheSecurityServicesSendPasswordsInTheFormBody()
+        {
+            CoreTestServer.UseContainer(StoredToken());
+            CoreTestServer.Handler = r => new Reply { Body = "ok" };
+
+            Assert.Equal("ok", await new PatientBaseService().ChangePasswordAsync("old123", "new456"));
+            var sent = CoreTestServer.Requests.Last();
+            Assert.Equal(("/services/pt/base/changePwd", "", "oldPassword=old123&newPassword=new456"), (sent.Path, sent.Query, sent.Body));
+            Assert.StartsWith("application/x-www-form-urlencoded", sent.Headers["content-type"]);
+
+            Assert.Equal("ok", await WebService.Instance.ChangePassword("old123", "new456"));
+            sent = CoreTestServer.Requests.Last();
+            Assert.Equal(("/services/secu/pwd/change", "?", "oldPassword=old123&newPassword=new456"), (sent.Path, sent.Query, sent.Body));
+        }
+
         [Theory]
         [InlineData(400, "密码错误", "密码错误")]
         [InlineData(403, "", "未知错误1\nForbidden")]
@@ -86,12 +102,14 @@ namespace PostOp.Tests.Core
             CoreTestServer.UseContainer(StoredToken());
             CoreTestServer.Handler = r => new Reply { Status = status, Body = body };
 
-            var e = await Assert.ThrowsAsync<WebServiceException>(() => new DoctorBaseService().LoginAsync(UniqueMobile(), "pw"));
+            var mobile = UniqueMobile();
+            var e = await Assert.ThrowsAsync<WebServiceException>(() => new DoctorBaseService().LoginAsync(mobile, "pw"));
 
             Assert.Equal(message, e.Message);
             var sent = CoreTestServer.Requests.Last();
             Assert.Equal("POST", sent.Method);
             Assert.Equal("stored-token", sent.Headers["token"]);
+            Assert.Equal(("", "mobile=" + mobile + "&password=pw"), (sent.Query, sent.Body));
         }
 
         [Theory]

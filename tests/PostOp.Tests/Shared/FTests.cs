@@ -104,7 +104,7 @@ namespace PostOp.Tests.Shared
 
             await Until(() => dialogs.Toasts.Count > 0);
             Assert.Equal("密码已修改", dialogs.Toasts[0]);
-            Assert.Contains("newPassword=Abcdef", Last("/services/dr/base/changePwd").Query);
+            Assert.Equal("oldPassword=old123&newPassword=Abcdef", Last("/services/dr/base/changePwd").Body);
         }
 
         [Theory]
