@@ -15,11 +15,9 @@ namespace PostOp.Doctor.Views
         {
             base.OnAppearing();
             // When the page three from the top is a RecommentTeamPage, the page just below this
-            // one is removed twice: the create page and the RecommentTeamPage under it both go, so
-            // back leaves the team pages.
+            // one (the create page) is removed, so back returns straight to RecommentTeamPage.
             if (this.Navigation.NavigationStack.Count >= 3 && this.Navigation.NavigationStack[this.Navigation.NavigationStack.Count - 3] as RecommentTeamPage != null)
             {
-                this.Navigation.RemovePage(this.Navigation.NavigationStack[this.Navigation.NavigationStack.Count - 2]);
                 this.Navigation.RemovePage(this.Navigation.NavigationStack[this.Navigation.NavigationStack.Count - 2]);
             }
         }

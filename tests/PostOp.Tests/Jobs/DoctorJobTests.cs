@@ -278,7 +278,21 @@ namespace PostOp.Tests.Jobs
         public void D14_ANewTeamInvitesADoctor()
         {
             var invited = SignUp();
-            var teams = WithTeam();
+            SignUp();
+            Tab(3);
+            Tap(Screen<PersonalViewModel>().TeamCommand);
+            // Made from the join page: back from the new team list returns to the join page.
+            Tap(Screen<TeamListViewModel>().JoinTeamCommand);
+            Tap(Screen<RecommentTeamViewModel>().CreateTeamCommand);
+            var create = Screen<CreateTeamV2ViewModel>();
+            OnMain(() => create.Name = "肝胆外科一组");
+            Tap(create.SaveCommand);
+            var teams = Screen<TeamListViewModel>();
+            Until(() => teams.Teams?.FirstOrDefault());
+            var below = Until(() => Current.Navigation.NavigationStack.Any(p => p.BindingContext is CreateTeamV2ViewModel) ? null
+                : Current.Navigation.NavigationStack.Reverse().Skip(1).Take(2).Select(p => p.BindingContext).ToList());
+            Assert.IsType<RecommentTeamViewModel>(below[0]);
+            Assert.IsType<TeamListViewModel>(below[1]);
             Tap(teams.ItemSelectedCommand, teams.Teams.First());
             Tap(Screen<TeamMemberListViewModel>().InviteCommand);
             // Found by the page's search: the doctors the other tests registered fill the list.
