@@ -195,14 +195,18 @@ namespace PostOp.Core.Views
 				Constraint.Constant (1));
 
 			var tap = new TapGestureRecognizer ();
-			// The command runs only when set and the tapped view's binding context is a Case; any
-			// other context is ignored silently.
+			// The command runs only when set and the tapped view's case is a Case: the binding
+			// context, or with a path its property of that name; any other context is ignored
+			// silently.
 			tap.Tapped += (sender, e) => {
 				if(TapCommand!=null){
 					var tappedView = sender as BindableObject;
 					if(tappedView != null)
 					{
-						var patientCase = tappedView.BindingContext as Case;
+						var context = tappedView.BindingContext;
+						if (!string.IsNullOrEmpty(path))
+							context = context?.GetType().GetProperty(path)?.GetValue(context);
+						var patientCase = context as Case;
 						if(patientCase != null)
 						{
 							TapCommand.Execute(patientCase);

@@ -31,12 +31,16 @@ namespace Mirolor.XForms.Controls
         List<List<string>> items;
 
         #region Constructors
+        public MultiPicker()
+        {
+            Items = new List<List<string>>();
+        }
         #endregion
 
         #region Properties
         /// <summary>
-        /// Each inner list is one column of the picker. The setter is private, so columns are only
-        /// replaced from inside this class.
+        /// Each inner list is one column of the picker. The setter is private: the list is made
+        /// empty with the picker, and columns are added to it.
         /// </summary>
         public List<List<string>> Items
         {
@@ -127,7 +131,7 @@ namespace Mirolor.XForms.Controls
 
         #region Methods
         /// <summary>
-        /// Builds one index per column of Items. Items must be set, and value needs at least
+        /// Builds one index per column of Items, and value needs at least
         /// Items.Count entries. A null column gets -1, and other indexes are clamped to
         /// -1..count-1. For a 3-item column, 5 becomes 2 and -4 becomes -1. An empty column always
         /// yields -1.
