@@ -33,7 +33,10 @@ namespace PostOp.Tests.Shared
             }
 
             public override void ShowSuccess(string message, int timeout = 3) { }
-            public override void ShowError(string message, int timeout = 3) { }
+            public override void ShowError(string message, int timeout = 3)
+            {
+                lock (Toasts) Toasts.Add(message);
+            }
             public override void ShowLoading(string title = null, MaskType? maskType = null) { }
             public override void HideLoading() { }
 
@@ -91,6 +94,20 @@ namespace PostOp.Tests.Shared
             Assert.Contains("deptCode=0302", query);
             Assert.Contains("pageNumber=0", query);
             Assert.True(vm.CanLoadMoreData);
+        }
+
+        [Fact]
+        public async Task APullWhoseDepartmentsFailShowsTheErrorAndEndsTheRefresh()
+        {
+            var dialogs = Start(r => new Reply { Status = 500, Body = "trace" });
+            var vm = new FaqViewModel();
+            vm.Init("03", "康复指导");
+            vm.IsRefreshing = true;
+
+            vm.RefreshCommand.Execute(null);
+
+            await Until(() => !vm.IsRefreshing);
+            Assert.Equal(new[] { "服务器内部错误" }, dialogs.Toasts);
         }
 
         [Fact]

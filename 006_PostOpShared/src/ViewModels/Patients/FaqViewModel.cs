@@ -79,7 +79,16 @@ namespace PostOp.Shared.ViewModels.Patients
         public virtual async Task<bool> Refresh(bool refreshAll = false)
         {
             ViewModelList.Clear();
-            var departList = await CmsService.GetDepartmentListAsync();
+            Dictionary<string, List<Department1>> departList;
+            try
+            {
+                departList = await CmsService.GetDepartmentListAsync();
+            }
+            catch (Exception e)
+            {
+                DialogService.Toast(e.Message, Mirolor.XCore.Services.ToastType.Error);
+                return false;
+            }
 
             var source = new List<Department1>();
             foreach (var dic in departList)
