@@ -54,6 +54,17 @@ namespace PostOp.Tests.XFormsDroid
             Assert.Equal(received, ChattingRowTypeExtension.GetRowType("C" + code + "R"));
             Assert.Equal(sent, ChattingRowTypeExtension.GetRowType("C" + code + "T"));
         }
+
+        [Fact]
+        public void AnImageMessageGetsTheImageRowAndAMissingVoiceFileDoesNotPlay()
+        {
+            foreach (var direction in new[] { MessageDirection.Receive, MessageDirection.Send })
+                Assert.Equal((int)ChattingRowType.ImageRowReceived, ChattingsRowUtils.getMessageRowType(new MessageStorage { MessageType = MessageType.Image, BoxType = direction }));
+
+            var player = new MediaPlayTools();
+            Assert.False(player.playVoice(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "missing-voice.amr"), false));
+            Assert.False(player.isPlaying());
+        }
     }
 
     public class IMServiceTests

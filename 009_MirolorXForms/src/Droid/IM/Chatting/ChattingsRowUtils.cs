@@ -88,11 +88,11 @@ namespace Mirolor.XForms.Droid.IM.Chatting
             {
                 if (boxType == MessageDirection.Receive)
                 {
-                    return 5;
+                    return 1;
                 }
                 else
                 {
-                    return 5;
+                    return 1;
                 }
             }
 

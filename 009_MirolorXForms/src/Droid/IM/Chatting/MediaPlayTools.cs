@@ -56,11 +56,10 @@ namespace Mirolor.XForms.Droid.IM.Chatting
         private void play(bool isEarpiece, int seek)
         {
             Android.Media.Stream streamType = Android.Media.Stream.Music;
-            // A missing or nonexistent local file is ignored without any error; callers still see
-            // success.
+            // A missing or nonexistent local file throws, so the caller sees the failure.
             if (string.IsNullOrEmpty(urlPath) || !File.Exists(urlPath))
             {
-                return;
+                throw new FileNotFoundException(urlPath);
             }
 
             if (isEarpiece)
