@@ -762,7 +762,9 @@ namespace Mirolor.XForms.Droid.IM.Chatting
                     if (File.Exists(file))
                     {
                         mActivity.mVoiceRecodeTime = calculateVoiceTime(file);
-                        if (!mActivity.isRecordAndSend && mActivity.mVoiceRecodeTime * 1000 < MixTime)
+                        // The too-short check reads the length at 650 bytes per second before
+                        // calculateVoiceTime rounds it up to at least 1 s.
+                        if (!mActivity.isRecordAndSend && new FileInfo(file).Length * 1000 / 650 < MixTime)
                         {
                             voiceTooShort = true;
                         }
