@@ -124,6 +124,8 @@ namespace PostOp.Tests.XFormsDroid
             var patient = "p" + Guid.NewGuid().ToString("N");
             var other = "o" + Guid.NewGuid().ToString("N");
             var doctor = "d" + Guid.NewGuid().ToString("N");
+            // The doctor's app signs in to IM before the chat opens.
+            service.Register("key", "token", doctor, "pwd", null, null, null, callbacks);
 
             var element = new ChatListView
             {
@@ -169,11 +171,19 @@ namespace PostOp.Tests.XFormsDroid
             Assert.Equal(MessageStatus.Success, reply.SendStatus);
             Assert.Equal(string.Empty, await OnMain(() => ((EditText)chatView.FindViewById(Resource.Id.chatting_content_et)).Text));
 
+            // A short tap on the voice button records too little to send.
+            var voice = await OnMain(() => chatView.FindViewById(Resource.Id.voice_record_bt));
+            await OnMain(() => voice.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(0, 0, Android.Views.MotionEventActions.Down, 1, 1, 0)));
+            await Task.Delay(400);
+            await OnMain(() => voice.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(0, 0, Android.Views.MotionEventActions.Up, 1, 1, 0)));
+            await Task.Delay(1000);
+
             var patientSide = new List<MessageStorage>();
             ObjectContainer.Resolve<IMessagingService>().Subscribe<IMMessage, List<MessageStorage>>(this, "RefreshConversation", (s, list) => patientSide.AddRange(list));
             service.Register("key", "token", patient, "pwd", null, null, null, callbacks);
             ObjectContainer.Resolve<IMessagingService>().Unsubscribe<IMMessage, List<MessageStorage>>(this, "RefreshConversation");
             Assert.Contains(patientSide, m => m.Text == "rest and keep it dry" && m.Sender == doctor && m.BoxType == MessageDirection.Receive);
+            Assert.DoesNotContain(patientSide, m => m.MessageType == MessageType.Voice);
         }
     }
 }
