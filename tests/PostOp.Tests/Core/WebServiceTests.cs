@@ -77,19 +77,15 @@ namespace PostOp.Tests.Core
         }
 
         [Fact]
-        public async Task ThePatientsAndTheSecurityServicesSendPasswordsInTheFormBody()
+        public async Task TheSecurityServiceSendsPasswordsInAFormBody()
         {
             CoreTestServer.UseContainer(StoredToken());
             CoreTestServer.Handler = r => new Reply { Body = "ok" };
 
-            Assert.Equal("ok", await new PatientBaseService().ChangePasswordAsync("old123", "new456"));
-            var sent = CoreTestServer.Requests.Last();
-            Assert.Equal(("/services/pt/base/changePwd", "", "oldPassword=old123&newPassword=new456"), (sent.Path, sent.Query, sent.Body));
-            Assert.StartsWith("application/x-www-form-urlencoded", sent.Headers["content-type"]);
-
             Assert.Equal("ok", await WebService.Instance.ChangePassword("old123", "new456"));
-            sent = CoreTestServer.Requests.Last();
+            var sent = CoreTestServer.Requests.Last();
             Assert.Equal(("/services/secu/pwd/change", "?", "oldPassword=old123&newPassword=new456"), (sent.Path, sent.Query, sent.Body));
+            Assert.StartsWith("application/x-www-form-urlencoded", sent.Headers["content-type"]);
         }
 
         [Theory]

@@ -112,7 +112,7 @@ namespace PostOp.Tests.Shared
         [Fact]
         public async Task ARefusedResetShowsTheServersMessageAndStaysAnAcceptedOneGoesBack()
         {
-            Start(r => r.Query.Contains("randCode=000000")
+            Start(r => r.Body.Contains("randCode=000000")
                 ? new Reply { Status = 400, Body = "验证码错误" }
                 : new Reply { Body = "\"密码已重置\"" });
             var vm = new ForgetPasswordViewModel { Mobile = Mobile(), RandCode = "000000", NewPassword = "newsecret" };
@@ -121,7 +121,7 @@ namespace PostOp.Tests.Shared
             Assert.Null(Navigated()());
             vm.RandCode = "246810";
             Assert.Equal("PopAsync", await Tap(vm.ResetCommand, Navigated()));
-            Assert.Contains("newPassword=newsecret", Sent("/services/pt/base/resetPwd").Last().Query);
+            Assert.Contains("newPassword=newsecret", Sent("/services/pt/base/resetPwd").Last().Body);
         }
 
         [Fact]
@@ -135,7 +135,7 @@ namespace PostOp.Tests.Shared
             Assert.Equal(before, Sent("/services/pt/base/changeDefaultPwd").Count);
             vm.ConfirmPassword = "mine123";
             Assert.Equal("PushToMain RootViewModel", await Tap(vm.SaveCommand, Navigated()));
-            Assert.Contains("newPassword=mine123", Sent("/services/pt/base/changeDefaultPwd").Last().Query);
+            Assert.Contains("newPassword=mine123", Sent("/services/pt/base/changeDefaultPwd").Last().Body);
         }
 
         [Theory]
