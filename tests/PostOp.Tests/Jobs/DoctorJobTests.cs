@@ -103,14 +103,21 @@ namespace PostOp.Tests.Jobs
         }
 
         /// <summary>
-        /// A signed-up doctor who made a care team from the Me tab, on the team list.
+        /// A signed-up doctor who made a care team from the Me tab (through the join page when
+        /// asked), on the team list.
         /// </summary>
-        static TeamListViewModel WithTeam()
+        static TeamListViewModel WithTeam(bool fromJoinPage = false)
         {
             SignUp();
             Tab(3);
             Tap(Screen<PersonalViewModel>().TeamCommand);
-            Tap(Screen<TeamListViewModel>().CreateTeamCommand);
+            if (fromJoinPage)
+            {
+                Tap(Screen<TeamListViewModel>().JoinTeamCommand);
+                Tap(Screen<RecommentTeamViewModel>().CreateTeamCommand);
+            }
+            else
+                Tap(Screen<TeamListViewModel>().CreateTeamCommand);
             var create = Screen<CreateTeamV2ViewModel>();
             OnMain(() => create.Name = "肝胆外科一组");
             Tap(create.SaveCommand);
@@ -278,17 +285,8 @@ namespace PostOp.Tests.Jobs
         public void D14_ANewTeamInvitesADoctor()
         {
             var invited = SignUp();
-            SignUp();
-            Tab(3);
-            Tap(Screen<PersonalViewModel>().TeamCommand);
             // Made from the join page: back from the new team list returns to the join page.
-            Tap(Screen<TeamListViewModel>().JoinTeamCommand);
-            Tap(Screen<RecommentTeamViewModel>().CreateTeamCommand);
-            var create = Screen<CreateTeamV2ViewModel>();
-            OnMain(() => create.Name = "肝胆外科一组");
-            Tap(create.SaveCommand);
-            var teams = Screen<TeamListViewModel>();
-            Until(() => teams.Teams?.FirstOrDefault());
+            var teams = WithTeam(true);
             var below = Until(() => Current.Navigation.NavigationStack.Any(p => p.BindingContext is CreateTeamV2ViewModel) ? null
                 : Current.Navigation.NavigationStack.Reverse().Skip(1).Take(2).Select(p => p.BindingContext).ToList());
             Assert.IsType<RecommentTeamViewModel>(below[0]);
