@@ -18,7 +18,7 @@
 //       Account a = Http.User(ctx, store);      // the logged-in account, or Http.Fail("请先登录")
 //       Account a = Http.UserOrNull(ctx, store);
 //   Account.Doctor / Account.Patient hold the profile model (PostOp.Shared.Models).
-// * Query: Http.Q(ctx, "name") (string or null; a form body is read too), Http.QInt / QLong / QBool (bool reads "True"/
+// * Query: Http.Q(ctx, "name") (string or null), Http.QInt / QLong / QBool (bool reads "True"/
 //   "true"), with an optional default. Body: await Http.BodyText(ctx), await Http.Body<T>(ctx)
 //   (Newtonsoft, so the models' JsonProperty names and converters apply). Uploads:
 //   await Http.SaveUploads(ctx, store) stores every file of a multipart request and returns them
@@ -256,6 +256,7 @@ namespace PostOpServer
         public static string Q(HttpContext ctx, string name)
         {
             var v = ctx.Request.Query[name];
+            // A form body (the password requests) is read as the query string is.
             if (v.Count == 0 && ctx.Request.HasFormContentType)
                 v = ctx.Request.Form[name];
             return v.Count == 0 ? null : v.ToString();

@@ -195,9 +195,8 @@ namespace PostOp.Core.Views
 				Constraint.Constant (1));
 
 			var tap = new TapGestureRecognizer ();
-			// The command runs only when set and the tapped view's case is a Case: the binding
-			// context, or with a path its property of that name; any other context is ignored
-			// silently.
+			// The command runs only when set and the tapped view's binding context (with a path,
+			// the context's property of that name) is a Case; any other context is ignored silently.
 			tap.Tapped += (sender, e) => {
 				if(TapCommand!=null){
 					var tappedView = sender as BindableObject;
