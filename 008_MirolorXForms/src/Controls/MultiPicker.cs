@@ -131,7 +131,7 @@ namespace Mirolor.XForms.Controls
 
         #region Methods
         /// <summary>
-        /// Builds one index per column of Items, and value needs at least
+        /// Builds one index per column of Items; value needs at least
         /// Items.Count entries. A null column gets -1, and other indexes are clamped to
         /// -1..count-1. For a 3-item column, 5 becomes 2 and -4 becomes -1. An empty column always
         /// yields -1.
